@@ -1,0 +1,682 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Linq;
+using TubeAmplify.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using TubeAmplify.Properties;
+using Trackster;
+
+namespace TubeAmplify
+{
+    public partial class Main : Form
+    {
+        #region Playlist Grid strategy Methods
+        //Sets data grid column based on previous layout
+        private void SetGridColumn(DataGridView grid, GridType type)
+        {
+            string Cols;
+            if (type == GridType.KeywordGrid)
+            {
+                // These setting keys, spelling included, must match the ones GetGridColumn writes,
+                // or a saved layout is never read back.
+                Cols = MRU.GetAllTag("settings/KeywordGridColumn");
+                grid.ColumnHeadersHeight = Convert.ToInt32(MRU.GetAllTag("settings/KeywordGridColtumHeight"));
+            }
+            else if (type == GridType.ChannelGrid)
+            {
+                Cols = MRU.GetAllTag("settings/ComChannelGrid");
+                grid.ColumnHeadersHeight = Convert.ToInt32(MRU.GetAllTag("settings/ComChannelGridColtumHeight"));
+            }
+            else if (type == GridType.KeywordCompetitorGrid)
+            {
+                Cols = MRU.GetAllTag("settings/ComKeyWordGridColumn");
+                grid.ColumnHeadersHeight = Convert.ToInt32(MRU.GetAllTag("settings/ComKeyWordGridColtumHeight"));
+            }
+            else
+            {
+                Cols = MRU.GetAllTag("settings/ComVideoGrid");
+                grid.ColumnHeadersHeight = Convert.ToInt32(MRU.GetAllTag("settings/ComVideoGridColtumHeight"));
+            }
+            // Every entry must be a whole number, since an empty or non-numeric item makes
+            // int.Parse throw.
+            var fulllist = from i in Cols.Split(',') select int.Parse(i);
+
+            int[] Totalwidth = fulllist.ToArray();
+
+            // Column 0 is skipped, so its width is never restored even though GetGridColumn stores
+            // it. If the grid has more columns than stored widths, the check fails on the first
+            // pass and no width is applied. For example, "30,200,80" on a 3-column grid sets
+            // columns 1 and 2 to 200 and 80, but on a 4-column grid it changes nothing.
+            for (int i = 1; i < grid.ColumnCount; i++)
+            {
+                if (grid.ColumnCount > Totalwidth.Length)
+                {
+                    break;
+                }
+                else
+                {
+                    grid.Columns[i].Width = Totalwidth[i];
+                }
+            }
+        }
+        //Gets data grid column widths and stores it MRU xml
+        private void GetGridColumn(DataGridView Grid, GridType type)
+        {
+            // Widths are stored in column order starting with column 0, so position i in the list
+            // matches column i when SetGridColumn reads it back.
+            int[] wids = new int[Grid.ColumnCount];
+
+            for (int i = 0; i <= Grid.ColumnCount - 1; i++)
+            {
+                wids[i] = Grid.Columns[i].Width;
+            }
+            string newwid = string.Join(",", wids.Select(i => i.ToString()).ToArray());
+            if (type == GridType.KeywordGrid)
+            {
+                MRU.AddToNode("settings/KeywordGridColumn", newwid);
+                MRU.AddToNode("settings/KeywordGridColtumHeight", Grid.ColumnHeadersHeight.ToString());
+            }
+            else if (type == GridType.ChannelGrid)
+            {
+                MRU.AddToNode("settings/ComChannelGrid", newwid);
+                MRU.AddToNode("settings/ComChannelGridColtumHeight", Grid.ColumnHeadersHeight.ToString());
+            }
+            else if (type == GridType.KeywordCompetitorGrid)
+            {
+                MRU.AddToNode("settings/ComKeyWordGridColumn", newwid);
+                MRU.AddToNode("settings/ComKeyWordGridColtumHeight", Grid.ColumnHeadersHeight.ToString());
+            }
+            else
+            {
+                MRU.AddToNode("settings/ComVideoGrid", newwid);
+                MRU.AddToNode("settings/ComVideoGridColtumHeight", Grid.ColumnHeadersHeight.ToString());
+            }
+        }
+        #endregion
+
+        #region Keyword Method
+
+        private void btnKeyword_Click(object sender, EventArgs e)
+        {
+            PanelCompetitor.Visible = false;
+            PanelKeyword.Visible = true;
+            PanelKeyword.BringToFront();
+            RefreshData();
+        }
+
+        private void btnChannel_Click(object sender, EventArgs e)
+        {
+            PanelKeyword.Visible = false;
+            PanelCompetitor.Visible = true;
+            PanelCompetitor.BringToFront();
+            RefreshData();
+        }
+        #endregion
+
+        #region Keyword tab
+        private void BindKeywordTab()
+        {
+            ComboBoxHandler.BindRegionCombo(cmbRegion, true);
+            LoadKeyWordGrid();
+            _ChartKeywordID = KeywordManager.GetLastKeywordID();
+            LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.ToString().Trim(), SetToDays(cmbKeywordChartTime.Text.ToString()));
+            BindKeywordDataPanel(panel14, KeywordGrid);
+        }
+
+        private void LoadKeyWordGrid()
+        {
+            KeywordGrid.AutoGenerateColumns = false;
+            KeywordGrid.Rows.Clear();
+            // The new-row placeholder is switched on only so there is a template row to clone
+            // below. It is switched off again once filling ends.
+            KeywordGrid.AllowUserToAddRows = true;
+            int i = 8;
+            // Columns 0 to 7 are fixed: ID, keyword, video ID, title, views, daily views, YouTube
+            // rank and Google rank. One column per region follows, in dctregion order, and its Tag
+            // holds the RegionID that ranks are matched against.
+            KeywordGrid.ColumnCount = AppGlobals.dctregion.Count + 8;
+            foreach (RegionManager.Region r in AppGlobals.dctregion.Values)
+            {
+                KeywordGrid.Columns[i].ToolTipText = r.DisplayName;
+                KeywordGrid.Columns[i].Tag = r.RegionID;
+                KeywordGrid.Columns[i].Name = r.RegionCode;
+                i++;
+            }
+            // With no regions only the eight fixed columns remain, and they are stretched to fill
+            // the grid.
+            if (KeywordGrid.ColumnCount <= 8)
+            {
+                KeywordGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            }
+            if (KeywordManager.GetkeywordCount(KeywordManager.Owner.Myproject) > 0)
+            {
+                int row = 0;
+                foreach (KeywordManager.Keyword Ldata in KeywordManager.GetKeywordCollection(KeywordManager.Owner.Myproject, int.MaxValue, 0, 0))
+                {
+                    KeywordManager.Keyword k = Ldata;
+                    int Winkey = 8;
+                    VideoManager.Video Pvideo = VideoManager.GetVideo(k.VideoID);
+                    // A keyword whose video cannot be found gets no row.
+                    if (Pvideo != null)
+                    {
+                        // Cloning Rows[row] copies the empty new-row placeholder, which
+                        // AllowUserToAddRows keeps at the end. After row rows have been added, its
+                        // index is exactly row, so row must advance only when a row is actually
+                        // added.
+                        DataGridViewRow r = (DataGridViewRow)KeywordGrid.Rows[row].Clone();
+                        r.Cells[0].Value = k.ID;
+                        r.Cells[1].Value = k.Name;
+                        r.Cells[1].Tag = k.Name;
+                        r.Cells[1].Style.Padding = new Padding(10, 0, 0, 0);
+                        r.Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                        r.Cells[1].ToolTipText = k.Name;
+                        r.Cells[2].Value = Pvideo.VideoID;
+                        r.Cells[2].Tag = Pvideo.VideoID;
+                        r.Cells[2].ToolTipText = "Video ID: " + Pvideo.VideoID;
+                        r.Cells[3].Value = Pvideo.Title;
+                        r.Cells[3].Tag = Pvideo.Title;
+                        r.Cells[3].Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+                        r.Cells[3].ToolTipText = Pvideo.Title;
+                        r.Cells[4].Value = AppGlobals.SetToMillion(Pvideo.ViewCount);
+                        r.Cells[4].Tag = Pvideo.ViewCount;
+                        r.Cells[4].ToolTipText = "Total Views : " + Pvideo.ViewCount.ToString("#,##0");
+                        r.Cells[5].Value = AppGlobals.SetToMillion(Pvideo.ChangeViews);
+                        r.Cells[5].ToolTipText = "Daily Views : " + Pvideo.ChangeViews.ToString("#,##0");
+                        r.Cells[5].Tag = Pvideo.ChangeViews;
+                        AppGlobals.SetFontStyle f = AppGlobals.GetStyles(Pvideo.ChangeViews);
+                        r.Cells[5].Style.Font = f.font;
+                        r.Cells[5].Style.ForeColor = f.color;
+                        r.Cells[6].Value = k.KeyWordRank.YTRank;
+                        r.Cells[6].Tag = k.KeyWordRank.YTRank;
+                        r.Cells[6].ToolTipText = "YouTube WorldWild Rank " + k.KeyWordRank.YTRank.ToString();
+                        f = AppGlobals.GetStyles(k.KeyWordRank.ChangeYTRank);
+                        r.Cells[6].Style.Font = f.font;
+                        r.Cells[6].Style.ForeColor = f.color;
+                        // A rank of 0 means the keyword was not found in the top 100.
+                        if (k.KeyWordRank.YTRank == 0)
+                        {
+                            r.Cells[6].ToolTipText = "Not in top 100";
+                        }
+                        r.Cells[7].Value = k.KeyWordRank.GORank;
+                        r.Cells[7].Tag = k.KeyWordRank.GORank;
+                        r.Cells[7].ToolTipText = "Google WorldWide Rank" + k.KeyWordRank.GORank.ToString();
+                        f = AppGlobals.GetStyles(k.KeyWordRank.ChangeGORank);
+                        r.Cells[7].Style.Font = f.font;
+                        r.Cells[7].Style.ForeColor = f.color;
+                        if (k.KeyWordRank.GORank == 0)
+                        {
+                            r.Cells[7].ToolTipText = "Not in top 100";
+                        }
+                        if (k.KeyWordRank.RegionRanks.Count > 0)
+                        {
+                            for (int j = 8; j <= KeywordGrid.Columns.Count - 1; j++)
+                            {
+                                for (int m = 0; m < k.KeyWordRank.RegionRanks.Count; m++)
+                                {
+                                    // Each region column j fills exactly one cell. Either a
+                                    // matching rank is found, or at m = 0 the Any check proves the
+                                    // region has no rank at all. So Winkey moves in step with j
+                                    // and always equals it.
+                                    if (k.KeyWordRank.RegionRanks[m].RegionID == int.Parse(KeywordGrid.Columns[j].Tag.ToString()))
+                                    {
+                                        r.Cells[Winkey].Value = k.KeyWordRank.RegionRanks[m].Rank;
+                                        r.Cells[Winkey].Tag = k.KeyWordRank.RegionRanks[m].Rank;
+                                        r.Cells[Winkey].ToolTipText = k.KeyWordRank.RegionRanks[m].Rank.ToString();
+                                        f = AppGlobals.GetStyles(k.KeyWordRank.RegionRanks[m].ChangeRank);
+                                        r.Cells[Winkey].Style.Font = f.font;
+                                        r.Cells[Winkey].Style.ForeColor = f.color;
+                                        if (k.KeyWordRank.RegionRanks[m].Rank == 0)
+                                        {
+                                            r.Cells[Winkey].ToolTipText = "Not in top 100";
+                                        }
+                                        Winkey++;
+                                        break;
+                                    }
+                                    else if (k.KeyWordRank.RegionRanks.Any(x => x.RegionID == int.Parse(KeywordGrid.Columns[j].Tag.ToString())) == false)
+                                    {
+                                        r.Cells[Winkey].Value = "N/A";
+                                        r.Cells[Winkey].Tag = "not check";
+                                        r.Cells[Winkey].ToolTipText = "Not checked yet";
+                                        Winkey++;
+                                        break;
+                                    }
+                                }
+                            }
+                        }
+                        else
+                        {
+                            // When no region has been checked yet, every region column shows N/A.
+                            for (int j = Winkey; j <= KeywordGrid.ColumnCount - 1; j++)
+                            {
+                                r.Cells[j].Value = "N/A";
+                                r.Cells[j].Tag = "not check";
+                                r.Cells[j].ToolTipText = "Not checked yet";
+                            }
+                        }
+                        KeywordGrid.Rows.Add(r);
+                        row = row + 1;
+                    }
+                }
+            }
+            else
+            {
+                // One placeholder row with "No Keywords found" in every cell. Other handlers test
+                // Rows[0].Cells[1] for this text to detect an empty project.
+                for (int row = 0; row < 1; row++)
+                {
+                    DataGridViewRow r = (DataGridViewRow)KeywordGrid.Rows[row].Clone();
+                    for (int i2 = 0; i2 < KeywordGrid.ColumnCount; i2++)
+                    {
+                        r.Cells[i2].Value = "No Keywords found";
+                    }
+                    KeywordGrid.Rows.Add(r);
+                }
+            }
+            KeywordGrid.Columns[1].Width = 200;
+            KeywordGrid.Columns[3].Width = 200;
+            KeywordGrid.AllowUserToAddRows = false;
+            KeywordGrid.ClearSelection();
+            // Restores the row selected by the last click. If rows have shrunk, for example after
+            // a removal, the last row is selected and remembered instead.
+            if (KeywordGrid.Rows.Count > _lastKeywordindex)
+            {
+                KeywordGrid.Rows[_lastKeywordindex].Selected = true;
+            }
+            else
+            {
+                _lastKeywordindex = KeywordGrid.Rows.Count - 1;
+                KeywordGrid.Rows[_lastKeywordindex].Selected = true;
+            }
+        }
+        /// <summary>
+        /// Draws the rank history of one keyword. "All" plots YouTube worldwide, Google worldwide
+        /// and every region in one chart, while a region display name plots only that series.
+        /// </summary>
+        private void LoadKeyWordChartData(int keywordid, string region, int days)
+        {
+            int c = 0;
+            List<string> lg = new List<string>();
+            var kranks = KeywordManager.GetKeywordRank(new List<int> { keywordid }, days);
+            c = kranks.Count;
+            ChartKeyword.Series.Clear();
+            //Chart properties
+            ChartKeyword.ChartAreas[0].AxisY.IsReversed = true;//Rank is better with lesser number
+            ChartKeyword.ChartAreas[0].AxisX2.Enabled = AxisEnabled.False;
+            ChartKeyword.ChartAreas[0].AxisX.Enabled = AxisEnabled.True;
+            if (c > 0)
+            {
+                {
+                    string Kname = KeywordManager.GetKeywordNameOnly(keywordid)?.ToString();
+                    //Loop through ranks history and create series of data
+                    foreach (KeywordManager.KeywordRank mrank in kranks)
+                    {
+                        if (region == "Youtube WorldWide" || region == "All")
+                        {
+                            string reg = "";
+                            if (region == "All")
+                            {
+                                reg = "Youtube WorldWide";
+                            }
+                            else
+                            {
+                                reg = region;
+                            }
+                            // lg holds the series names already added, so each series is created
+                            // once and later rank entries only append points to it.
+                            if (lg.Exists(delegate (string x) { return x == reg; }) == false)
+                            {
+                                ChartKeyword.Series.Add(reg);
+                                lg.Add(reg);
+                            }
+                            ChartHandler.CreateChartSrieas(ChartKeyword, reg, Color.FromArgb(239, 63, 32), "Rank", mrank.Date.ToOADate(), mrank.YTRank, 2, c, region, true);
+                        }
+                        if (region == "Google WorldWide" || region == "All")
+                        {
+                            string greg = "";
+                            if (region == "All")
+                            {
+                                greg = "Google WorldWide";
+                            }
+                            else
+                            {
+                                greg = region;
+                            }
+                            if (lg.Exists(delegate (string x) { return x == greg; }) == false)
+                            {
+                                ChartKeyword.Series.Add(greg);
+                                lg.Add(greg);
+                            }
+                            ChartHandler.CreateChartSrieas(ChartKeyword, greg, Color.Blue, "Rank", mrank.Date.ToOADate(), mrank.GORank, 2, c, region, true);
+                        }
+                        for (int i = 0; i < mrank.RegionRanks.Count; i++)
+                        {
+                            KeywordManager.RegionRank rankItem = mrank.RegionRanks[i];
+                            foreach (RegionManager.Region Prank in AppGlobals.dctregion.Values)
+                            {
+                                if (Prank.RegionID == rankItem.RegionID)
+                                {
+                                    if (region == "All")
+                                    {
+                                        if (lg.Exists(delegate (string x) { return x == Prank.DisplayName; }) == false)
+                                        {
+                                            ChartKeyword.Series.Add(Prank.DisplayName);
+                                            lg.Add(Prank.DisplayName);
+                                        }
+                                        // ChartColor needs exactly one entry per RegionID, because
+                                        // Single throws when a region has no colour or more than
+                                        // one.
+                                        var c3 = from z in ChartColor where z.Key == Prank.RegionID select z.Value;
+                                        ChartHandler.CreateChartSrieas(ChartKeyword, Prank.DisplayName, c3.Single(), "Rank", mrank.Date.ToOADate(), rankItem.Rank, 1, c, region, false);
+                                    }
+                                    else if (region == Prank.DisplayName)
+                                    {
+                                        if (lg.Exists(delegate (string x) { return x == Prank.DisplayName; }) == false)
+                                        {
+                                            ChartKeyword.Series.Add(Prank.DisplayName);
+                                            lg.Add(Prank.DisplayName);
+                                        }
+                                        var c3 = from z in ChartColor where z.Key == Prank.RegionID select z.Value;
+                                        ChartHandler.CreateChartSrieas(ChartKeyword, Prank.DisplayName, c3.Single(), "Rank", mrank.Date.ToOADate(), rankItem.Rank, 1, c, region, false);
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            else
+            {
+                // With no rank history, a single "Data not Found" series is drawn so the chart is
+                // not left empty.
+                Series SErr = new Series
+                {
+                    Name = "Data not Found"
+                };
+                ChartKeyword.Series.Add(SErr);
+                ChartHandler.CreateChartSrieas(ChartKeyword, SErr.Name, Color.FromArgb(239, 63, 32), "Rank", 0.0, 10, 4, 1, region, false);
+            }
+        }
+        private int SetToDays(string time)
+        {
+            // Each span asks for one day more than its name; for example, "Week" gives 8 days. Any
+            // other text falls back to 1 day.
+            int days = 0;
+            if (time == "Week")
+            {
+                days = 8;
+            }
+            else if (time == "1 Month")
+            {
+                days = 31;
+            }
+            else if (time == "3 Month")
+            {
+                days = 91;
+            }
+            else if (time == "6 Month")
+            {
+                days = 181;
+            }
+            else if (time == "Year")
+            {
+                days = 366;
+            }
+            else
+            {
+                days = 1;
+            }
+            return days;
+        }
+
+        private void OpenKeywordDetials_Click(object sender, EventArgs e)
+        {
+            // The empty-project placeholder row has no keyword ID, so it must be caught before
+            // cell 0 is read.
+            if (KeywordGrid.Rows[0].Cells[1].Value != null)
+            {
+                if (KeywordGrid.Rows[0].Cells[1].Value?.ToString() == "No Keywords found")
+                {
+                    MessageBox.Show("You have not added any keywords in this project.", "No Keywords Found", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+            }
+            if (KeywordGrid.SelectedRows.Count == 1)
+            {
+                // Cell 0 holds the keyword ID, and details open only when exactly one row is
+                // selected.
+                if (!string.IsNullOrEmpty(KeywordGrid.SelectedRows[0].Cells[0].Value?.ToString()))
+                {
+                    ViewKeywordDetails kd = new ViewKeywordDetails(Convert.ToInt32(KeywordGrid.SelectedRows[0].Cells[0].Value));
+                    kd.Show();
+                }
+            }
+        }
+
+        private void KeywordGrid_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (KeywordGrid.CurrentRow != null)
+            {
+                // Remembered so that LoadKeyWordGrid can select the same row again after a reload.
+                _lastKeywordindex = KeywordGrid.CurrentRow.Index;
+            }
+
+            if (e.Button == MouseButtons.Right)
+            {
+                // A new menu is built on every right-click.
+                ContextMenuStrip contextMenustrip = new ContextMenuStrip();
+
+                contextMenustrip.Items.Add(new ToolStripMenuItem("Add Keyword", Resources.create_new_project, btnAddKeyword_Click));
+                contextMenustrip.Items.Add(new ToolStripMenuItem("Suggest Keyword", Resources.sugestkey, btnSuggestKeywordWithoutWindow_Click));
+                contextMenustrip.Items.Add("-");
+                contextMenustrip.Items.Add(new ToolStripMenuItem("Open in Browser", Resources.sugestkey, OpenKeywordGridBrowser_Click));
+                contextMenustrip.Items.Add(new ToolStripMenuItem("View Keyword Details", Resources.sugestkey, OpenKeywordDetials_Click));
+                contextMenustrip.Items.Add("-");
+                contextMenustrip.Items.Add(new ToolStripMenuItem("Force Check Ranking", null, btnforceKeyword_Click));
+                contextMenustrip.Items.Add("-");
+                contextMenustrip.Items.Add(new ToolStripMenuItem("Remove Keyword", null, RemoveKeyword_Click));
+                contextMenustrip.Items.Add("-");
+                contextMenustrip.Items.Add(new ToolStripMenuItem("Copy to Clipboard", null, Clipboard_Click));
+                contextMenustrip.Items.Add(new ToolStripMenuItem("Select All", null, SelectAllKeyword_Click));
+
+                contextMenustrip.Show(KeywordGrid, new Point(e.X, e.Y));
+            }
+            else
+            {
+                // The keyword count check keeps the placeholder row out, since its cell 0 holds
+                // text that Convert.ToInt32 cannot turn into an ID.
+                if (KeywordManager.GetkeywordCount(KeywordManager.Owner.Myproject) > 0 && KeywordGrid.SelectedRows.Count == 1)
+                {
+                    _ChartKeywordID = Convert.ToInt32(KeywordGrid.SelectedRows[0].Cells[0].Value);
+                    LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.ToString().Trim(), SetToDays(cmbKeywordChartTime.Text.ToString()));
+                    BindKeywordDataPanel(panel14, KeywordGrid);
+                }
+            }
+        }
+
+        private void BindKeywordDataPanel(System.Windows.Forms.Control Parentcontrol, DataGridView GridView)
+        {
+            panelViewGridData.Visible = false;
+            // Adding the panel to Parentcontrol moves it there from any earlier parent, so one
+            // panel serves whichever grid called this.
+            Parentcontrol.Controls.Add(panelViewGridData);
+            // Labels from the previous selection are removed before the new set is built.
+            panelViewGridData.Controls.Clear();
+            if (GridView.SelectedRows.Count == 1)
+            {
+                for (int i = 1; i < GridView.ColumnCount; i++)
+                {
+                    System.Windows.Forms.Label l = new System.Windows.Forms.Label();
+                    System.Windows.Forms.Label Lvalue = new System.Windows.Forms.Label();
+                    // Each column adds two labels, so newcount grows by 2 per column and rows sit
+                    // 20 pixels apart: column 1 at y 2, column 2 at y 22, column 3 at y 42.
+                    int newcount = panelViewGridData.Controls.OfType<System.Windows.Forms.Label>().ToList().Count;
+                    l.Location = new Point(2, (10 * newcount) + 2);
+                    l.Size = new Size(123, 17);
+                    l.Font = new Font("Segoe UI", 9, FontStyle.Bold);
+                    l.Name = GridView.Columns[i].ToolTipText + newcount.ToString();
+                    l.TextAlign = ContentAlignment.MiddleRight;
+                    // Header text is cut to 16 characters here and values to 25 below, ahead of
+                    // the fixed 123-pixel header label.
+                    if (GridView.Columns[i].ToolTipText.Length > 16)
+                    {
+                        l.Text = GridView.Columns[i].ToolTipText.Substring(0, 16) + " :";
+                    }
+                    else
+                    {
+                        l.Text = GridView.Columns[i].ToolTipText + " :";
+                    }
+
+                    Lvalue.Location = new Point(124, (10 * newcount) + 2);
+                    Lvalue.AutoSize = true;
+                    Lvalue.Font = new System.Drawing.Font("Segoe UI", 9, FontStyle.Regular);
+                    Lvalue.Name = GridView.SelectedRows[0].Cells[i].Value?.ToString() + newcount.ToString();
+                    // Null values fall to the else branch and leave the label text empty.
+                    if (GridView.SelectedRows[0].Cells[i].Value?.ToString().Length > 25 && GridView.SelectedRows[0].Cells[i].Value != null)
+                    {
+                        Lvalue.Text = GridView.SelectedRows[0].Cells[i].Value?.ToString().Substring(0, 25);
+                    }
+                    else
+                    {
+                        Lvalue.Text = GridView.SelectedRows[0].Cells[i].Value?.ToString();
+                    }
+
+
+                    panelViewGridData.Controls.Add(l);
+                    panelViewGridData.Controls.Add(Lvalue);
+                    panelViewGridData.Visible = true;
+
+                }
+            }
+        }
+
+        private void cmbKeywordChartTime_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            // Until a keyword has been picked the ID is 0, and the chart is left as it is.
+            if (_ChartKeywordID > 0)
+            {
+                LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.ToString().Trim(), SetToDays(cmbKeywordChartTime.Text.ToString()));
+            }
+        }
+
+        private void cmbRegion_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            if (_ChartKeywordID > 0)
+            {
+                LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.ToString().Trim(), SetToDays(cmbKeywordChartTime.Text.ToString()));
+            }
+        }
+
+        private void RemoveKeyword_Click(object sender, EventArgs e)
+        {
+            if (KeywordGrid.Rows[0].Cells[1].Value != null)
+            {
+                if (KeywordGrid.Rows[0].Cells[1].Value?.ToString() == "No Keywords found")
+                {
+                    MessageBox.Show("You have not added any keywords in this project.", "No Keywords Found", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+            }
+            if (KeywordGrid.Rows[0].Cells[1].Value?.ToString() != "No Keywords found"
+                && MessageBox.Show("Remove (" + KeywordGrid.SelectedRows.Count + ") keywords from this project.\n Are you sure you want to proceed?", "Removal Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                // The grid is reloaded only after the loop, so SelectedRows stays unchanged while
+                // keywords are deleted.
+                for (int i = 0; i <= KeywordGrid.SelectedRows.Count - 1; i++)
+                {
+                    int id = Convert.ToInt32(KeywordGrid.SelectedRows[i].Cells[0].Value);
+                    // The keyword is fetched before it is deleted, because its VideoID is still
+                    // needed to delete the linked video afterwards.
+                    KeywordManager.Keyword k = KeywordManager.GetKeyword(KeywordManager.KeyowrdBY.KeywordID, id, "");
+                    KeywordManager.DeleteKeyword(id);
+                    VideoManager.DeleteVideo(k.VideoID);
+                }
+                LoadKeyWordGrid();
+            }
+        }
+        #endregion
+
+        #region Keyword Compettitor tab BindingFunction
+
+        private void BindKeywordCompetitorTab()
+        {
+            TabKeywordChart.BringToFront();
+            ComkeywordGrid.Rows.Clear();
+            // Kid stays 0 when no keyword is selected, and BindCombo then fills both combos with
+            // placeholders.
+            int Kid = 0;
+            ComboBoxHandler.BindRegionCombo(cmbKeywordRegion, false);
+            ComboBoxHandler.BindkeywordCombo(cmbKeywordtext, _lastindex);
+            if (cmbKeywordtext.SelectedValue != null)
+            {
+                Kid = Convert.ToInt32(cmbKeywordtext.SelectedValue);
+                if (Kid > 0)
+                {
+                    LoadKeyWordCompetitorGrid(KeywordManager.Owner.Competitor, Kid, Kid);
+                }
+            }
+            else
+            {
+                LoadKeyWordCompetitorGrid(KeywordManager.Owner.Competitor, 0, 0);
+            }
+
+            BindCombo(Kid);
+            BindComKeywordPanels();
+        }
+
+        private void BindCombo(int kid)
+        {
+            if (kid > 0)
+            {
+                // A keyword without a linked video leaves the video combo with a placeholder
+                // instead of a list.
+                int vidoid = KeywordManager.GetKeyword(KeywordManager.KeyowrdBY.KeywordID, kid, "").VideoID;
+                if (vidoid > 0)
+                {
+                    ComboBoxHandler.BindkeywordVideoCombo(cmbKeywordVideo, 0, vidoid, VideoManager.Owner.Competitor, cmbKeywordtext, _lastindex);
+                }
+                else
+                {
+                    // DataSource has to be cleared before Items can be changed, because a bound
+                    // ComboBox rejects edits to Items.
+                    cmbKeywordVideo.DataSource = null;
+                    cmbKeywordVideo.Items.Clear();
+                    cmbKeywordVideo.Items.Add("No Video found");
+                    cmbKeywordVideo.SelectedIndex = 0;
+                }
+            }
+            else
+            {
+                // When there is no keyword, both the keyword and video combos get placeholders,
+                // and the code below resets the chart.
+                cmbKeywordtext.DataSource = null;
+                cmbKeywordtext.Items.Clear();
+                cmbKeywordtext.Items.Add("No Keyword found");
+                cmbKeywordtext.SelectedIndex = 0;
+                cmbKeywordVideo.DataSource = null;
+                cmbKeywordVideo.Items.Clear();
+                cmbKeywordVideo.Items.Add("No Video found");
+                cmbKeywordVideo.SelectedIndex = 0;
+            }
+            // With only a placeholder item and no DataSource, SelectedValue is null and
+            // Convert.ToInt32 turns it into 0, which leads to the empty-chart branch.
+            int vid = Convert.ToInt32(cmbKeywordVideo.SelectedValue);
+            if (vid > 0)
+            {
+                ComboBoxHandler.BindkeywordVideoCombo(cmbKeywordComVideoURL, vid, 0, VideoManager.Owner.Competitor, cmbKeywordtext, _lastindex);
+                setKeywordChart(vid);
+            }
+            else
+            {
+                setKeywordChart(0);
+                cmbKeywordComVideoURL.DataSource = null;
+                cmbKeywordComVideoURL.Items.Clear();
+                cmbKeywordComVideoURL.Items.Add("No Video found");
+                cmbKeywordComVideoURL.SelectedIndex = 0;
+            }
+        }
+        #endregion
+
+    }
+}
