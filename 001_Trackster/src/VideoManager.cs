@@ -1,4 +1,4 @@
-using AngleSharp.Parser.Html;
+using AngleSharp.Html.Parser;
 using CsvHelper;
 using System;
 using System.Collections.Generic;

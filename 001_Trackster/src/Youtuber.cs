@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using Newtonsoft.Json;
-using AngleSharp.Parser.Html;
+using AngleSharp.Html.Parser;
 using RestSharp;
 using CsvHelper;
 
@@ -41,7 +41,7 @@ namespace Trackster
 
                         var parser = new HtmlParser();
 
-                        var doc = parser.Parse(response.GetResponseStream());
+                        var doc = parser.ParseDocument(response.GetResponseStream());
 
                         foreach (var ele in doc.All.Where(x => x.ClassList.Contains("yt-lockup-thumbnail")))
                         {
