@@ -1689,9 +1689,9 @@ namespace Trackster
                             // own-video column.
                             if (item.ParentID == 0)
                             {
-                                // URL here holds the bare url column as read by getvideo's
-                                // VideoID. It is prefixed again to form a link.
-                                csv.WriteField("http://www.youtube.com/watch?v=" + item.URL);
+                                // VideoID holds the bare url column, so the prefix makes one
+                                // watch link.
+                                csv.WriteField("http://www.youtube.com/watch?v=" + item.VideoID);
                                 csv.WriteField("");
                                 csv.WriteField(item.Title);
                                 csv.WriteField(item.ViewCount);
@@ -1707,7 +1707,7 @@ namespace Trackster
                             else
                             {
                                 csv.WriteField("");
-                                csv.WriteField("http://www.youtube.com/watch?v=" + item.URL);
+                                csv.WriteField("http://www.youtube.com/watch?v=" + item.VideoID);
                                 csv.WriteField(item.Title);
                                 csv.WriteField(item.ViewCount);
                                 csv.WriteField(item.ChangeViews);
