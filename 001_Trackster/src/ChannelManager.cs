@@ -181,7 +181,7 @@ namespace Trackster
         /// </summary>
         public static string GetChannelIdFromUserName(string name)
         {
-            var restClient = new RestClient("https://www.googleapis.com/youtube/v3/channels");
+            var restClient = new RestClient(MyApp.YoutubeApiAddress + "channels");
             var search = new RestRequest();
             search.AddParameter("key", "YOUR_YOUTUBE_API_KEY");
             search.AddParameter("part", "id");
@@ -219,7 +219,7 @@ namespace Trackster
         public static List<Channel> GetChannel(string channelID)
         {
             var channels = new List<Channel>();
-            var client = new RestClient("https://www.googleapis.com/youtube/v3/channels");
+            var client = new RestClient(MyApp.YoutubeApiAddress + "channels");
             var search = new RestRequest();
             search.AddParameter("id", channelID);
             search.AddParameter("key", "YOUR_YOUTUBE_API_KEY");
@@ -677,7 +677,7 @@ namespace Trackster
             {
                 var cmd = conn.CreateCommand();
                 cmd.CommandText = qry;
-                cmd.Parameters.AddWithValue("channelId", channelId);
+                cmd.Parameters.AddWithValue("channelid", channelId);
                 using (var reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())

@@ -20,7 +20,7 @@ namespace Trackster
         {
             if (!String.IsNullOrEmpty(regionCode) && !String.IsNullOrEmpty(videoID))
             {
-                var baseAddress = String.Format("https://www.youtube.com/results?filters=video&lclk=video&&gl=" + regionCode + "&search_query={0}", keyword);
+                var baseAddress = String.Format(Globals.YoutubeAddress + "results?filters=video&lclk=video&&gl=" + regionCode + "&search_query={0}", keyword);
                 int count = 0;
                 // Reads pages 0 to 5, which is six requests. The count carries over between pages,
                 // so the result is the position across all the pages read.
@@ -42,6 +42,7 @@ namespace Trackster
                         var parser = new HtmlParser();
 
                         var doc = parser.ParseDocument(response.GetResponseStream());
+                        response.Close();
 
                         foreach (var ele in doc.All.Where(x => x.ClassList.Contains("yt-lockup-thumbnail")))
                         {

@@ -1,4 +1,3 @@
-using Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -78,7 +77,7 @@ namespace TubeAmplify
                         // An own top-level video fills the keyword name in column 1 and its id in
                         // column 2. Every other video leaves column 1 empty and puts its id in
                         // column 3, so the two kinds of row can be told apart.
-                        if (video.owner == VideoManager.Owner.Me && video.ParentID == 0)
+                        if (video.owner == VideoManager.Owner.Self && video.ParentID == 0)
                         {
                             row.Cells[0].Value = keyword.ID;
                             row.Cells[1].Value = keyword.Name;
@@ -564,7 +563,7 @@ namespace TubeAmplify
                         var vid = VideoManager.GetVideo(vidrank.VideoID);
                         // The red "(You)" series takes only points for the selected video, and
                         // only when that video is top-level and owned by Me.
-                        if (vidrank.VideoID == videoid && vid.ID == vidrank.VideoID && vid.ParentID == 0 && vid.owner == VideoManager.Owner.Me)
+                        if (vidrank.VideoID == videoid && vid.ID == vidrank.VideoID && vid.ParentID == 0 && vid.owner == VideoManager.Owner.Self)
                         {
                             if (!addsrieas.Exists(x => x == vid.Title + " (You)"))
                             {
@@ -574,8 +573,7 @@ namespace TubeAmplify
                             ChartHandler.CreateChartSrieas(chartKeyword, vid.Title + " (You)", Color.FromArgb(255, 29, 35), "Views", vidrank.Date.ToOADate(), vidrank.ChangeViews, 2, countresult, Competitor, true);
                         }
                         // Competitor points come from videos whose ParentID is the selected video.
-                        // The owner test is the same Me check used for the selected video itself.
-                        if (vidrank.Id == vid.ID && vid.ParentID == videoid && vid.owner == VideoManager.Owner.Me)
+                        if (vidrank.Id == vid.ID && vid.ParentID == videoid && vid.owner == VideoManager.Owner.Competitor)
                         {
                             if (Competitor == "All")
                             {

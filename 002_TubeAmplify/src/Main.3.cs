@@ -33,7 +33,7 @@ namespace TubeAmplify
                         // The keyword is reread after the dialog closes to pick up the video id it
                         // may have stored. This runs whether the dialog was accepted or cancelled.
                         int parentid = KeywordManager.GetKeyword(KeywordManager.KeyowrdBY.ID, keywordid).VideoID;
-                        ComboBoxHandler.BindkeywordVideoCombo(cmbKeywordVideo, 0, parentid, VideoManager.Owner.User, cmbKeywordtext, _lastindex);
+                        ComboBoxHandler.BindkeywordVideoCombo(cmbKeywordVideo, 0, parentid, VideoManager.Owner.Self, cmbKeywordtext, _lastindex);
                         RefreshData();
                     }
                     else
@@ -331,7 +331,7 @@ namespace TubeAmplify
                         // The user's top-level video shows its id in column 1 with left padding.
                         // Every other video uses column 2, which keeps the user's row visibly
                         // apart.
-                        if (value.owner == VideoManager.Owner.User && value.ParentID == 0)
+                        if (value.owner == VideoManager.Owner.Self && value.ParentID == 0)
                         {
                             row.Cells[0].Value = value.ID;
                             row.Cells[1].Value = value.VideoID;
@@ -547,11 +547,11 @@ namespace TubeAmplify
                             // video is drawn in red, competitors in blue.
                             ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Views", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeViews, 2, count, Channel, true);
                         }
-                        else if (channeltype == VideoManager.VideoType.Likes)
+                        else if (channeltype == VideoManager.VideoType.Like)
                         {
                             ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Likes", keywordrank[i].Date.Date.ToOADate(), keywordrank[i].ChangeLikes, 2, count, Channel, true);
                         }
-                        else if (channeltype == VideoManager.VideoType.commitment)
+                        else if (channeltype == VideoManager.VideoType.Comment)
                         {
                             ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Comments", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeComments, 2, count, Channel, true);
                         }
@@ -572,11 +572,11 @@ namespace TubeAmplify
                             {
                                 ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeViews, 1, count, Channel, false);
                             }
-                            else if (channeltype == VideoManager.VideoType.Likes)
+                            else if (channeltype == VideoManager.VideoType.Like)
                             {
                                 ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Likes", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeLikes, 1, count, Channel, false);
                             }
-                            else if (channeltype == VideoManager.VideoType.commitment)
+                            else if (channeltype == VideoManager.VideoType.Comment)
                             {
                                 ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeComments, 1, count, Channel, false);
                             }
@@ -591,11 +591,11 @@ namespace TubeAmplify
                             {
                                 ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeViews, 1, count, Channel, false);
                             }
-                            else if (channeltype == VideoManager.VideoType.Likes)
+                            else if (channeltype == VideoManager.VideoType.Like)
                             {
                                 ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Likes", keywordrank[i].Date.Date.ToOADate(), keywordrank[i].ChangeLikes, 1, count, Channel, false);
                             }
-                            else if (channeltype == VideoManager.VideoType.commitment)
+                            else if (channeltype == VideoManager.VideoType.Comment)
                             {
                                 ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeComments, 1, count, Channel, false);
                             }

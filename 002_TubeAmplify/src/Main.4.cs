@@ -33,15 +33,15 @@ namespace TubeAmplify
             }
             else if (this.TabChartVideo.SelectedTab == this.TabChartVideo.TabPages["tbvideolike"])
             {
-                this.BindVideoChartData(this.chartVideoLike, VideoManager.VideoType.Likes, ParentID, ParentID, Child, AppGlobals.SetToDaysForChannel(this.cmbVideoLike.Text.ToString()));
+                this.BindVideoChartData(this.chartVideoLike, VideoManager.VideoType.Like, ParentID, ParentID, Child, AppGlobals.SetToDaysForChannel(this.cmbVideoLike.Text.ToString()));
             }
             else if (this.TabChartVideo.SelectedTab == this.TabChartVideo.TabPages["tbvideocomment"])
             {
-                this.BindVideoChartData(this.chartvideoComment, VideoManager.VideoType.Comments, ParentID, ParentID, Child, AppGlobals.SetToDaysForChannel(this.cmbVideoComment.Text.ToString()));
+                this.BindVideoChartData(this.chartvideoComment, VideoManager.VideoType.Comment, ParentID, ParentID, Child, AppGlobals.SetToDaysForChannel(this.cmbVideoComment.Text.ToString()));
             }
             else
             {
-                this.BindVideoChartData(this.chartVideoDislike, VideoManager.VideoType.Dislikes, ParentID, ParentID, Child, AppGlobals.SetToDaysForChannel(this.cmbVideoDislike.Text.ToString()));
+                this.BindVideoChartData(this.chartVideoDislike, VideoManager.VideoType.Dislike, ParentID, ParentID, Child, AppGlobals.SetToDaysForChannel(this.cmbVideoDislike.Text.ToString()));
             }
         }
 
@@ -214,7 +214,7 @@ namespace TubeAmplify
                     // Account rows put the URL in column 1 with left padding, while competitor
                     // rows use column 2. The filled URL column therefore shows the owner; the
                     // other columns match in both branches.
-                    if (listChannelItem.Owner == ChannelManager.Owner.Account)
+                    if (listChannelItem.Owner == ChannelManager.Owner.Self)
                     {
                         dr.Cells[0].Value = listChannelItem.ID;
                         dr.Cells[1].Value = listChannelItem.URL;
@@ -395,7 +395,7 @@ namespace TubeAmplify
                         // recorded here.
                         if (!alreadyAdded.Exists(x => x == keywordrank[i].Title))
                         {
-                            if (keywordrank[i].Owner == ChannelManager.Owner.Account)
+                            if (keywordrank[i].Owner == ChannelManager.Owner.Self)
                             {
                                 // The " (You)" suffix is part of the series name, so the account's
                                 // CreateChartSrieas calls below must append the same suffix.
@@ -422,17 +422,17 @@ namespace TubeAmplify
                             // Account series are drawn in red and competitor series in blue. A
                             // ChannelType other than Views, Subscribers or Comments adds the
                             // series but no points.
-                            if (keywordrank[i].Owner == ChannelManager.Owner.Account)
+                            if (keywordrank[i].Owner == ChannelManager.Owner.Self)
                             {
                                 if (channeltype == ChannelManager.ChannelType.Views)
                                 {
                                     ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Views", lra[j].Date.ToOADate(), lra[j].ChangeViews, 2, count, Channel, true);
                                 }
-                                else if (channeltype == ChannelManager.ChannelType.Subscribers)
+                                else if (channeltype == ChannelManager.ChannelType.Subscriber)
                                 {
                                     ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Subscribers", lra[j].Date.ToOADate(), lra[j].ChangeSubscriber, 2, count, Channel, true);
                                 }
-                                else if (channeltype == ChannelManager.ChannelType.Comments)
+                                else if (channeltype == ChannelManager.ChannelType.Comment)
                                 {
                                     ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Comments", lra[j].Date.ToOADate(), lra[j].ChangeComments, 2, count, Channel, true);
                                 }
@@ -445,11 +445,11 @@ namespace TubeAmplify
                                     {
                                         ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", lra[j].Date.ToOADate(), lra[j].ChangeViews, 1, count, Channel, false);
                                     }
-                                    else if (channeltype == ChannelManager.ChannelType.Subscribers)
+                                    else if (channeltype == ChannelManager.ChannelType.Subscriber)
                                     {
                                         ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Subscribers", lra[j].Date.ToOADate(), lra[j].ChangeSubscriber, 1, count, Channel, false);
                                     }
-                                    else if (channeltype == ChannelManager.ChannelType.Comments)
+                                    else if (channeltype == ChannelManager.ChannelType.Comment)
                                     {
                                         ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", lra[j].Date.ToOADate(), lra[j].ChangeComments, 1, count, Channel, false);
                                     }
@@ -461,11 +461,11 @@ namespace TubeAmplify
                                     {
                                         ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", lra[j].Date.ToOADate(), lra[j].ChangeViews, 1, count, Channel, false);
                                     }
-                                    else if (channeltype == ChannelManager.ChannelType.Subscribers)
+                                    else if (channeltype == ChannelManager.ChannelType.Subscriber)
                                     {
                                         ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Subscribers", lra[j].Date.ToOADate(), lra[j].ChangeSubscriber, 1, count, Channel, false);
                                     }
-                                    else if (channeltype == ChannelManager.ChannelType.Comments)
+                                    else if (channeltype == ChannelManager.ChannelType.Comment)
                                     {
                                         ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", lra[j].Date.ToOADate(), lra[j].ChangeComments, 1, count, Channel, false);
                                     }
@@ -556,12 +556,12 @@ namespace TubeAmplify
             }
             else if (this.TABChannelChart.SelectedTab == this.TABChannelChart.TabPages["tbchannelsubscriber"])
             {
-                this.BindChannelChartData(this.chartChannelSubscriber, ChannelManager.ChannelType.Subscribers, this.cmbCompatitorChannelURL.Text.ToString().Trim(), AppGlobals.SetToDaysForChannel(this.cmbChannelSubscriber.Text.ToString()));
+                this.BindChannelChartData(this.chartChannelSubscriber, ChannelManager.ChannelType.Subscriber, this.cmbCompatitorChannelURL.Text.ToString().Trim(), AppGlobals.SetToDaysForChannel(this.cmbChannelSubscriber.Text.ToString()));
                 this.BindKeywordDataPanel(panelchannelSubscriber, ComChannelGrid);
             }
             else
             {
-                this.BindChannelChartData(this.chartChannelComment, ChannelManager.ChannelType.Comments, this.cmbCompatitorChannelURL.Text.ToString().Trim(), AppGlobals.SetToDaysForChannel(this.cmbChannelComment.Text.ToString()));
+                this.BindChannelChartData(this.chartChannelComment, ChannelManager.ChannelType.Comment, this.cmbCompatitorChannelURL.Text.ToString().Trim(), AppGlobals.SetToDaysForChannel(this.cmbChannelComment.Text.ToString()));
                 this.BindKeywordDataPanel(panelchannelcomment, ComChannelGrid);
             }
         }

@@ -260,8 +260,8 @@ namespace TubeAmplify
             // or below, leaves the competitor combo, grid and chart as they were.
             if (val > 0)
             {
-                ComboBoxHandler.BindCompetitonVideoTabCombo(this.cmbCompetitorVideoList, val, 0, VideoManager.Owner.UserVideo, this._lastVideoComboindex);
-                this.LoadVideoCompetitorGrid(VideoManager.Owner.UserVideo, val, val);
+                ComboBoxHandler.BindCompetitonVideoTabCombo(this.cmbCompetitorVideoList, val, 0, VideoManager.Owner.Self, this._lastVideoComboindex);
+                this.LoadVideoCompetitorGrid(VideoManager.Owner.Self, val, val);
                 this.setVideoChart();
             }
         }
