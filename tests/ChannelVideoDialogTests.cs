@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Trackster;
 using TubeAmplify;
 using Xunit;
+using static DialogDriver;
 
 /// <summary>
 /// The channel and video dialogs driven as a user would, on the replacement server.
@@ -18,9 +19,7 @@ public class ChannelVideoDialogTests
         Globals.WatchDog.DatabasePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
     }
 
-    private static Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
 
-    private static Tuple<Type, Action<Form>> Step<T>(Action<T> act) where T : Form => Tuple.Create<Type, Action<Form>>(typeof(T), f => act((T)f));
 
     private static void Enter(Form f, string url, string button)
     {
@@ -28,43 +27,6 @@ public class ChannelVideoDialogTests
         ((Button)Find(f, button)).PerformClick();
     }
 
-    /// <summary>
-    /// Shows the dialog; a timer on its message loop closes each message box, keeping its caption,
-    /// and runs each step on the newest open window of the step's type once it is free.
-    /// </summary>
-    private static List<string> Drive(Form dialog, params Tuple<Type, Action<Form>>[] steps)
-    {
-        var captions = new List<string>();
-        var queue = new Queue<Tuple<Type, Action<Form>>>(steps);
-        var busy = new HashSet<Form>();
-        var end = DateTime.Now.AddSeconds(30);
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            var open = Application.OpenForms.Cast<Form>().Where(x => x.Visible && !x.InvokeRequired).ToList();
-            var box = open.FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
-            if (box != null)
-            {
-                captions.Add(box.Text);
-                box.Close();
-                return;
-            }
-            if (DateTime.Now > end)
-                open.ForEach(x => x.Close());
-            var form = queue.Count == 0 ? null : open.LastOrDefault(x => x.GetType() == queue.Peek().Item1);
-            if (form == null || busy.Contains(form))
-                return;
-            var act = queue.Dequeue().Item2;
-            busy.Add(form);
-            // Run outside the tick, which does not fire again while its handler runs.
-            form.BeginInvoke(new Action(() => { act(form); busy.Remove(form); }));
-        };
-        timer.Start();
-        dialog.ShowDialog();
-        timer.Dispose();
-        Assert.Empty(queue);
-        return captions;
-    }
 
     [Fact]
     public void AddCompetitorChannel_adds_by_user_url_and_answers_empty_unknown_and_stored()

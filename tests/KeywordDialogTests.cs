@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Trackster;
 using TubeAmplify;
 using Xunit;
+using static DialogDriver;
 using KM = Trackster.KeywordManager;
 
 /// <summary>
@@ -22,9 +23,7 @@ public class KeywordDialogTests
         AppGlobals.Main = new Main();
     }
 
-    private static Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
 
-    private static Tuple<Type, Action<Form>> Step<T>(Action<T> act) where T : Form => Tuple.Create<Type, Action<Form>>(typeof(T), f => act((T)f));
 
     private static Tuple<Type, Action<Form>> Enter<T>(params string[] boxesThenButton) where T : Form => Step<T>(f =>
     {
@@ -33,42 +32,6 @@ public class KeywordDialogTests
         ((Button)Find(f, boxesThenButton.Last())).PerformClick();
     });
 
-    /// <summary>
-    /// Shows the dialog; a timer on the message loop closes each message box, keeping its caption,
-    /// and runs each step on the newest open window of its type once that window is free.
-    /// </summary>
-    private static List<string> Drive(Form dialog, params Tuple<Type, Action<Form>>[] steps)
-    {
-        var captions = new List<string>();
-        var queue = new Queue<Tuple<Type, Action<Form>>>(steps);
-        var busy = new HashSet<Form>();
-        var end = DateTime.Now.AddSeconds(60);
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            var open = Application.OpenForms.Cast<Form>().Where(x => x.Visible && !x.InvokeRequired).ToList();
-            var box = open.FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
-            if (box != null)
-            {
-                captions.Add(box.Text);
-                box.Close();
-                return;
-            }
-            if (DateTime.Now > end)
-                open.ForEach(x => x.Close());
-            var form = queue.Count == 0 ? null : open.LastOrDefault(x => x.GetType() == queue.Peek().Item1);
-            if (form == null || busy.Contains(form))
-                return;
-            var act = queue.Dequeue().Item2;
-            busy.Add(form);
-            form.BeginInvoke(new Action(() => { act(form); busy.Remove(form); }));
-        };
-        timer.Start();
-        dialog.ShowDialog();
-        timer.Dispose();
-        Assert.Empty(queue);
-        return captions;
-    }
 
     private static void AssertRanked(KM.Keyword k, string name, string videoId, int rank, int googleRank)
     {
