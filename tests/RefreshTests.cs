@@ -123,8 +123,10 @@ public class RefreshTests : IClassFixture<RefreshFixture>
     public void Keyword_refresh_stores_new_ranks_with_region_ranks()
     {
         var keywords = AddKeywords();
+        // g0 shows in the US and the second region only, so the first region ranks the rest one higher.
+        _fx.Save(d => d.videos[0].regions = new List<string> { "US", AppGlobals.dctregion.Values.Last().RegionCode });
         Run("Keywords ranking in regions", m => m.RefreshDataFromYoutube(Task.Runer.Keyword), m => m.RefreshDataFromYoutube(Task.Runer.KeywodUpdateWitRegions));
-        Assert.Equal(new[] { new[] { 4, 4, 4, 4 }, new[] { 4, 4, 4, 4 }, new[] { 6, 6, 6, 6 } }, Ranks(keywords));
+        Assert.Equal(new[] { new[] { 4, 4, 3, 4 }, new[] { 4, 4, 3, 4 }, new[] { 6, 6, 5, 6 } }, Ranks(keywords));
         _fx.Save(d => d.videos[5].viewCount = 5000);
         Run("Keywords ranking in regions", m => m.RefreshDataFromYoutube(Task.Runer.Keyword), m => m.RefreshDataFromYoutube(Task.Runer.KeywodUpdateWitRegions));
         Assert.Equal(new[] { new[] { 5, 5, 5, 5 }, new[] { 5, 5, 5, 5 }, new[] { 1, 1, 1, 1 } }, Ranks(keywords));

@@ -28,6 +28,8 @@ namespace Stubs
         public long viewCount, likeCount, dislikeCount, commentCount;
         public List<string> tags = new List<string>();
         public List<string> related = new List<string>();
+        // The region codes where the video shows on YouTube's results page; null shows it everywhere.
+        public List<string> regions;
     }
 
     public class PlatformData
@@ -191,11 +193,15 @@ namespace Stubs
         }
 
         // Page N (0 when absent) holds matches 20N+1..20N+20, so GetRank's pages 0..5 count positions 1..120 without repeats.
+        // With gl, the videos whose region list lacks that code are left out.
         private static string Results(PlatformData data, NameValueCollection q)
         {
             int page;
             int.TryParse(q["page"], out page);
-            var links = Matching(data, q["search_query"]).Skip(Math.Max(page, 0) * PageSize).Take(PageSize)
+            var gl = q["gl"];
+            var links = Matching(data, q["search_query"])
+                .Where(v => gl == null || v.regions == null || v.regions.Contains(gl, StringComparer.OrdinalIgnoreCase))
+                .Skip(Math.Max(page, 0) * PageSize).Take(PageSize)
                 .Select(v => "<div class=\"yt-lockup-thumbnail\"><a href=\"/watch?v=" + v.id + "\">" + WebUtility.HtmlEncode(v.title) + "</a></div>");
             return "<html><body>\n" + String.Join("\n", links) + "\n</body></html>";
         }
