@@ -33,12 +33,13 @@ namespace Trackster
         }
 
         /// <summary>
-        /// The channel ID in a channel URL or ID; a ".../user/NAME" URL is resolved through the API.
+        /// The channel ID in a channel URL or ID. Channel IDs start with "UC"; anything else is a
+        /// user name, resolved through the API ("" when unknown).
         /// </summary>
-        private static string GetChannelId(string url)
+        public static string GetChannelId(string url)
         {
             var id = Globals.GetChannelString(url);
-            return url.Contains("/user/") ? ChannelManager.GetChannelIdFromUserName(id) : id;
+            return id.StartsWith("UC") ? id : ChannelManager.GetChannelIdFromUserName(id);
         }
 
         /// <summary>

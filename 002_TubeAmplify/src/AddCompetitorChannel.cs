@@ -26,12 +26,7 @@ namespace TubeAmplify
                 MessageBox.Show("Please enter a channel URL or ID.", "Add Competitor", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // Channel IDs start with "UC"; anything else is a user name, resolved to its ID.
-            string id = Globals.GetChannelString(url);
-            if (!id.StartsWith("UC"))
-            {
-                id = ChannelManager.GetChannelIdFromUserName(id);
-            }
+            string id = RelatedChannelManager.GetChannelId(url);
             List<ChannelManager.Channel> channels = string.IsNullOrEmpty(id) ? new List<ChannelManager.Channel>() : ChannelManager.GetChannel(id);
             if (channels.Count == 0)
             {
