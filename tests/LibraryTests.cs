@@ -138,11 +138,17 @@ public class LibraryTests
         var rows = CM.GetChannelRank(a);
         Assert.Equal(new long[] { 400, 300, 200, 100 }, rows.Select(x => x.Views));
         Assert.Equal(new[] { 0, 1, 2, 3 }, rows.Select(x => (int)(DateTime.Now.Date - x.Date).TotalDays));
+        // The owner's channel comes with its newest snapshot.
+        Assert.Equal(400, CM.GetChannel(CM.Owner.Self).Views);
         // A snapshot from yesterday leaves no gap.
         var b = Channel("UCb", 10);
         Sql("UPDATE channelstats SET datetime=@p0 WHERE channelid=@p1", Day(1), b);
         CM.InsertorUpdateChannel(new List<CM.Channel> { new CM.Channel { Title = "TUCb", URL = "UCb", Views = 30 } }, false, true);
         Assert.Equal(new long[] { 30, 10 }, CM.GetChannelRank(b).Select(x => x.Views));
+        // A new channel has no day to fill from: it gets today's snapshot alone, at once.
+        var fill = System.Threading.Tasks.Task.Run(() => CM.InsertorUpdateChannel(new List<CM.Channel> { new CM.Channel { Title = "TUCc", URL = "UCc", Views = 5 } }, false, true));
+        Assert.True(fill.Wait(10000));
+        Assert.Equal(new long[] { 5 }, CM.GetChannelRank(CM.GetChannelIDFromDatabase("UCc")).Select(x => x.Views));
     }
 
     [Fact]
@@ -184,6 +190,10 @@ public class LibraryTests
         VM.DeleteParentChildVideo(v.ID);
         Assert.Equal(0, VM.GetVideosCount());
         Assert.Equal(0, Count("vidstats"));
+        // A channel title with spaces around it, or none, still gives the new row its ID.
+        Assert.NotEqual(0, VM.AddVideo(new VM.Video { Title = "Spaced", VideoID = "s1", ChannelTitle = " Ch ", PublishAt = DateTime.Now }).ID);
+        Assert.NotEqual(0, VM.AddVideo(new VM.Video { Title = "None", VideoID = "n1", PublishAt = DateTime.Now }).ID);
+        Assert.NotEqual(0, VM.AddVideoTab(new VM.Video { Title = "None", VideoID = "n1", PublishAt = DateTime.Now }).ID);
     }
 
     [Fact]

@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using Newtonsoft.Json;
 using Stubs;
 using Trackster;
@@ -30,12 +32,10 @@ public class PlatformFixture : IDisposable
         for (var i = 0; i < 30; i++)
             data.videos.Add(new VideoData { id = "v" + i, title = i == 24 ? "Song clip" : "Guitar Lesson " + i, tags = { i == 24 ? "GUITAR LESSON" : "music" }, channelId = "UCa", channelTitle = "TUCa", publishedAt = "2021-05-06T07:08:09Z", viewCount = 1000 - i, likeCount = 50 - i, dislikeCount = i, commentCount = 7 + i });
         data.videos[0].related = new List<string> { "v1", "gone", "v2" };
+        data.videos.Add(new VideoData { id = "v30", title = "Braces", tags = { "c# {basics}" }, channelId = "UCb", channelTitle = "TUCb" });
         var path = Path.GetTempFileName();
         File.WriteAllText(path, JsonConvert.SerializeObject(data));
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        var port = WebTests.FreePort();
         _server = new PlatformServer(port, path);
         _server.Start();
         var b = "http://127.0.0.1:" + port + "/";
@@ -57,6 +57,15 @@ public class PlatformCollection : ICollectionFixture<PlatformFixture> { }
 [Collection("Platform")]
 public class WebTests
 {
+    public static int FreePort()
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        return port;
+    }
+
     [Fact]
     public void GetChannel_returns_the_counts_of_the_known_ids()
     {
@@ -76,6 +85,11 @@ public class WebTests
         Assert.Equal(new[] { "TUCb", "TUCd" }, list.Select(x => x.Title));
         Assert.Equal(new long[] { 2000, 4000 }, list.Select(x => x.Views));
         Assert.Equal(new long[] { 400, 800 }, list.Select(x => x.TotalComments));
+        // A competitor stays a competitor, and channels past the first 50 are fetched too.
+        var more = Enumerable.Range(0, 50).Select(i => new ChannelManager.Channel { URL = "UCx" + i }).ToList();
+        more.Add(new ChannelManager.Channel { URL = "UCe", Owner = ChannelManager.Owner.Competitor });
+        ChannelManager.InsertorUpdateChannel(more, true);
+        Assert.Equal("TUCe", ChannelManager.GetChannel(ChannelManager.Owner.Competitor).Title);
     }
 
     [Fact]
@@ -100,6 +114,33 @@ public class WebTests
         Assert.Equal(25, Youtuber.GetRank("v24", "guitar lesson", "US"));
         Assert.Equal(0, Youtuber.GetRank("nope", "guitar lesson", "US"));
         Assert.Equal(0, Youtuber.GetRank("v3", "guitar lesson", ""));
+        Assert.Equal(1, Youtuber.GetRank("v30", "c# {basics}", "US"));
+        // Thumbnails linking to a channel or without a link still take their places.
+        var page = new HttpListener();
+        var b = "http://127.0.0.1:" + FreePort() + "/";
+        page.Prefixes.Add(b);
+        page.Start();
+        ThreadPool.QueueUserWorkItem(_ =>
+        {
+            var ctx = page.GetContext();
+            var html = Encoding.UTF8.GetBytes("<div class=\"yt-lockup-thumbnail\"><a href=\"/channel/UCa\">c</a></div><div class=\"yt-lockup-thumbnail\"><a>x</a></div><div class=\"yt-lockup-thumbnail\"><a href=\"/watch?v=v9\">v</a></div>");
+            ctx.Response.OutputStream.Write(html, 0, html.Length);
+            ctx.Response.Close();
+        });
+        var address = Globals.YoutubeAddress;
+        try
+        {
+            Globals.YoutubeAddress = b;
+            Assert.Equal(3, Youtuber.GetRank("v9", "guitar lesson", "US"));
+            // A page that can't be read gives -1, not a rank.
+            page.Stop();
+            Assert.Equal(-1, Youtuber.GetRank("v9", "guitar lesson", "US"));
+        }
+        finally
+        {
+            Globals.YoutubeAddress = address;
+            page.Close();
+        }
     }
 
     [Fact]

@@ -158,10 +158,9 @@ namespace Trackster
             // The previous result is replaced, not added to.
             _RelatedChannels = new List<RelatedChannelManager.Channel>();
             var id = MyApp.GetChannelString(channelURL);
-            // A URL containing "uc" in any case is taken to hold a channel ID already. Any other
-            // URL is treated as holding a user name, which is resolved through the API. That
-            // lookup can return "".
-            if (!channelURL.ToLower().Contains("uc"))
+            // An ID starting with "UC" is taken to be a channel ID already. Anything else is
+            // treated as a user name, which is resolved through the API. That lookup can return "".
+            if (!id.StartsWith("UC"))
                 id = GetChannelIdFromUserName(id);
 
             var i = 0;
@@ -271,9 +270,9 @@ namespace Trackster
 
         /// <summary>
         /// Stores each channel and writes today's snapshot for it. When status is true, fresh
-        /// statistics are fetched from the API first, for the first 50 URLs only, since that is the
-        /// most one request returns. When status is false, the passed values are stored as they
-        /// are. The return value only reflects the last snapshot write.
+        /// statistics are fetched from the API first, 50 URLs a request, since that is the most one
+        /// request returns. When status is false, the passed values are stored as they are. The
+        /// return value only reflects the last snapshot write.
         /// </summary>
         public static bool InsertorUpdateChannel(List<Channel> channels, bool status, bool AddAverage = false)
         {
@@ -284,12 +283,13 @@ namespace Trackster
             }
             List<Channel> dataCollection;
             // With status true, the rest of the method works on the API result. Channels the API
-            // does not return are skipped, and Owner on the fetched items is left at its default,
-            // Self.
+            // does not return are skipped, and the fetched items take Owner from the passed ones.
             if (status)
             {
                 var ids = channels.Select(x => x.URL).ToArray();
-                dataCollection = GetChannel(string.Join(",", ids.Take(50)));
+                dataCollection = new List<Channel>();
+                for (var i = 0; i < ids.Length; i += 50)
+                    dataCollection.AddRange(GetChannel(string.Join(",", ids.Skip(i).Take(50))).Select(c => { c.Owner = channels.FirstOrDefault(x => x.URL == c.URL).Owner; return c; }));
             }
             else
             {
@@ -347,8 +347,9 @@ namespace Trackster
                 if (AddAverage)
                 {
                     var rankInformation = GetLastStausDate(channel.ID);
-                    //if last update date not today then add average and today stats
-                    if ((DateTime.Now.Date - rankInformation.Date.Date).TotalDays > 1)
+                    //if last update date not today then add average and today stats; a channel
+                    //without a stored snapshot (ID 0) has no day to fill from
+                    if (rankInformation.ID > 0 && (DateTime.Now.Date - rankInformation.Date.Date).TotalDays > 1)
                     {
                         // This walks from the last snapshot date up to yesterday. The first date
                         // is skipped because that row already exists, and today is written after
@@ -631,7 +632,7 @@ namespace Trackster
         {
             var channel = new Channel();
             var qry =
-                "SELECT * FROM channel CROSS JOIN channelstats on channel.id = channelstats.channelid WHERE channel.owner=@owner ORDER BY channel.id DESC LIMIT 1";
+                "SELECT * FROM channel CROSS JOIN channelstats on channel.id = channelstats.channelid WHERE channel.owner=@owner ORDER BY channel.id DESC, channelstats.datetime DESC LIMIT 1";
 
             using (var conn = DBManager.GetConnection())
             {

@@ -207,10 +207,10 @@ namespace Trackster
                 { "date", video.PublishAt.ToString("yyyy-MM-dd hh:mm:ss tt") },
                 { "owner",  video.owner.ToString()},
                 { "parentid",  video.ParentID },
-                { "channelTitle",  video.ChannelTitle}
+                { "channelTitle",  video.ChannelTitle?.Trim()}
             }) > 0)
             {
-                query = "SELECT id from video where title = @title and url=@url and channelTitle=@channelTitle ORDER BY id DESC LIMIT 1";
+                query = "SELECT id from video where title = @title and url=@url and channelTitle IS @channelTitle ORDER BY id DESC LIMIT 1";
                 object d = DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, query, new Dictionary<string, object> { { "title", video.Title?.Trim() }, { "url", video.VideoID?.Trim() }, { "channelTitle", video.ChannelTitle?.Trim() } });
                 if (d != null && d != DBNull.Value)
                 {
@@ -248,7 +248,7 @@ namespace Trackster
                 { "channelTitle", video.ChannelTitle }
             }) > 0)
             {
-                query = "SELECT id from videotab where title = @title and url=@url and channelTitle=@channelTitle ORDER BY id DESC LIMIT 1";
+                query = "SELECT id from videotab where title = @title and url=@url and channelTitle IS @channelTitle ORDER BY id DESC LIMIT 1";
                 object d = DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, query, new Dictionary<string, object>
                 {
                     { "title", video.Title.Trim() },
@@ -512,7 +512,7 @@ namespace Trackster
                 SQLiteCommand cmd = conn.CreateCommand();
                 cmd.CommandText = query;
                 cmd.Parameters.AddWithValue("chid", Id);
-                SQLiteDataReader myReader = cmd.ExecuteReader();
+                using (SQLiteDataReader myReader = cmd.ExecuteReader())
                 while (myReader.Read())
                 {
                     // If several rows matched, the last one read would win. ID is the key, so at
@@ -604,7 +604,7 @@ namespace Trackster
                 SQLiteCommand cmd = conn.CreateCommand();
                 cmd.CommandText = query;
                 cmd.Parameters.AddWithValue("chid", Id);
-                SQLiteDataReader myReader = cmd.ExecuteReader();
+                using (SQLiteDataReader myReader = cmd.ExecuteReader())
                 while (myReader.Read())
                 {
                     video = getvideo(myReader);
@@ -687,7 +687,7 @@ namespace Trackster
                 cmd.Parameters.AddWithValue("url", url);
                 // The parameter is bound even when the query does not use it.
                 cmd.Parameters.AddWithValue("parentid", parent);
-                SQLiteDataReader myReader = cmd.ExecuteReader();
+                using (SQLiteDataReader myReader = cmd.ExecuteReader())
                 while (myReader.Read())
                 {
                     video = getvideo(myReader);
@@ -712,7 +712,7 @@ namespace Trackster
                 cmd.CommandText = query;
                 cmd.Parameters.AddWithValue("url", url);
                 cmd.Parameters.AddWithValue("parentid", parent);
-                SQLiteDataReader myReader = cmd.ExecuteReader();
+                using (SQLiteDataReader myReader = cmd.ExecuteReader())
                 while (myReader.Read())
                 {
                     video = getvideo(myReader);
@@ -1242,7 +1242,7 @@ namespace Trackster
                 SQLiteCommand cmd = conn.CreateCommand();
                 cmd.CommandText = query;
                 cmd.Parameters.AddWithValue("parentid", videoId);
-                SQLiteDataReader myReader = cmd.ExecuteReader();
+                using (SQLiteDataReader myReader = cmd.ExecuteReader())
                 while (myReader.Read())
                 {
                     collection.Add(myReader["id"].ToString());
@@ -1280,7 +1280,7 @@ namespace Trackster
                 SQLiteCommand cmd = conn.CreateCommand();
                 cmd.CommandText = query;
                 cmd.Parameters.AddWithValue("parentid", videoId);
-                SQLiteDataReader myReader = cmd.ExecuteReader();
+                using (SQLiteDataReader myReader = cmd.ExecuteReader())
                 while (myReader.Read())
                 {
                     collection.Add(myReader["id"].ToString());
@@ -1345,7 +1345,7 @@ namespace Trackster
                     SQLiteCommand cmd = conn.CreateCommand();
                     cmd.CommandText = query;
                     cmd.Parameters.AddWithValue("parentid", videoid);
-                    SQLiteDataReader myReader = cmd.ExecuteReader();
+                    using (SQLiteDataReader myReader = cmd.ExecuteReader())
                     while (myReader.Read())
                     {
                         Video vid = new Video();
@@ -1507,7 +1507,7 @@ namespace Trackster
                     SQLiteCommand cmd = conn.CreateCommand();
                     cmd.CommandText = query;
                     cmd.Parameters.AddWithValue("parentid", videoid);
-                    SQLiteDataReader myReader = cmd.ExecuteReader();
+                    using (SQLiteDataReader myReader = cmd.ExecuteReader())
                     while (myReader.Read())
                     {
                         Video vid = new Video();

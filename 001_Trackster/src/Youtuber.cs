@@ -14,24 +14,24 @@ namespace Trackster
     {
         /// <summary>
         /// Returns the video's 1-based position in the search results for the keyword and region,
-        /// or 0.
+        /// 0 when it is not found, or -1 when a page can't be read.
         /// </summary>
         public static int GetRank(string videoID, string keyword, string regionCode)
         {
             if (!String.IsNullOrEmpty(regionCode) && !String.IsNullOrEmpty(videoID))
             {
-                var baseAddress = String.Format(Globals.YoutubeAddress + "results?filters=video&lclk=video&&gl=" + regionCode + "&search_query={0}", keyword);
+                var baseAddress = Globals.YoutubeAddress + "results?filters=video&lclk=video&&gl=" + regionCode + "&search_query=" + Uri.EscapeDataString(keyword);
                 int count = 0;
                 // Reads pages 0 to 5, which is six requests. The count carries over between pages,
                 // so the result is the position across all the pages read.
                 for (int j = 0; j <= 5; j++)
                 {
-                    // Any exception on a page ends that page. The loop then goes on to the next
-                    // page and the count keeps its value.
+                    // Any exception on a page ends the search with -1, since the positions after it
+                    // can't be counted.
                     try 
                     { 
                     
-                        var http = (HttpWebRequest)WebRequest.Create(String.Format(baseAddress + "&page={0}", j));
+                        var http = (HttpWebRequest)WebRequest.Create(baseAddress + "&page=" + j);
 
                         http.CookieContainer = new CookieContainer();
                         // Each request gets a new cookie container, so no cookies carry over
@@ -49,18 +49,18 @@ namespace Trackster
                             // The count goes up before the link is checked, so a thumbnail without
                             // a usable link still takes a position in the ranking.
                             count++;
-                            var domain = ele.GetElementsByTagName("a")?.FirstOrDefault()?.Attributes["href"].Value;
+                            var domain = ele.GetElementsByTagName("a")?.FirstOrDefault()?.Attributes["href"]?.Value;
                             if (!String.IsNullOrEmpty(domain))
                             {
                                 // Takes the text after the first "v=". For example, "/watch?v=abc"
                                 // splits into "/watch?" and "abc", which gives "abc".
                                 var id = domain.Split(new String[] { "v=" }, StringSplitOptions.RemoveEmptyEntries).ElementAtOrDefault(1);
 
-                                if (videoID.Trim() == id.Trim()) return count;
+                                if (videoID.Trim() == id?.Trim()) return count;
                             }
                         }
                     }
-                    catch { }
+                    catch { return -1; }
 
                 }
             }
