@@ -82,6 +82,31 @@ public class ChannelVideoDialogTests
         }));
         Assert.Equal(new[] { "Suggested Competitors not Found" }, captions);
         Assert.NotEqual(DialogResult.OK, AppGlobals.SuggestCompetitor.DialogResult);
+
+        // Escape while the platform has not answered stops the search with the window.
+        var silent = new System.Net.HttpListener();
+        var address = Globals.YoutubeApiAddress;
+        silent.Prefixes.Add(Globals.YoutubeApiAddress = "http://127.0.0.1:" + WebTests.FreePort() + "/");
+        silent.Start();
+        LoadingWindow loading = null;
+        try
+        {
+            AppGlobals.SuggestCompetitor = new SuggestCompetitor();
+            Drive(AppGlobals.SuggestCompetitor,
+                Step<SuggestCompetitor>(f => Enter(f, "https://www.youtube.com/channel/UCa", "btnSearch")),
+                Step<LoadingWindow>(f =>
+                {
+                    loading = f;
+                    var escape = Message.Create(f.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                    typeof(LoadingWindow).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { escape, Keys.Escape });
+                }));
+            Assert.True(loading.GoogleKeywordThread.Join(5000));
+        }
+        finally
+        {
+            Globals.YoutubeApiAddress = address;
+            silent.Close();
+        }
     }
 
     [Fact]

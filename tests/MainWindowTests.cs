@@ -240,6 +240,10 @@ public class MainWindowTests : IDisposable
         Keyword("guitar scales", second.ID, 0, KM.Owner.Myproject, 8);
         Open();
         var grid = C<DataGridView>("KeywordGrid");
+        var labels = C<Panel>("panelViewGridData").Controls.Cast<Control>().ToList();
+        Call("KeywordGrid_MouseClick", grid, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        Assert.NotEmpty(labels);
+        Assert.All(labels, l => Assert.True(l.IsDisposed));
         Click("OpenKeywordDetials_Click");
         Assert.Single(Application.OpenForms.OfType<ViewKeywordDetails>());
         Assert.True(Opens("https://www.youtube.com/watch?v=vChords", () => Click("OpenKeywordGridBrowser_Click")));
@@ -258,16 +262,21 @@ public class MainWindowTests : IDisposable
     public void J7_competitor_keyword_tab_shows_rows_combos_charts_and_deletes()
     {
         Prepare();
+        Sql("UPDATE video SET title='Rival Strum (Live)' WHERE url='vR1'");
         Open();
         Click("btnChannel_Click");
         Assert.Equal(new[] { "strumming" }, Items("cmbKeywordtext"));
         Assert.Equal(new[] { "Strumming (vMine)" }, Items("cmbKeywordVideo"));
-        Assert.Equal(new[] { "All", "Other Strum (vR2)", "Rival Strum (vR1)" }, Items("cmbKeywordComVideoURL"));
+        Assert.Equal(new[] { "All", "Other Strum (vR2)", "Rival Strum (Live) (vR1)" }, Items("cmbKeywordComVideoURL"));
         Assert.Equal(new[] { "Youtube WorldWide", "Google WorldWide", "Egypt" }, Items("cmbKeywordRegion"));
-        Assert.Equal(new[] { "Strumming (You)", "Rival Strum", "Other Strum" }, Names(C<Chart>("chartKeywordRank")));
+        Assert.Equal(new[] { "Strumming (You)", "Rival Strum (Live)", "Other Strum" }, Names(C<Chart>("chartKeywordRank")));
         C<TabControl>("TabKeywordChart").SelectedIndex = 1;
-        Assert.Equal(new[] { "Strumming (You)", "Rival Strum", "Other Strum" }, Names(C<Chart>("chartKeywordView")));
+        Assert.Equal(new[] { "Strumming (You)", "Rival Strum (Live)", "Other Strum" }, Names(C<Chart>("chartKeywordView")));
+        // The chosen competitor's region ranks are drawn, whatever parentheses its title holds.
+        C<TabControl>("TabKeywordChart").SelectedIndex = 0;
         C<ComboBox>("cmbKeywordComVideoURL").SelectedIndex = 2;
+        C<ComboBox>("cmbKeywordRegion").SelectedIndex = 2;
+        Assert.Equal(new[] { "Strumming (You)", "Rival Strum (Live)" }, Names(C<Chart>("chartKeywordRank")));
         Answer(DialogResult.Yes, () => Click("btnDeleteCompetitorVideo_Click"));
         Assert.Equal(new object[] { "Strumming", "Other Strum" }, Column("ComkeywordGrid", 5));
         Answer(DialogResult.Yes, () => Click("btnDeleteKeyword_Click"));
@@ -280,7 +289,10 @@ public class MainWindowTests : IDisposable
     public void J8_channel_tab_shows_changes_charts_per_period_and_deletes_a_channel()
     {
         Prepare();
+        Sql("INSERT INTO channelstats(channelid,datetime,views,subscribers,videos,comments) VALUES(@p0,@p1,500,90,9,40)", _account, Day(-20));
         Open();
+        // The keyword panel's period is not the channel views chart's.
+        C<ComboBox>("cmbKeywordChartTime").SelectedIndex = 1;
         Click("btnChannel_Click");
         C<TabControl>("CompatitorTab").SelectedIndex = 1;
         Assert.Equal(new object[] { "UCme", null, null }, Column("ComChannelGrid", 1));

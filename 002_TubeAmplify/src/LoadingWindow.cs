@@ -63,9 +63,10 @@ namespace TubeAmplify
         private string keyw = "";
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Escape only closes the window. It does not stop the background thread.
+            // Escape stops the background thread, as the stop button does, and closes the window.
             if (keyData == Keys.Escape)
             {
+                StopsuggestkeywordThread();
                 this.Close();
                 return true;
             }
@@ -173,11 +174,11 @@ namespace TubeAmplify
             }
             if (_type == LoadingType.SuggestedVideo)
             {
-                this._RelatedVideo=new List<VideoManager.Video>();
                 GoogleKeywordThread = new Thread(() =>
                 {
                     lock (thisLock)
                     {
+                        this._RelatedVideo=new List<VideoManager.Video>();
                         this.SetText("Search for : https://www.youtube.com/watch?v=" + _videoid);
                         List<VideoManager.Video> LSuggestedVideo = Youtuber.GetRelatedVideos(_videoid, _parentvideoid);
                         foreach(VideoManager.Video v in LSuggestedVideo)

@@ -340,9 +340,9 @@ namespace TubeAmplify
                             {
                                 foreach (DataRow dtrowmy in dtSource.Rows)
                                 {
-                                    int dtid = Convert.ToInt32(cmbKeywordVideo.SelectedValue);
+                                    int dtid = Convert.ToInt32(dtrowmy["ID"]);
                                     string serriesname = dtrowmy["Display"].ToString();
-                                    if (serriesname != "All" && serriesname != "No video found")
+                                    if (serriesname != "All" && serriesname != "No Video found")
                                     {
                                         // This strips the trailing " (...)" suffix together with
                                         // the space before it, so "Clip (42)" becomes "Clip". A
@@ -389,7 +389,7 @@ namespace TubeAmplify
                                 {
                                     int dtidcom = Convert.ToInt32(dtrowcom["ID"]);
                                     string serriesname = dtrowcom["Display"].ToString();
-                                    if (serriesname != "All")
+                                    if (serriesname != "All" && serriesname != "No Video found")
                                     {
                                         serriesname = serriesname.Substring(0, serriesname.LastIndexOf('(') - 1);
                                     }
@@ -469,7 +469,7 @@ namespace TubeAmplify
                                     {
                                         int dtid = Convert.ToInt32(dtrowmy["ID"]);
                                         string serriesname = dtrowmy["Display"].ToString();
-                                        if (serriesname != "All" && serriesname != "No video found")
+                                        if (serriesname != "All" && serriesname != "No Video found")
                                         {
                                             serriesname = serriesname.Substring(0, serriesname.LastIndexOf('(') - 1);
                                         }
@@ -493,13 +493,9 @@ namespace TubeAmplify
                                     {
                                         int dtidcom = Convert.ToInt32(dtrowcom["ID"]);
                                         string serriesname = dtrowcom["Display"].ToString();
-                                        if (serriesname != "All")
+                                        if (serriesname != "All" && serriesname != "No Video found")
                                         {
-                                            // This cut uses the first '(' rather than the last
-                                            // one. "Clip (HD) (42)" becomes "Clip" here, but "Clip
-                                            // (HD)" in the rank loop above, so the two can give
-                                            // different series names.
-                                            serriesname = serriesname.Substring(0, serriesname.IndexOf('(') - 1);
+                                            serriesname = serriesname.Substring(0, serriesname.LastIndexOf('(') - 1);
                                         }
                                         if (Competitor == "All")
                                         {

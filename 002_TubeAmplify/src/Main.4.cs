@@ -184,7 +184,7 @@ namespace TubeAmplify
             {
                 // Only the views tab is redrawn here. The other tabs are drawn by setChannelChart
                 // when they are selected or their period changes.
-                this.BindChannelChartData(this.chartChannelView, ChannelManager.ChannelType.Views, this.cmbCompatitorChannelURL.Text.ToString().Trim(), AppGlobals.SetToDaysForChannel(this.cmbKeywordChartTime.Text.ToString()));
+                this.BindChannelChartData(this.chartChannelView, ChannelManager.ChannelType.Views, this.cmbCompatitorChannelURL.Text.ToString().Trim(), AppGlobals.SetToDaysForChannel(this.cmbChannelView.Text.ToString()));
             }
         }
 

@@ -555,6 +555,8 @@ namespace TubeAmplify
                 m.Items.Add(imenu);
                 // e.X and e.Y are relative to the grid's client area, so the menu opens at the
                 // cursor inside the grid.
+                _gridMenu?.Dispose();
+                _gridMenu = m;
                 m.Show(this.ComkeywordGrid, new Point(e.X, e.Y));
             }
             else
@@ -591,7 +593,7 @@ namespace TubeAmplify
 
             // A video combo showing "No Video found" stops the removal before any confirmation is
             // asked.
-            if (this.cmbKeywordVideo.SelectedText == "No Video found")
+            if (this.cmbKeywordVideo.Text == "No Video found")
             {
                 MessageBox.Show("You have not added any competitor video in this project.", "No Keywords Found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -715,6 +717,8 @@ namespace TubeAmplify
                 imenu.Click += this.SelectAllComChannel_Click;
                 m.Items.Add(imenu);
 
+                _gridMenu?.Dispose();
+                _gridMenu = m;
                 m.Show(this.ComChannelGrid, new Point(e.X, e.Y));
             }
             else

@@ -454,6 +454,11 @@ namespace TubeAmplify
             }
         }
 
+        /// <summary>
+        /// The grids' last right-click menu, disposed when the next one is built.
+        /// </summary>
+        private ContextMenuStrip _gridMenu;
+
         private void KeywordGrid_MouseClick(object sender, MouseEventArgs e)
         {
             if (KeywordGrid.CurrentRow != null)
@@ -480,6 +485,8 @@ namespace TubeAmplify
                 contextMenustrip.Items.Add(new ToolStripMenuItem("Copy to Clipboard", null, Clipboard_Click));
                 contextMenustrip.Items.Add(new ToolStripMenuItem("Select All", null, SelectAllKeyword_Click));
 
+                _gridMenu?.Dispose();
+                _gridMenu = contextMenustrip;
                 contextMenustrip.Show(KeywordGrid, new Point(e.X, e.Y));
             }
             else
@@ -501,7 +508,14 @@ namespace TubeAmplify
             // Adding the panel to Parentcontrol moves it there from any earlier parent, so one
             // panel serves whichever grid called this.
             Parentcontrol.Controls.Add(panelViewGridData);
-            // Labels from the previous selection are removed before the new set is built.
+            // Labels from the previous selection are disposed, with their fonts, before the new set
+            // is built.
+            foreach (System.Windows.Forms.Label old in panelViewGridData.Controls.OfType<System.Windows.Forms.Label>().ToList())
+            {
+                Font font = old.Font;
+                old.Dispose();
+                font.Dispose();
+            }
             panelViewGridData.Controls.Clear();
             if (GridView.SelectedRows.Count == 1)
             {
