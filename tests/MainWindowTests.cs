@@ -4,8 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -174,10 +172,7 @@ public class MainWindowTests : IDisposable
     [Fact]
     public void J1_start_fetches_and_stores_the_account_then_opens_the_window()
     {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        var port = WebTests.FreePort();
         var bin = AppDomain.CurrentDomain.BaseDirectory;
         var server = new PlatformServer(port, Path.Combine(bin, "../../../../stubs/PlatformServer/sample-data.json"));
         server.Start();

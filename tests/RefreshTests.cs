@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Stubs;
@@ -25,10 +23,7 @@ public class RefreshFixture : IDisposable
     public RefreshFixture()
     {
         Save(d => { });
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        var port = WebTests.FreePort();
         _server = new PlatformServer(port, DataPath);
         _server.Start();
         var b = "http://127.0.0.1:" + port + "/";
