@@ -73,7 +73,7 @@ public class ChannelVideoDialogTests
         var stored = ChannelManager.GetChannels("asc", 1, int.MaxValue).Single();
         Assert.Equal(new object[] { "UCc", ChannelManager.Owner.Competitor, 3000L }, new object[] { stored.URL, stored.Owner, stored.Views });
 
-        ChannelManager.InsertorUpdateChannel(ChannelManager.GetChannel("UCb"), false);
+        ChannelManager.InsertOrUpdateChannel(ChannelManager.GetChannel("UCb"), false);
         AppGlobals.SuggestCompetitor = new SuggestCompetitor();
         captions = Drive(AppGlobals.SuggestCompetitor, Step<SuggestCompetitor>(f =>
         {
@@ -100,7 +100,7 @@ public class ChannelVideoDialogTests
                     var escape = Message.Create(f.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
                     typeof(LoadingWindow).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { escape, Keys.Escape });
                 }));
-            Assert.True(loading.GoogleKeywordThread.Join(5000));
+            Assert.True(loading.WorkerThread.Join(5000));
         }
         finally
         {
@@ -112,7 +112,7 @@ public class ChannelVideoDialogTests
     [Fact]
     public void ViewChannelDetails_lists_the_snapshots_with_daily_changes()
     {
-        ChannelManager.InsertorUpdateChannel(ChannelManager.GetChannel("UCc"), false);
+        ChannelManager.InsertOrUpdateChannel(ChannelManager.GetChannel("UCc"), false);
         var id = ChannelManager.GetChannelIDFromDatabase("UCc");
         DBManager.ExecuteNonQuery(Globals.WatchDog.ConnectionString, "INSERT INTO channelstats(channelid, datetime, views, subscribers, videos, comments) VALUES(@id, @d, 2500, 280, 2, 590)",
             new Dictionary<string, object> { { "id", id }, { "d", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") } });

@@ -158,7 +158,7 @@ public class KeywordDialogTests
         var kid = KM.GetKeywordCollection(KM.Owner.Competitor, int.MaxValue, 0, 0).Single().ID;
         Assert.NotEqual(DialogResult.OK, Add(new AddVideo(AddVideo.Work.AddVideo, kid, 0), "vzz", captions));
         Assert.Equal(DialogResult.OK, Add(new AddVideo(AddVideo.Work.AddVideo, kid, 0), "v0", captions));
-        var mine = KM.GetKeyword(KM.KeyowrdBY.ID, kid).VideoID;
+        var mine = KM.GetKeyword(KM.KeywordBy.ID, kid).VideoID;
         foreach (var id in new[] { "v1", "https://www.youtube.com/watch?v=v2" })
             Assert.Equal(DialogResult.OK, Add(new AddVideo(AddVideo.Work.AddCompetitorVideo, mine, kid), id, captions));
         Assert.Equal(new[] { "Add new  Keyword", "Video not Found" }, captions);

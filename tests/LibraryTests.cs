@@ -34,7 +34,7 @@ public class LibraryTests
     /// </summary>
     private static int Channel(string url, params long[] views)
     {
-        CM.InsertorUpdateChannel(new List<CM.Channel> { new CM.Channel { Title = "T" + url, URL = url, Views = views[0], Subscriber = views[0] / 10, PublishAt = new DateTime(2020, 1, 2) } }, false);
+        CM.InsertOrUpdateChannel(new List<CM.Channel> { new CM.Channel { Title = "T" + url, URL = url, Views = views[0], Subscriber = views[0] / 10, PublishAt = new DateTime(2020, 1, 2) } }, false);
         var id = CM.GetChannelIDFromDatabase(url);
         for (var d = 1; d < views.Length; d++)
             Sql("INSERT INTO channelstats(channelid, datetime, views, subscribers, videos, comments) VALUES(@p0, @p1, @p2, @p3, 0, 0)", id, Day(d), views[d], views[d] / 10);
@@ -57,7 +57,7 @@ public class LibraryTests
     {
         var a = Channel("UCa", 100);
         Channel("UCb", 200);
-        CM.InsertorUpdateChannel(new List<CM.Channel> { new CM.Channel { Title = "TUCa", URL = "UCa", Views = 150 } }, false);
+        CM.InsertOrUpdateChannel(new List<CM.Channel> { new CM.Channel { Title = "TUCa", URL = "UCa", Views = 150 } }, false);
         Assert.Equal(2, CM.GetChannelCount());
         Assert.True(CM.IsChannelExist("UCa"));
         var rows = CM.GetChannelRank(a);
@@ -92,9 +92,9 @@ public class LibraryTests
         Assert.Equal(3, CM.GetChannels("asc", 0, int.MaxValue).Count);
         foreach (var u in new[] { "v1", "v2", "v3" })
             TabVideo(u, VM.Owner.Self, 0, 5);
-        Assert.Equal(new[] { "v3" }, VM.GettabVideos("id", "desc", 1, 1).Select(x => x.VideoID));
-        Assert.Equal(new[] { "v1" }, VM.GettabVideos("id", "asc", 1, 1).Select(x => x.VideoID));
-        Assert.Equal(3, VM.GettabVideos("id", "desc", 0, int.MaxValue).Count);
+        Assert.Equal(new[] { "v3" }, VM.GetTabVideos("id", "desc", 1, 1).Select(x => x.VideoID));
+        Assert.Equal(new[] { "v1" }, VM.GetTabVideos("id", "asc", 1, 1).Select(x => x.VideoID));
+        Assert.Equal(3, VM.GetTabVideos("id", "desc", 0, int.MaxValue).Count);
     }
 
     [Fact]
@@ -134,7 +134,7 @@ public class LibraryTests
     {
         var a = Channel("UCa", 100);
         Sql("UPDATE channelstats SET datetime=@p0", Day(3));
-        CM.InsertorUpdateChannel(new List<CM.Channel> { new CM.Channel { Title = "TUCa", URL = "UCa", Views = 400, Subscriber = 40 } }, false, true);
+        CM.InsertOrUpdateChannel(new List<CM.Channel> { new CM.Channel { Title = "TUCa", URL = "UCa", Views = 400, Subscriber = 40 } }, false, true);
         var rows = CM.GetChannelRank(a);
         Assert.Equal(new long[] { 400, 300, 200, 100 }, rows.Select(x => x.Views));
         Assert.Equal(new[] { 0, 1, 2, 3 }, rows.Select(x => (int)(DateTime.Now.Date - x.Date).TotalDays));
@@ -143,10 +143,10 @@ public class LibraryTests
         // A snapshot from yesterday leaves no gap.
         var b = Channel("UCb", 10);
         Sql("UPDATE channelstats SET datetime=@p0 WHERE channelid=@p1", Day(1), b);
-        CM.InsertorUpdateChannel(new List<CM.Channel> { new CM.Channel { Title = "TUCb", URL = "UCb", Views = 30 } }, false, true);
+        CM.InsertOrUpdateChannel(new List<CM.Channel> { new CM.Channel { Title = "TUCb", URL = "UCb", Views = 30 } }, false, true);
         Assert.Equal(new long[] { 30, 10 }, CM.GetChannelRank(b).Select(x => x.Views));
         // A new channel has no day to fill from: it gets today's snapshot alone, at once.
-        var fill = System.Threading.Tasks.Task.Run(() => CM.InsertorUpdateChannel(new List<CM.Channel> { new CM.Channel { Title = "TUCc", URL = "UCc", Views = 5 } }, false, true));
+        var fill = System.Threading.Tasks.Task.Run(() => CM.InsertOrUpdateChannel(new List<CM.Channel> { new CM.Channel { Title = "TUCc", URL = "UCc", Views = 5 } }, false, true));
         Assert.True(fill.Wait(10000));
         Assert.Equal(new long[] { 5 }, CM.GetChannelRank(CM.GetChannelIDFromDatabase("UCc")).Select(x => x.Views));
     }
@@ -174,7 +174,7 @@ public class LibraryTests
         Assert.Equal(new long[] { 30, 20 }, chart.Where(x => x.Id == p.ID).Select(x => x.ChangeViews));
         Assert.Equal(4, chart.Count);
         VM.DeleteParentTabChildVideo(p.ID);
-        Assert.Empty(VM.GettabVideos("id", "desc", 0, int.MaxValue));
+        Assert.Empty(VM.GetTabVideos("id", "desc", 0, int.MaxValue));
         Assert.Equal(0, Count("vidtabstats"));
 
         // The keyword tab's pair, video and vidstats.
@@ -223,7 +223,7 @@ public class LibraryTests
     [Fact]
     public void Keyword_rank_shows_the_latest_check_and_its_change_against_the_one_before()
     {
-        var a = Keyword("guitar", KM.Owner.Owner, 5, 0, (10, 5, 1, 20), (7, 6, 2, 3));
+        var a = Keyword("guitar", KM.Owner.Myproject, 5, 0, (10, 5, 1, 20), (7, 6, 2, 3));
         KM.InsertKeywordRegion(new KM.RegionRank { KeywordRankID = KM.GetKeywordRank(new List<int> { a.ID }, 1).Last().ID, RegionID = 1, Rank = 25 });
         var b = Keyword("piano", KM.Owner.Myproject, 6, 0, (4, 0, 1, 8));
         var list = KM.GetKeywordCollection(KM.Owner.Myproject, int.MaxValue, 0, 0);
@@ -247,13 +247,13 @@ public class LibraryTests
         var p = Keyword("guitar", KM.Owner.Competitor, 1, 0, (3, 3, 1, 3));
         var c1 = Keyword("guitar", KM.Owner.Competitor, 2, p.ID, (4, 4, 1, 4));
         var c2 = Keyword("guitar", KM.Owner.Competitor, 3, p.ID, (5, 5, 1, 5));
-        Assert.Equal(new[] { p.ID }, KM.GetKeywordCollection(KM.Owner.User, int.MaxValue, p.ID, 0).Select(x => x.ID));
-        Assert.Equal(new[] { c1.ID, c2.ID }, KM.GetKeywordCollection(KM.Owner.Me, int.MaxValue, p.ID, p.ID).Select(x => x.ID));
+        Assert.Equal(new[] { p.ID }, KM.GetKeywordCollection(KM.Owner.Competitor, int.MaxValue, p.ID, 0).Select(x => x.ID));
+        Assert.Equal(new[] { c1.ID, c2.ID }, KM.GetKeywordCollection(KM.Owner.Competitor, int.MaxValue, p.ID, p.ID).Select(x => x.ID));
         Assert.Single(KM.GetKeywordCollection(KM.Owner.Competitor, 1, p.ID, p.ID));
         KM.UpdateVideoID(new KM.Keyword { ID = p.ID, VideoID = 0 });
-        Assert.Equal(0, KM.GetKeyword(KM.KeyowrdBY.ID, p.ID).VideoID);
+        Assert.Equal(0, KM.GetKeyword(KM.KeywordBy.ID, p.ID).VideoID);
         KM.DeleteKeyword(2, p.ID);
-        Assert.Null(KM.GetKeyword(KM.KeyowrdBY.KeywordID, c1.ID, ""));
+        Assert.Null(KM.GetKeyword(KM.KeywordBy.KeywordID, c1.ID, ""));
         Assert.Equal(3, Count("keywordrank"));
         KM.DeleteKeyword(p.ID);
         Assert.Equal(1, Count("keyword"));

@@ -81,14 +81,14 @@ public class MainWindowTests : IDisposable
 
     private void Prepare()
     {
-        CM.InsertorUpdateChannel(new[] { Tuple.Create("My Channel", "UCme", CM.Owner.Self), Tuple.Create("Rival One", "UCr1", CM.Owner.Competitor), Tuple.Create("Rival Two", "UCr2", CM.Owner.Competitor) }
+        CM.InsertOrUpdateChannel(new[] { Tuple.Create("My Channel", "UCme", CM.Owner.Self), Tuple.Create("Rival One", "UCr1", CM.Owner.Competitor), Tuple.Create("Rival Two", "UCr2", CM.Owner.Competitor) }
             .Select(c => new CM.Channel { Title = c.Item1, URL = c.Item2, Owner = c.Item3, Views = 1000, Subscriber = 100, TotalVideo = 9, TotalComments = 50, PublishAt = DateTime.Today }).ToList(), false);
         foreach (var url in new[] { "UCme", "UCr1", "UCr2" })
             for (var i = 1; i < 4; i++)
                 Sql("INSERT INTO channelstats(channelid,datetime,views,subscribers,videos,comments) VALUES(@p0,@p1,@p2,@p3,9,@p4)", CM.GetChannelIDFromDatabase(url), Day(-i), 1000 - i * i * 10, 100 - i, 50 - i);
         _account = CM.GetChannelIDFromDatabase("UCme");
         RegionManager.AddAccountRegion(_account, 9);
-        AppGlobals.Account = new AppGlobals.UserAccount { Id = _account, Channel = CM.GetChannelByid(_account) };
+        AppGlobals.Account = new AppGlobals.UserAccount { Id = _account, Channel = CM.GetChannelById(_account) };
         AppGlobals.dctregion = RegionManager.GetRegionCollectionByAccount(_account);
         _panelKeyword = Keyword("guitar chords", Video(false, "Chords", "vChords", VM.Owner.Self, 0, 500), 0, KM.Owner.Myproject, 4);
         _mine = Video(false, "Strumming", "vMine", VM.Owner.Self, 0, 1000);
@@ -239,7 +239,7 @@ public class MainWindowTests : IDisposable
         Call("KeywordGrid_MouseClick", grid, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         Assert.NotEmpty(labels);
         Assert.All(labels, l => Assert.True(l.IsDisposed));
-        Click("OpenKeywordDetials_Click");
+        Click("OpenKeywordDetails_Click");
         Assert.Single(Application.OpenForms.OfType<ViewKeywordDetails>());
         Assert.True(Opens("https://www.youtube.com/watch?v=vChords", () => Click("OpenKeywordGridBrowser_Click")));
         Click("SelectAllKeyword_Click");
@@ -357,7 +357,7 @@ public class MainWindowTests : IDisposable
         Assert.Equal("No Channels Found", Column("ComChannelGrid", 1)[0]);
         Assert.Equal("No videos found", Column("ComVideoGrid", 1)[0]);
         Assert.Equal(new[] { "Data not Found" }, Names(C<Chart>("ChartKeyword")));
-        Assert.Equal(new[] { "No Keywords Found" }, Answer(DialogResult.OK, () => Click("OpenKeywordDetials_Click")));
+        Assert.Equal(new[] { "No Keywords Found" }, Answer(DialogResult.OK, () => Click("OpenKeywordDetails_Click")));
         Assert.Equal(new[] { "No Videos Found" }, Answer(DialogResult.OK, () => Click("ViewVideoDetails_Click")));
     }
 

@@ -111,7 +111,7 @@ public class RefreshTests : IClassFixture<RefreshFixture>
     /// </summary>
     private static IEnumerable<int[]> Ranks(IEnumerable<KM.Keyword> keywords)
     {
-        return keywords.Select(k => KM.GetKeyword(KM.KeyowrdBY.ID, k.ID).KeyWordRank).Select(r => new[] { r.YTRank, r.GORank }.Concat(r.RegionRanks.Select(x => x.Rank)).ToArray());
+        return keywords.Select(k => KM.GetKeyword(KM.KeywordBy.ID, k.ID).KeyWordRank).Select(r => new[] { r.YTRank, r.GORank }.Concat(r.RegionRanks.Select(x => x.Rank)).ToArray());
     }
 
     [Fact]
@@ -120,12 +120,12 @@ public class RefreshTests : IClassFixture<RefreshFixture>
         var keywords = AddKeywords();
         // g0 shows in the US and the second region only, so the first region ranks the rest one higher.
         _fx.Save(d => d.videos[0].regions = new List<string> { "US", AppGlobals.dctregion.Values.Last().RegionCode });
-        Run("Keywords ranking in regions", m => m.RefreshDataFromYoutube(Task.Runer.Keyword), m => m.RefreshDataFromYoutube(Task.Runer.KeywodUpdateWitRegions));
+        Run("Keywords ranking in regions", m => m.RefreshDataFromYoutube(Task.Runner.Keyword), m => m.RefreshDataFromYoutube(Task.Runner.KeywodUpdateWitRegions));
         Assert.Equal(new[] { new[] { 4, 4, 3, 4 }, new[] { 4, 4, 3, 4 }, new[] { 6, 6, 5, 6 } }, Ranks(keywords));
         _fx.Save(d => d.videos[5].viewCount = 5000);
-        Run("Keywords ranking in regions", m => m.RefreshDataFromYoutube(Task.Runer.Keyword), m => m.RefreshDataFromYoutube(Task.Runer.KeywodUpdateWitRegions));
+        Run("Keywords ranking in regions", m => m.RefreshDataFromYoutube(Task.Runner.Keyword), m => m.RefreshDataFromYoutube(Task.Runner.KeywodUpdateWitRegions));
         Assert.Equal(new[] { new[] { 5, 5, 5, 5 }, new[] { 5, 5, 5, 5 }, new[] { 1, 1, 1, 1 } }, Ranks(keywords));
-        var child = KM.GetKeyword(KM.KeyowrdBY.ID, keywords[2].ID);
+        var child = KM.GetKeyword(KM.KeywordBy.ID, keywords[2].ID);
         Assert.Equal(new[] { 5, 5 }, new[] { child.KeyWordRank.ChangeYTRank, child.KeyWordRank.ChangeGORank });
         Assert.Equal(DateTime.Today, child.LastCheckOn.Date);
     }
@@ -143,10 +143,10 @@ public class RefreshTests : IClassFixture<RefreshFixture>
     {
         var id = VideoManager.AddVideo(Video("g1")).ID;
         VideoManager.AddVideoStats(new VideoManager.Video { ID = id, ViewCount = 900, AddOn = DateTime.Today.AddDays(-1) });
-        Run("Videos", m => m.RefreshDataFromYoutube(Task.Runer.Video));
+        Run("Videos", m => m.RefreshDataFromYoutube(Task.Runner.Video));
         Assert.Equal(99, VideoManager.GetVideo(id).ChangeViews);
         _fx.Save(d => d.videos[1].viewCount = 1500);
-        Run("Videos", m => m.RefreshDataFromYoutube(Task.Runer.Video));
+        Run("Videos", m => m.RefreshDataFromYoutube(Task.Runner.Video));
         var video = VideoManager.GetVideo(id);
         Assert.Equal(new long[] { 1500, 600, 49 }, new[] { video.ViewCount, video.ChangeViews, video.NumLikes });
         Assert.Equal(2L, DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, "SELECT COUNT(ID) FROM vidstats WHERE videoid=@id", new Dictionary<string, object> { { "id", id } }));
@@ -157,7 +157,7 @@ public class RefreshTests : IClassFixture<RefreshFixture>
     {
         var a = VideoManager.AddVideoTab(Video("g1")).ID;
         var b = VideoManager.AddVideoTab(Video("g2", VideoManager.Owner.Competitor, a)).ID;
-        Run("Video tab videos", m => m.RefreshDataFromYoutube(Task.Runer.VideoVideoTab));
+        Run("Video tab videos", m => m.RefreshDataFromYoutube(Task.Runner.VideoVideoTab));
         Assert.Equal(new long[] { 999, 998 }, new[] { VideoManager.GetLastVideoTab(a).ViewCount, VideoManager.GetLastVideoTab(b).ViewCount });
         _fx.Save(d => { d.videos[1].viewCount = 1500; d.videos[2].viewCount = 1600; });
         Run("Video tab videos", m => m.ForceUpdateVideoTab(b));
@@ -170,7 +170,7 @@ public class RefreshTests : IClassFixture<RefreshFixture>
     /// </summary>
     private static int[] AddChannels()
     {
-        ChannelManager.InsertorUpdateChannel(new[] { "UCa", "UCb" }.Select(u => new ChannelManager.Channel { URL = u, Title = "T" + u, Owner = ChannelManager.Owner.Competitor, Views = 1000, PublishAt = DateTime.Today }).ToList(), false);
+        ChannelManager.InsertOrUpdateChannel(new[] { "UCa", "UCb" }.Select(u => new ChannelManager.Channel { URL = u, Title = "T" + u, Owner = ChannelManager.Owner.Competitor, Views = 1000, PublishAt = DateTime.Today }).ToList(), false);
         var ids = new[] { "UCa", "UCb" }.Select(ChannelManager.GetChannelIDFromDatabase).ToArray();
         DBManager.ExecuteNonQuery(Globals.WatchDog.ConnectionString, "UPDATE channelstats SET datetime=@d WHERE channelid=@id", new Dictionary<string, object> { { "d", DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd") }, { "id", ids[0] } });
         return ids;
@@ -181,7 +181,7 @@ public class RefreshTests : IClassFixture<RefreshFixture>
     {
         var ids = AddChannels();
         _fx.Save(d => d.channels.ForEach(c => c.viewCount = 1300));
-        Run("Channels", m => m.RefreshDataFromYoutube(Task.Runer.Channel));
+        Run("Channels", m => m.RefreshDataFromYoutube(Task.Runner.Channel));
         Assert.Equal(new long[] { 1300, 1200, 1100, 1000 }, ChannelManager.GetChannelRank(ids[0]).Select(r => r.Views));
         Assert.Equal(new long[] { 1300 }, ChannelManager.GetChannelRank(ids[1]).Select(r => r.Views));
     }
@@ -194,6 +194,6 @@ public class RefreshTests : IClassFixture<RefreshFixture>
         Run("Channels", m => m.ForceUpdateChannel(ids[1]));
         Assert.Equal(new long[] { 1000 }, ChannelManager.GetChannelRank(ids[0]).Select(r => r.Views));
         Assert.Equal(new long[] { 1300 }, ChannelManager.GetChannelRank(ids[1]).Select(r => r.Views));
-        Assert.Equal("TUCb", ChannelManager.GetChannelByid(ids[1]).Title);
+        Assert.Equal("TUCb", ChannelManager.GetChannelById(ids[1]).Title);
     }
 }

@@ -77,10 +77,10 @@ public class WebTests
     }
 
     [Fact]
-    public void InsertorUpdateChannel_with_status_stores_the_fetched_counts()
+    public void InsertOrUpdateChannel_with_status_stores_the_fetched_counts()
     {
         Globals.WatchDog.DatabasePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-        ChannelManager.InsertorUpdateChannel(new List<ChannelManager.Channel> { new ChannelManager.Channel { URL = "UCb" }, new ChannelManager.Channel { URL = "UCd" } }, true);
+        ChannelManager.InsertOrUpdateChannel(new List<ChannelManager.Channel> { new ChannelManager.Channel { URL = "UCb" }, new ChannelManager.Channel { URL = "UCd" } }, true);
         var list = ChannelManager.GetChannels("asc", 1, int.MaxValue);
         Assert.Equal(new[] { "TUCb", "TUCd" }, list.Select(x => x.Title));
         Assert.Equal(new long[] { 2000, 4000 }, list.Select(x => x.Views));
@@ -88,7 +88,7 @@ public class WebTests
         // A competitor stays a competitor, and channels past the first 50 are fetched too.
         var more = Enumerable.Range(0, 50).Select(i => new ChannelManager.Channel { URL = "UCx" + i }).ToList();
         more.Add(new ChannelManager.Channel { URL = "UCe", Owner = ChannelManager.Owner.Competitor });
-        ChannelManager.InsertorUpdateChannel(more, true);
+        ChannelManager.InsertOrUpdateChannel(more, true);
         Assert.Equal("TUCe", ChannelManager.GetChannel(ChannelManager.Owner.Competitor).Title);
     }
 

@@ -17,7 +17,7 @@ namespace TracksterExample
             Globals.WatchDog.DatabasePath = Path.GetFullPath(args.Length > 0 ? args[0] : "example.db");
             var dir = Path.GetDirectoryName(Globals.WatchDog.DatabasePath);
 
-            ChannelManager.InsertorUpdateChannel(new List<ChannelManager.Channel>
+            ChannelManager.InsertOrUpdateChannel(new List<ChannelManager.Channel>
             {
                 new ChannelManager.Channel { Title = "My Channel", URL = "UCmychannel", Owner = ChannelManager.Owner.Self, Views = 12000, Subscriber = 300, TotalVideo = 12, TotalComments = 45, PublishAt = new DateTime(2019, 3, 1) },
                 new ChannelManager.Channel { Title = "Rival Channel", URL = "UCrival", Owner = ChannelManager.Owner.Competitor, Views = 56000, Subscriber = 1200, TotalVideo = 40, TotalComments = 310, PublishAt = new DateTime(2017, 8, 9) }

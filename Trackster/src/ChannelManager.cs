@@ -274,7 +274,7 @@ namespace Trackster
         /// request returns. When status is false, the passed values are stored as they are. The
         /// return value only reflects the last snapshot write.
         /// </summary>
-        public static bool InsertorUpdateChannel(List<Channel> channels, bool status, bool AddAverage = false)
+        public static bool InsertOrUpdateChannel(List<Channel> channels, bool status, bool AddAverage = false)
         {
             var result = false;
             if (channels.Count == 0)
@@ -346,7 +346,7 @@ namespace Trackster
                 // rows, so the charts show no holes.
                 if (AddAverage)
                 {
-                    var rankInformation = GetLastStausDate(channel.ID);
+                    var rankInformation = GetLastStatusDate(channel.ID);
                     //if last update date not today then add average and today stats; a channel
                     //without a stored snapshot (ID 0) has no day to fill from
                     if (rankInformation.ID > 0 && (DateTime.Now.Date - rankInformation.Date.Date).TotalDays > 1)
@@ -363,7 +363,7 @@ namespace Trackster
                                 // builds on the estimate inserted just before it. The amount added
                                 // per day is whatever CalculateDiffAverage gives for the span from
                                 // the last real snapshot to now.
-                                var lastRank = GetLastStausDate(channel.ID);
+                                var lastRank = GetLastStatusDate(channel.ID);
                                 averageChannel.Views = lastRank.Views + (long)Globals.CalculateDiffAverage(new List<DateTime> { rankInformation.Date, DateTime.Now }, new List<long> { rankInformation.Views, data.Views });
                                 averageChannel.Subscriber = lastRank.Subscribers + (long)Globals.CalculateDiffAverage(new List<DateTime> { rankInformation.Date, DateTime.Now }, new List<long> { rankInformation.Subscribers, data.Subscriber });
                                 averageChannel.TotalVideo = lastRank.TotalVideos + (long)Globals.CalculateDiffAverage(new List<DateTime> { rankInformation.Date, DateTime.Now }, new List<long> { rankInformation.TotalVideos, data.TotalVideo });
@@ -397,7 +397,7 @@ namespace Trackster
         /// </summary>
         /// <param name="channelid"></param>
         /// <returns></returns>
-        public static Rank GetLastStausDate(int channelid)
+        public static Rank GetLastStatusDate(int channelid)
         {
             var rank = new Rank();
             // The ORDER BY compares the stored date text. This matches date order only because
@@ -774,7 +774,7 @@ namespace Trackster
         /// </summary>
         /// <param name="channelURL"></param>
         /// <returns></returns>
-        public static Channel GetChannelByid(int channelURL)
+        public static Channel GetChannelById(int channelURL)
         {
             var channel = new Channel();
             var qry = "SELECT * FROM channel where id=@channelId";

@@ -27,7 +27,7 @@ namespace Trackster
             Me = Competitor
         }
 
-        public enum KeyowrdBY
+        public enum KeywordBy
         {
             ID,
             KeywordID = ID
@@ -238,7 +238,7 @@ namespace Trackster
         /// The keyword with the ID, with its newest rank; null when there is none. The name is not
         /// used by the ID lookup.
         /// </summary>
-        public static Keyword GetKeyword(KeyowrdBY by, int id, string name = "")
+        public static Keyword GetKeyword(KeywordBy by, int id, string name = "")
         {
             var k = Read("SELECT * FROM keyword WHERE ID=@id", new Dictionary<string, object> { { "id", id } }, ToKeyword).FirstOrDefault();
             if (k != null)
@@ -273,7 +273,7 @@ namespace Trackster
                 new Dictionary<string, object> { { "id", id } })?.ToString();
         }
 
-        public static int GetkeywordCount(Owner owner)
+        public static int GetKeywordCount(Owner owner)
         {
             return Convert.ToInt32(DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, "SELECT COUNT(ID) FROM keyword WHERE owner=@owner",
                 new Dictionary<string, object> { { "owner", (int)owner } }));

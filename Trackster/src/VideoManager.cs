@@ -147,7 +147,7 @@ namespace Trackster
             {
                 if (_AllVideoTabCollection == null || _AllVideoTabCollection.Count == 0)
                 {
-                    _AllVideoTabCollection = GettabVideos("id", "desc", 0, int.MaxValue);
+                    _AllVideoTabCollection = GetTabVideos("id", "desc", 0, int.MaxValue);
                 }
                 return _AllVideoTabCollection;
             }
@@ -163,7 +163,7 @@ namespace Trackster
                 return _AllVideoTabComCollection;
             }
         }
-        public static List<VideoStats> GetAllSelfVideoTAbCollection
+        public static List<VideoStats> GetAllSelfVideoTabCollection
         {
             get
             {
@@ -473,7 +473,7 @@ namespace Trackster
         /// video already has any row, nothing is written and false is returned, so later days need
         /// AddVideoStats.
         /// </summary>
-        public static bool AddVideoStatsforSelf(Video video)
+        public static bool AddVideoStatsForSelf(Video video)
         {
             _AllVideo = null;
             _AllCompetitorVideo = null;
@@ -517,7 +517,7 @@ namespace Trackster
                 {
                     // If several rows matched, the last one read would win. ID is the key, so at
                     // most one row matches.
-                    video = getvideo(myReader);
+                    video = ReadVideo(myReader);
                 }
             }
             var ranks = new List<Rank>();
@@ -607,7 +607,7 @@ namespace Trackster
                 using (SQLiteDataReader myReader = cmd.ExecuteReader())
                 while (myReader.Read())
                 {
-                    video = getvideo(myReader);
+                    video = ReadVideo(myReader);
                 }
             }
             var ranks = new List<Rank>();
@@ -690,7 +690,7 @@ namespace Trackster
                 using (SQLiteDataReader myReader = cmd.ExecuteReader())
                 while (myReader.Read())
                 {
-                    video = getvideo(myReader);
+                    video = ReadVideo(myReader);
                 }
             }
             return video;
@@ -715,7 +715,7 @@ namespace Trackster
                 using (SQLiteDataReader myReader = cmd.ExecuteReader())
                 while (myReader.Read())
                 {
-                    video = getvideo(myReader);
+                    video = ReadVideo(myReader);
                 }
             }
             return video;
@@ -745,7 +745,7 @@ namespace Trackster
                 {
                     while (myReader.Read())
                     {
-                        collection.Add(getvideo(myReader));
+                        collection.Add(ReadVideo(myReader));
                     }
                 }
             }
@@ -849,7 +849,7 @@ namespace Trackster
                 {
                     while (myReader.Read())
                     {
-                        collection.Add(getvideo(myReader));
+                        collection.Add(ReadVideo(myReader));
                     }
                 }
             }
@@ -929,7 +929,7 @@ namespace Trackster
         /// Maps a video or videotab row to a Video without any counts. VideoID holds the stored url
         /// column, and URL is the full watch link built from it.
         /// </summary>
-        private static Video getvideo(SQLiteDataReader rdr)
+        private static Video ReadVideo(SQLiteDataReader rdr)
         {
             Video video = new Video();
             video.ID = Convert.ToInt32(rdr["ID"]);
@@ -944,10 +944,10 @@ namespace Trackster
             return video;
         }
         /// <summary>
-        /// Like getvideo, but also reads the count columns. It therefore needs a row that has been
+        /// Like ReadVideo, but also reads the count columns. It therefore needs a row that has been
         /// joined with the stats columns.
         /// </summary>
-        private static Video getvideowithrank(SQLiteDataReader rdr)
+        private static Video ReadVideoWithRank(SQLiteDataReader rdr)
         {
             Video video = new Video();
             video.ID = Convert.ToInt32(rdr["ID"]);
@@ -981,7 +981,7 @@ namespace Trackster
                 {
                     while (myReader.Read())
                     {
-                        collection.Add(getvideo(myReader));
+                        collection.Add(ReadVideo(myReader));
                     }
                 }
             }
@@ -1084,7 +1084,7 @@ namespace Trackster
         /// <summary>
         /// Same as GetVideos but over videotab and vidtabstats.
         /// </summary>
-        public static List<Video> GettabVideos(string column, string mode, int page, int limit)
+        public static List<Video> GetTabVideos(string column, string mode, int page, int limit)
         {
             List<Video> collection = new List<Video>();
             var query = "SELECT * FROM videotab";
@@ -1096,7 +1096,7 @@ namespace Trackster
                 {
                     while (myReader.Read())
                     {
-                        collection.Add(getvideo(myReader));
+                        collection.Add(ReadVideo(myReader));
                     }
                 }
             }
@@ -1211,7 +1211,7 @@ namespace Trackster
             _AllCompetitorVideo = null;
             _AllSelfVideo = null;
         }
-        public static void DeletetabVideo(int videoId)
+        public static void DeleteTabVideo(int videoId)
         {
             string query = "DELETE FROM vidtabstats WHERE videoid =@videoId";
             DBManager.ExecuteNonQuery(Globals.WatchDog.ConnectionString, query, new Dictionary<string, object>

@@ -40,7 +40,7 @@ namespace TubeAmplify
                 return;
             }
             channel.Owner = ChannelManager.Owner.Competitor;
-            ChannelManager.InsertorUpdateChannel(new List<ChannelManager.Channel> { channel }, false);
+            ChannelManager.InsertOrUpdateChannel(new List<ChannelManager.Channel> { channel }, false);
             DialogResult = DialogResult.OK;
         }
 

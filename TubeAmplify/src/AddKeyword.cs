@@ -14,9 +14,9 @@ namespace TubeAmplify
         /// The keyword, the platform's ID of the video and the stored video's ID; read by
         /// LoadingWindow.
         /// </summary>
-        public string _lkeyword = "";
-        public string _lVideoURL = "";
-        public int _Videoid;
+        public string _keyword = "";
+        public string _videoID = "";
+        public int _videoRowID;
 
         /// <summary>
         /// Class constructor
@@ -53,9 +53,9 @@ namespace TubeAmplify
             video.ParentID = 0;
             video = VideoManager.AddVideo(video);
             VideoManager.AddVideoStats(video);
-            _lkeyword = keyword;
-            _lVideoURL = video.VideoID;
-            _Videoid = video.ID;
+            _keyword = keyword;
+            _videoID = video.VideoID;
+            _videoRowID = video.ID;
             AppGlobals.AddKeyword = this;
             AppGlobals.LoadingWindow = new LoadingWindow(LoadingWindow.LoadingType.AddKeyword);
             AppGlobals.LoadingWindow.ShowDialog(owner);

@@ -89,7 +89,7 @@ namespace TubeAmplify
                 else
                 {
                     // The competitor video's keyword is a child of the keyword, under the same name.
-                    KeywordManager.InsertKeyword(new KeywordManager.Keyword { Name = KeywordManager.GetKeyword(KeywordManager.KeyowrdBY.ID, _keywordid).Name, VideoID = video.ID, ParentID = _keywordid, Owner = KeywordManager.Owner.Competitor });
+                    KeywordManager.InsertKeyword(new KeywordManager.Keyword { Name = KeywordManager.GetKeyword(KeywordManager.KeywordBy.ID, _keywordid).Name, VideoID = video.ID, ParentID = _keywordid, Owner = KeywordManager.Owner.Competitor });
                 }
             }
             DialogResult = DialogResult.OK;

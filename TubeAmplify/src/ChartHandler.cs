@@ -14,7 +14,7 @@ namespace TubeAmplify
         /// charts, and a lone point gets a marker. selected (the combo's choice) and isYou (the
         /// user's own series) are not needed to draw it.
         /// </summary>
-        public static void CreateChartSrieas(Chart chart, string name, Color color, string label, double x, double y, int width, int count, string selected, bool isYou)
+        public static void CreateChartSeries(Chart chart, string name, Color color, string label, double x, double y, int width, int count, string selected, bool isYou)
         {
             Series series = chart.Series[name];
             series.ChartType = SeriesChartType.Line;

@@ -72,7 +72,7 @@ namespace TubeAmplify
         /// <summary>
         /// The competitor tab's keywords, those of your videos (parent 0).
         /// </summary>
-        public static void BindkeywordCombo(ComboBox combo, int index)
+        public static void BindKeywordCombo(ComboBox combo, int index)
         {
             DataTable table = NewTable();
             foreach (KeywordManager.Keyword k in KeywordManager.GetKeywordCollection(KeywordManager.Owner.Competitor, int.MaxValue, 0, 0))
@@ -87,7 +87,7 @@ namespace TubeAmplify
         /// video parentid alone. The owner is not needed to tell them apart. The keyword combo
         /// gets keywordIndex selected again.
         /// </summary>
-        public static void BindkeywordVideoCombo(ComboBox combo, int videoid, int parentid, VideoManager.Owner owner, ComboBox keywordCombo, int keywordIndex)
+        public static void BindKeywordVideoCombo(ComboBox combo, int videoid, int parentid, VideoManager.Owner owner, ComboBox keywordCombo, int keywordIndex)
         {
             DataTable table = NewTable();
             if (videoid > 0)
@@ -120,7 +120,7 @@ namespace TubeAmplify
         /// "All" and the video tab's competitor videos of the video videoid. The owner is not
         /// needed to find them.
         /// </summary>
-        public static void BindCompetitonVideoTabCombo(ComboBox combo, int videoid, int parentid, VideoManager.Owner owner, int index)
+        public static void BindCompetitionVideoTabCombo(ComboBox combo, int videoid, int parentid, VideoManager.Owner owner, int index)
         {
             DataTable table = NewTable();
             table.Rows.Add(0, "All");

@@ -41,7 +41,7 @@ namespace TubeAmplify
                 MessageBox.Show("Please select at least one channel.", "Suggested Competitors", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            ChannelManager.InsertorUpdateChannel(list, false);
+            ChannelManager.InsertOrUpdateChannel(list, false);
             DialogResult = DialogResult.OK;
         }
 

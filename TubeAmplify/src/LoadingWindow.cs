@@ -15,10 +15,10 @@ namespace TubeAmplify
     public partial class LoadingWindow : Form
     {
         /// <summary>
-        /// Holds whichever background job this window started last. StopsuggestkeywordThread and
+        /// Holds whichever background job this window started last. StopWorkerThread and
         /// LoadRelatedChannel abort through it.
         /// </summary>
-        public Thread GoogleKeywordThread;
+        public Thread WorkerThread;
         private List<RelatedChannelManager.Channel> _RelatedChannels;
         private List<VideoManager.Video> _RelatedVideo;
         private int _parentvideoid;
@@ -66,7 +66,7 @@ namespace TubeAmplify
             // Escape stops the background thread, as the stop button does, and closes the window.
             if (keyData == Keys.Escape)
             {
-                StopsuggestkeywordThread();
+                StopWorkerThread();
                 this.Close();
                 return true;
             }
@@ -90,10 +90,10 @@ namespace TubeAmplify
             {
                 if (!string.IsNullOrEmpty(keyw))
                 {
-                    // GetClueWords runs on the new thread before ThreadProcUnsafe is called, and
+                    // GetClueWords runs on the new thread before ShowSuggestedKeywords is called, and
                     // this branch takes no lock.
-                    GoogleKeywordThread = new Thread(() => ThreadProcUnsafe(Google.GetClueWords(keyw)));
-                    GoogleKeywordThread.Start();
+                    WorkerThread = new Thread(() => ShowSuggestedKeywords(Google.GetClueWords(keyw)));
+                    WorkerThread.Start();
                 }
                
             }
@@ -103,15 +103,15 @@ namespace TubeAmplify
                 {
                     // Load is also wired to the form's Click event, so a click starts another
                     // search. The lock makes a later job on this window wait until the earlier one
-                    // finishes, and GoogleKeywordThread then refers to the newest thread only.
-                    GoogleKeywordThread = new Thread(() =>
+                    // finishes, and WorkerThread then refers to the newest thread only.
+                    WorkerThread = new Thread(() =>
                     {
                         lock (thisLock)
                         {
-                            ThreadProcUnsafe(Google.GetClueWords(keyw));
+                            ShowSuggestedKeywords(Google.GetClueWords(keyw));
                         }
                     });
-                    GoogleKeywordThread.Start();
+                    WorkerThread.Start();
                 }
                
             }
@@ -119,18 +119,18 @@ namespace TubeAmplify
             
             if (_type == LoadingType.AddKeyword)
             {
-                GoogleKeywordThread = new Thread(() =>
+                WorkerThread = new Thread(() =>
                     {
                         lock (thisLock)
                         {
                             KeywordManager.Keyword key = new KeywordManager.Keyword();
-                            key.Name = AppGlobals.AddKeyword._lkeyword;
+                            key.Name = AppGlobals.AddKeyword._keyword;
                             AppGlobals.LoadingWindow.SetText("Searching " + key.Name + " ...");
-                            string url = AppGlobals.AddKeyword._lVideoURL;
-                            key.VideoID = AppGlobals.AddKeyword._Videoid;
-                            int googlerank = ShowBowser(key.Name, url);
+                            string url = AppGlobals.AddKeyword._videoID;
+                            key.VideoID = AppGlobals.AddKeyword._videoRowID;
+                            int googlerank = ShowBrowser(key.Name, url);
                             AppGlobals.LoadingWindow.SetText("Searching Google Rank (" + googlerank + ") ...");
-                            key.Owner = KeywordManager.Owner.Owner;
+                            key.Owner = KeywordManager.Owner.Myproject;
                             key.ParentID = 0;
                             key = KeywordManager.InsertKeyword(key);
                             KeywordManager.UpdateLastCheckOn(key.ID);
@@ -164,7 +164,7 @@ namespace TubeAmplify
                         }
                     });
 
-                GoogleKeywordThread.Start();
+                WorkerThread.Start();
             }
 
             if (_type == LoadingType.SuggestedChannel)
@@ -174,7 +174,7 @@ namespace TubeAmplify
             }
             if (_type == LoadingType.SuggestedVideo)
             {
-                GoogleKeywordThread = new Thread(() =>
+                WorkerThread = new Thread(() =>
                 {
                     lock (thisLock)
                     {
@@ -191,11 +191,11 @@ namespace TubeAmplify
                            }
 
                         }
-                        this.ThreadCompeleteVideo();
+                        this.ThreadCompleteVideo();
                     }
                 });
 
-                GoogleKeywordThread.Start();
+                WorkerThread.Start();
             }
            
         }
@@ -215,11 +215,11 @@ namespace TubeAmplify
             _RelatedChannels = new List<RelatedChannelManager.Channel>();
                 // Any running search on this window is aborted before the new one replaces it, and
                 // errors from Abort are ignored.
-                if (GoogleKeywordThread != null && GoogleKeywordThread.IsAlive)
+                if (WorkerThread != null && WorkerThread.IsAlive)
                 {
                     try
                     {
-                        GoogleKeywordThread.Abort();
+                        WorkerThread.Abort();
                     }
                     catch (Exception)
                     {
@@ -227,7 +227,7 @@ namespace TubeAmplify
                     }
                 }
                 int totalFound = 0;
-                    GoogleKeywordThread = new Thread(() =>
+                    WorkerThread = new Thread(() =>
                     {
                         lock (thisLock)
                         {
@@ -256,12 +256,12 @@ namespace TubeAmplify
                                     if (totalFound >= limit)
                                     {
                                         AppGlobals.LoadingWindow.SetText("Completed...");
-                                        ThreadCompeleteChannel();
+                                        ThreadCompleteChannel();
                                         return;
                                     }
                                 }
                                 AppGlobals.LoadingWindow.SetText("Completed...");
-                                ThreadCompeleteChannel();
+                                ThreadCompleteChannel();
 
                             }
                             else
@@ -276,19 +276,19 @@ namespace TubeAmplify
 
                     });
 
-                    GoogleKeywordThread.Start();
+                    WorkerThread.Start();
            
 
 
         }
 
         #region Delegate
-        private void ThreadCompeleteChannel()
+        private void ThreadCompleteChannel()
         {
             if (this.InvokeRequired)
             {
                 // BeginInvoke lets the worker end without waiting for the dialog to close.
-                BeginInvoke(new MethodInvoker(ThreadCompeleteChannel));
+                BeginInvoke(new MethodInvoker(ThreadCompleteChannel));
             }
             else
             {
@@ -308,11 +308,11 @@ namespace TubeAmplify
                 Close();
             }
         }
-        private void ThreadCompeleteVideo()
+        private void ThreadCompleteVideo()
         {
             if (this.InvokeRequired)
             {
-                BeginInvoke(new MethodInvoker(()=>ThreadCompeleteVideo()));
+                BeginInvoke(new MethodInvoker(()=>ThreadCompleteVideo()));
             }
             else
             {
@@ -331,11 +331,11 @@ namespace TubeAmplify
                 DialogResult = System.Windows.Forms.DialogResult.OK;
             }
         }
-        private void ThreadProcUnsafe(List<Google.GoogleKeyword> keylist)
+        private void ShowSuggestedKeywords(List<Google.GoogleKeyword> keylist)
         {
             if (this.InvokeRequired)
             {
-                BeginInvoke(new MethodInvoker(()=>ThreadProcUnsafe(keylist)));
+                BeginInvoke(new MethodInvoker(()=>ShowSuggestedKeywords(keylist)));
             }
             else
             {
@@ -411,15 +411,15 @@ namespace TubeAmplify
         /// <summary>
         /// This method is used for stop the competitors thread.
         /// </summary>
-        public void StopsuggestkeywordThread()
+        public void StopWorkerThread()
         {
             // The global window is closed only when a thread was still running. btnStop_Click
             // closes this window in either case.
-            if (GoogleKeywordThread != null && GoogleKeywordThread.IsAlive)
+            if (WorkerThread != null && WorkerThread.IsAlive)
             {
                 try
                 {
-                    GoogleKeywordThread.Abort();
+                    WorkerThread.Abort();
                 }
                 catch
                 {
@@ -437,15 +437,15 @@ namespace TubeAmplify
         /// <summary>
         /// This method is used for calling google and get ranking
         /// </summary>
-        private int ShowBowser(string name,string url)
+        private int ShowBrowser(string name,string url)
         {
             int rank = 0;
             if (this.InvokeRequired)
             {
-               // The worker blocks in EndInvoke until the UI thread has run ShowBowser, so the
+               // The worker blocks in EndInvoke until the UI thread has run ShowBrowser, so the
                // BrowserWindow is created on the UI thread. The closure writes rank there, and
                // this thread reads it only after EndInvoke returns.
-               EndInvoke(BeginInvoke(new MethodInvoker(()=> rank= ShowBowser(name,url))));
+               EndInvoke(BeginInvoke(new MethodInvoker(()=> rank= ShowBrowser(name,url))));
             }
             else
             {
@@ -491,7 +491,7 @@ namespace TubeAmplify
 
         private void btnStop_Click(object sender, EventArgs e)
         {
-            StopsuggestkeywordThread();
+            StopWorkerThread();
             CloseWindow();
         }
         

@@ -25,7 +25,7 @@ namespace TubeAmplify
         /// <summary>
         /// The text of the node at path, or "" when the file or the node does not exist yet.
         /// </summary>
-        public static string GetAllTag(string path)
+        public static string GetTag(string path)
         {
             return Load().SelectSingleNode(path)?.InnerText ?? "";
         }
@@ -33,7 +33,7 @@ namespace TubeAmplify
         /// <summary>
         /// Sets the text of the node at path, creating the file and the nodes that are missing.
         /// </summary>
-        public static void AddToNode(string path, string value)
+        public static void SetTag(string path, string value)
         {
             XmlDocument doc = Load();
             XmlNode node = doc;

@@ -368,7 +368,7 @@ namespace TubeAmplify
         /// </summary>
         private void BindChannelChartData(System.Windows.Forms.DataVisualization.Charting.Chart chartChannelView, ChannelManager.ChannelType channeltype, string Channel, int days)
         {
-            panel4.Controls.Add(this.cmbVideoView);
+            panelVideoViewTime.Controls.Add(this.cmbVideoView);
             int count;
             List<string> alreadyAdded = new List<string>();
             if (days == 1)
@@ -388,7 +388,7 @@ namespace TubeAmplify
                     if (lra != null && lra.Count > 0)
                     {
                         // count now holds this channel's point count, and that is the value
-                        // CreateChartSrieas receives.
+                        // CreateChartSeries receives.
                         count = lra.Count;
                         // A competitor title gets a series only once, and a later entry with the
                         // same title adds its points to that series. Account titles are never
@@ -398,7 +398,7 @@ namespace TubeAmplify
                             if (keywordrank[i].Owner == ChannelManager.Owner.Self)
                             {
                                 // The " (You)" suffix is part of the series name, so the account's
-                                // CreateChartSrieas calls below must append the same suffix.
+                                // CreateChartSeries calls below must append the same suffix.
                                 chartChannelView.Series.Add(keywordrank[i].Title + " (You)");
                             }
                             else
@@ -426,15 +426,15 @@ namespace TubeAmplify
                             {
                                 if (channeltype == ChannelManager.ChannelType.Views)
                                 {
-                                    ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Views", lra[j].Date.ToOADate(), lra[j].ChangeViews, 2, count, Channel, true);
+                                    ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Views", lra[j].Date.ToOADate(), lra[j].ChangeViews, 2, count, Channel, true);
                                 }
                                 else if (channeltype == ChannelManager.ChannelType.Subscriber)
                                 {
-                                    ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Subscribers", lra[j].Date.ToOADate(), lra[j].ChangeSubscriber, 2, count, Channel, true);
+                                    ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Subscribers", lra[j].Date.ToOADate(), lra[j].ChangeSubscriber, 2, count, Channel, true);
                                 }
                                 else if (channeltype == ChannelManager.ChannelType.Comment)
                                 {
-                                    ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Comments", lra[j].Date.ToOADate(), lra[j].ChangeComments, 2, count, Channel, true);
+                                    ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Comments", lra[j].Date.ToOADate(), lra[j].ChangeComments, 2, count, Channel, true);
                                 }
                             }
                             else
@@ -443,15 +443,15 @@ namespace TubeAmplify
                                 {
                                     if (channeltype == ChannelManager.ChannelType.Views)
                                     {
-                                        ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", lra[j].Date.ToOADate(), lra[j].ChangeViews, 1, count, Channel, false);
+                                        ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", lra[j].Date.ToOADate(), lra[j].ChangeViews, 1, count, Channel, false);
                                     }
                                     else if (channeltype == ChannelManager.ChannelType.Subscriber)
                                     {
-                                        ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Subscribers", lra[j].Date.ToOADate(), lra[j].ChangeSubscriber, 1, count, Channel, false);
+                                        ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Subscribers", lra[j].Date.ToOADate(), lra[j].ChangeSubscriber, 1, count, Channel, false);
                                     }
                                     else if (channeltype == ChannelManager.ChannelType.Comment)
                                     {
-                                        ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", lra[j].Date.ToOADate(), lra[j].ChangeComments, 1, count, Channel, false);
+                                        ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", lra[j].Date.ToOADate(), lra[j].ChangeComments, 1, count, Channel, false);
                                     }
                                 }
 
@@ -459,15 +459,15 @@ namespace TubeAmplify
                                 {
                                     if (channeltype == ChannelManager.ChannelType.Views)
                                     {
-                                        ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", lra[j].Date.ToOADate(), lra[j].ChangeViews, 1, count, Channel, false);
+                                        ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", lra[j].Date.ToOADate(), lra[j].ChangeViews, 1, count, Channel, false);
                                     }
                                     else if (channeltype == ChannelManager.ChannelType.Subscriber)
                                     {
-                                        ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Subscribers", lra[j].Date.ToOADate(), lra[j].ChangeSubscriber, 1, count, Channel, false);
+                                        ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Subscribers", lra[j].Date.ToOADate(), lra[j].ChangeSubscriber, 1, count, Channel, false);
                                     }
                                     else if (channeltype == ChannelManager.ChannelType.Comment)
                                     {
-                                        ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", lra[j].Date.ToOADate(), lra[j].ChangeComments, 1, count, Channel, false);
+                                        ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", lra[j].Date.ToOADate(), lra[j].ChangeComments, 1, count, Channel, false);
                                     }
                                 }
                             }
@@ -481,7 +481,7 @@ namespace TubeAmplify
                         System.Windows.Forms.DataVisualization.Charting.Series series = new System.Windows.Forms.DataVisualization.Charting.Series();
                         series.Name = "Data not Found";
                         chartChannelView.Series.Add(series);
-                        ChartHandler.CreateChartSrieas(chartChannelView, series.Name, Color.FromArgb(239, 63, 32), series.Name, 0, 10, 5, 1, series.Name, false);
+                        ChartHandler.CreateChartSeries(chartChannelView, series.Name, Color.FromArgb(239, 63, 32), series.Name, 0, 10, 5, 1, series.Name, false);
                         return;
                     }
                 }
@@ -494,7 +494,7 @@ namespace TubeAmplify
             System.Windows.Forms.DataVisualization.Charting.Series nreSeries = new System.Windows.Forms.DataVisualization.Charting.Series();
             nreSeries.Name = "Data not Found";
             chartChannelView.Series.Add(nreSeries);
-            ChartHandler.CreateChartSrieas(chartChannelView, nreSeries.Name, Color.FromArgb(239, 63, 32), nreSeries.Name, 0, 10, 5, 1, nreSeries.Name, false);
+            ChartHandler.CreateChartSeries(chartChannelView, nreSeries.Name, Color.FromArgb(239, 63, 32), nreSeries.Name, 0, 10, 5, 1, nreSeries.Name, false);
         }
 
         private void TABChannelChart_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -578,7 +578,7 @@ namespace TubeAmplify
             }
         }
 
-        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        private void CompatitorTab_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Binding runs only while the competitor panel is shown.
             if (this.PanelCompetitor.Visible)

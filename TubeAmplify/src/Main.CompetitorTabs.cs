@@ -16,7 +16,7 @@ namespace TubeAmplify
         {
             if (cmbKeywordtext.SelectedValue != null )
             {
-                _lastindex = cmbKeywordtext.SelectedIndex;
+                _lastKeywordComboindex = cmbKeywordtext.SelectedIndex;
                 // SelectedValue is converted to an id; 0 or below means no real keyword is
                 // selected.
                 int keywordid = Convert.ToInt32(cmbKeywordtext.SelectedValue);
@@ -32,8 +32,8 @@ namespace TubeAmplify
                         AppGlobals.AddVideo.ShowDialog(this);
                         // The keyword is reread after the dialog closes to pick up the video id it
                         // may have stored. This runs whether the dialog was accepted or cancelled.
-                        int parentid = KeywordManager.GetKeyword(KeywordManager.KeyowrdBY.ID, keywordid).VideoID;
-                        ComboBoxHandler.BindkeywordVideoCombo(cmbKeywordVideo, 0, parentid, VideoManager.Owner.Self, cmbKeywordtext, _lastindex);
+                        int parentid = KeywordManager.GetKeyword(KeywordManager.KeywordBy.ID, keywordid).VideoID;
+                        ComboBoxHandler.BindKeywordVideoCombo(cmbKeywordVideo, 0, parentid, VideoManager.Owner.Self, cmbKeywordtext, _lastKeywordComboindex);
                         RefreshData();
                     }
                     else
@@ -57,7 +57,7 @@ namespace TubeAmplify
         {
             if (cmbKeywordVideo.SelectedValue != null && cmbKeywordtext.SelectedValue != null)
             {
-                _lastindex = cmbKeywordtext.SelectedIndex;
+                _lastKeywordComboindex = cmbKeywordtext.SelectedIndex;
                 int parentid = Convert.ToInt32(cmbKeywordVideo.SelectedValue);
                 if (parentid > 0)
                 {
@@ -86,7 +86,7 @@ namespace TubeAmplify
                 MessageBox.Show("Please add your video first.", "Add your Video", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
-        private void brnAddRegion_Click(object sender, EventArgs e)
+        private void btnAddRegion_Click(object sender, EventArgs e)
         {
             // The account's current regions are passed in so the dialog can show them. Adding and
             // removing regions both go through this same dialog.
@@ -102,14 +102,14 @@ namespace TubeAmplify
 
         private void btnAddUserKeyword_Click(object sender, EventArgs e)
         {
-            _lastindex = cmbKeywordtext.SelectedIndex;
+            _lastKeywordComboindex = cmbKeywordtext.SelectedIndex;
             AppGlobals.AddVideo = new AddVideo(AddVideo.Work.AddKeyword);
             AppGlobals.AddVideo.SetText("Add new  Keyword", "You can add a keyword over here and monitor how your videos rank for it.");
             if (AppGlobals.AddVideo.ShowDialog(this) == DialogResult.OK)
             {
                 // Rebinds the keyword list and restores the position saved before the dialog
                 // opened.
-                ComboBoxHandler.BindkeywordCombo(cmbKeywordtext, _lastindex);
+                ComboBoxHandler.BindKeywordCombo(cmbKeywordtext, _lastKeywordComboindex);
             }
         }
 
@@ -120,17 +120,17 @@ namespace TubeAmplify
             {
                 if (MessageBox.Show("Remove (" + cmbKeywordtext.Text + ") keyword from this project.\n Are you sure you want to proceed?", "Removal Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    _lastindex = cmbKeywordtext.SelectedIndex;
+                    _lastKeywordComboindex = cmbKeywordtext.SelectedIndex;
                     // After the keyword is removed, the combo should land on the entry just before
                     // it, e.g. deleting index 3 reselects index 2. Deleting the first or only
                     // keyword falls back to 0.
-                    if (cmbKeywordtext.Items.Count > 1 && _lastindex > 0)
+                    if (cmbKeywordtext.Items.Count > 1 && _lastKeywordComboindex > 0)
                     {
-                        _lastindex = _lastindex - 1;
+                        _lastKeywordComboindex = _lastKeywordComboindex - 1;
                     }
                     else
                     {
-                        _lastindex = 0;
+                        _lastKeywordComboindex = 0;
                     }
 
                     KeywordManager.DeleteKeyword(keywordid);
@@ -221,9 +221,9 @@ namespace TubeAmplify
 
             // Refreshes are requested in this order: keyword ranking, then ranking per region,
             // then video statistics.
-            RefreshDataFromYoutube(Task.Runer.Keyword);
-            RefreshDataFromYoutube(Task.Runer.KeywodUpdateWitRegions);
-            RefreshDataFromYoutube(Task.Runer.Video);
+            RefreshDataFromYoutube(Task.Runner.Keyword);
+            RefreshDataFromYoutube(Task.Runner.KeywodUpdateWitRegions);
+            RefreshDataFromYoutube(Task.Runner.Video);
         }
         private void TabKeywordChart_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -236,19 +236,19 @@ namespace TubeAmplify
         }
         private void cmbKeywordtext_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            _lastindex = cmbKeywordtext.SelectedIndex;
+            _lastKeywordComboindex = cmbKeywordtext.SelectedIndex;
             int keywordid = Convert.ToInt32(cmbKeywordtext.SelectedValue);
             if (keywordid > 0)
             {
                 // The video combo is rebound for the new keyword first, so the read below returns
                 // that keyword's video and not the previous one.
                 BindCombo(Convert.ToInt32(cmbKeywordtext.SelectedValue));
-                LoadKeyWordCompetitorGrid(KeywordManager.Owner.User, keywordid, keywordid);
+                LoadKeyWordCompetitorGrid(KeywordManager.Owner.Competitor, keywordid, keywordid);
                 int keywordvideoid = Convert.ToInt32(cmbKeywordVideo.SelectedValue);
                 setKeywordChart(keywordvideoid);
             }
         }
-        private void cmCompVideoURL_SelectionChangeCommitted(object sender, EventArgs e)
+        private void cmbKeywordComVideoURL_SelectionChangeCommitted(object sender, EventArgs e)
         {
             // The chart is keyed by the user's video, so changing the competitor selection redraws
             // it for that video.
@@ -275,7 +275,7 @@ namespace TubeAmplify
             LoadVideoCompetitorGrid(VideoManager.Owner.Competitor, keywordid, keywordid);
             if (keywordid > 0)
             {
-                ComboBoxHandler.BindCompetitonVideoTabCombo(cmbCompetitorVideoList, keywordid, 0, VideoManager.Owner.Competitor, _lastVideoComboindex);
+                ComboBoxHandler.BindCompetitionVideoTabCombo(cmbCompetitorVideoList, keywordid, 0, VideoManager.Owner.Competitor, _lastVideoComboindex);
             }
             else
             {
@@ -492,7 +492,7 @@ namespace TubeAmplify
         {
 
             chartChannelView.Series.Clear();
-            panel4.Controls.Add(cmbVideoView);
+            panelVideoViewTime.Controls.Add(cmbVideoView);
             List<string> channelsktitle = new List<string>();
             // A one-day window is widened to two days before querying, so the request always spans
             // at least two dates.
@@ -545,19 +545,19 @@ namespace TubeAmplify
                             // The series name must match the one added above, including the "
                             // (You)" suffix, or the point lands in a different series. The user's
                             // video is drawn in red, competitors in blue.
-                            ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Views", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeViews, 2, count, Channel, true);
+                            ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Views", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeViews, 2, count, Channel, true);
                         }
                         else if (channeltype == VideoManager.VideoType.Like)
                         {
-                            ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Likes", keywordrank[i].Date.Date.ToOADate(), keywordrank[i].ChangeLikes, 2, count, Channel, true);
+                            ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Likes", keywordrank[i].Date.Date.ToOADate(), keywordrank[i].ChangeLikes, 2, count, Channel, true);
                         }
                         else if (channeltype == VideoManager.VideoType.Comment)
                         {
-                            ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Comments", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeComments, 2, count, Channel, true);
+                            ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Comments", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeComments, 2, count, Channel, true);
                         }
                         else
                         {
-                            ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Dislikes", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeDislikes, 2, count, Channel, true);
+                            ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Dislikes", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeDislikes, 2, count, Channel, true);
                         }
                     }
                     // Points for other videos are plotted only when their parent is the video
@@ -570,38 +570,38 @@ namespace TubeAmplify
                         {
                             if (channeltype == VideoManager.VideoType.Views)
                             {
-                                ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeViews, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeViews, 1, count, Channel, false);
                             }
                             else if (channeltype == VideoManager.VideoType.Like)
                             {
-                                ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Likes", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeLikes, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Likes", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeLikes, 1, count, Channel, false);
                             }
                             else if (channeltype == VideoManager.VideoType.Comment)
                             {
-                                ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeComments, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeComments, 1, count, Channel, false);
                             }
                             else
                             {
-                                ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Dislikes", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeDislikes, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Dislikes", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeDislikes, 1, count, Channel, false);
                             }
                         }
                         else if (keywordrank[i].Title == Channel)
                         {
                             if (channeltype == VideoManager.VideoType.Views)
                             {
-                                ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeViews, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeViews, 1, count, Channel, false);
                             }
                             else if (channeltype == VideoManager.VideoType.Like)
                             {
-                                ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Likes", keywordrank[i].Date.Date.ToOADate(), keywordrank[i].ChangeLikes, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Likes", keywordrank[i].Date.Date.ToOADate(), keywordrank[i].ChangeLikes, 1, count, Channel, false);
                             }
                             else if (channeltype == VideoManager.VideoType.Comment)
                             {
-                                ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeComments, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeComments, 1, count, Channel, false);
                             }
                             else
                             {
-                                ChartHandler.CreateChartSrieas(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Dislikes", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeDislikes, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Dislikes", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeDislikes, 1, count, Channel, false);
                             }
                         }
                     }
@@ -614,7 +614,7 @@ namespace TubeAmplify
                 Series noResult = new Series();
                 noResult.Name = "Data not Found";
                 chartChannelView.Series.Add(noResult);
-                ChartHandler.CreateChartSrieas(chartChannelView, noResult.Name, Color.FromArgb(239, 63, 32), noResult.Name, 0, 10, 5, 1, noResult.Name, false);
+                ChartHandler.CreateChartSeries(chartChannelView, noResult.Name, Color.FromArgb(239, 63, 32), noResult.Name, 0, 10, 5, 1, noResult.Name, false);
             }
         }
     }

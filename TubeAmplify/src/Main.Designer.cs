@@ -36,7 +36,7 @@ namespace TubeAmplify
         private System.Windows.Forms.DataGridViewTextBoxColumn KeywordGridCol5;
         private System.Windows.Forms.DataGridViewTextBoxColumn KeywordGridCol6;
         private System.Windows.Forms.DataGridViewTextBoxColumn KeywordGridCol7;
-        private System.Windows.Forms.Panel panel14;
+        private System.Windows.Forms.Panel panelKeywordChartArea;
         private System.Windows.Forms.FlowLayoutPanel panelKeywordChart;
         private System.Windows.Forms.ComboBox cmbRegion;
         private System.Windows.Forms.ComboBox cmbKeywordChartTime;
@@ -151,7 +151,7 @@ namespace TubeAmplify
         private System.Windows.Forms.DataGridViewTextBoxColumn ComVideoGridCol13;
         private System.Windows.Forms.TabControl TabChartVideo;
         private System.Windows.Forms.TabPage tbvideoview;
-        private System.Windows.Forms.FlowLayoutPanel panel4;
+        private System.Windows.Forms.FlowLayoutPanel panelVideoViewTime;
         private System.Windows.Forms.ComboBox cmbVideoView;
         private System.Windows.Forms.DataVisualization.Charting.Chart chartVideoView;
         private System.Windows.Forms.TabPage tbvideolike;
@@ -213,7 +213,7 @@ namespace TubeAmplify
             this.KeywordGridCol5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.KeywordGridCol6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.KeywordGridCol7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.panel14 = new System.Windows.Forms.Panel();
+            this.panelKeywordChartArea = new System.Windows.Forms.Panel();
             this.panelKeywordChart = new System.Windows.Forms.FlowLayoutPanel();
             this.cmbRegion = new System.Windows.Forms.ComboBox();
             this.cmbKeywordChartTime = new System.Windows.Forms.ComboBox();
@@ -328,7 +328,7 @@ namespace TubeAmplify
             this.ComVideoGridCol13 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.TabChartVideo = new System.Windows.Forms.TabControl();
             this.tbvideoview = new System.Windows.Forms.TabPage();
-            this.panel4 = new System.Windows.Forms.FlowLayoutPanel();
+            this.panelVideoViewTime = new System.Windows.Forms.FlowLayoutPanel();
             this.cmbVideoView = new System.Windows.Forms.ComboBox();
             this.chartVideoView = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.tbvideolike = new System.Windows.Forms.TabPage();
@@ -414,7 +414,7 @@ namespace TubeAmplify
             this.btnChannel.Size = new System.Drawing.Size(120, 40);
             this.btnChannel.Text = "Competitors";
             this.btnChannel.Click += new System.EventHandler(this.btnChannel_Click);
-            this.PanelKeyword.Controls.Add(this.panel14);
+            this.PanelKeyword.Controls.Add(this.panelKeywordChartArea);
             this.PanelKeyword.Controls.Add(this.KeywordGrid);
             this.PanelKeyword.Controls.Add(this.panelKeywordButtons);
             this.PanelKeyword.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -438,7 +438,7 @@ namespace TubeAmplify
             this.btnAddRegion.AutoSize = true;
             this.btnAddRegion.Name = "btnAddRegion";
             this.btnAddRegion.Text = "Regions";
-            this.btnAddRegion.Click += new System.EventHandler(this.brnAddRegion_Click);
+            this.btnAddRegion.Click += new System.EventHandler(this.btnAddRegion_Click);
             this.btnCheckRanking.AutoSize = true;
             this.btnCheckRanking.Name = "btnCheckRanking";
             this.btnCheckRanking.Text = "Check Ranking";
@@ -479,11 +479,11 @@ namespace TubeAmplify
             this.KeywordGridCol6.ToolTipText = "YouTube Rank";
             this.KeywordGridCol7.HeaderText = "Google";
             this.KeywordGridCol7.ToolTipText = "Google Rank";
-            this.panel14.Controls.Add(this.ChartKeyword);
-            this.panel14.Controls.Add(this.panelViewGridData);
-            this.panel14.Controls.Add(this.panelKeywordChart);
-            this.panel14.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel14.Name = "panel14";
+            this.panelKeywordChartArea.Controls.Add(this.ChartKeyword);
+            this.panelKeywordChartArea.Controls.Add(this.panelViewGridData);
+            this.panelKeywordChartArea.Controls.Add(this.panelKeywordChart);
+            this.panelKeywordChartArea.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelKeywordChartArea.Name = "panelKeywordChartArea";
             this.panelKeywordChart.Controls.Add(this.cmbRegion);
             this.panelKeywordChart.Controls.Add(this.cmbKeywordChartTime);
             this.panelKeywordChart.AutoSize = true;
@@ -524,7 +524,7 @@ namespace TubeAmplify
             this.CompatitorTab.Dock = System.Windows.Forms.DockStyle.Fill;
             this.CompatitorTab.Name = "CompatitorTab";
             this.CompatitorTab.SelectedIndex = 0;
-            this.CompatitorTab.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            this.CompatitorTab.SelectedIndexChanged += new System.EventHandler(this.CompatitorTab_SelectedIndexChanged);
             this.tbkeyword.Controls.Add(this.TabKeywordChart);
             this.tbkeyword.Controls.Add(this.ComkeywordGrid);
             this.tbkeyword.Controls.Add(this.panelComKeywordCombos);
@@ -594,7 +594,7 @@ namespace TubeAmplify
             this.cmbKeywordComVideoURL.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbKeywordComVideoURL.Name = "cmbKeywordComVideoURL";
             this.cmbKeywordComVideoURL.Size = new System.Drawing.Size(250, 21);
-            this.cmbKeywordComVideoURL.SelectionChangeCommitted += new System.EventHandler(this.cmCompVideoURL_SelectionChangeCommitted);
+            this.cmbKeywordComVideoURL.SelectionChangeCommitted += new System.EventHandler(this.cmbKeywordComVideoURL_SelectionChangeCommitted);
             this.ComkeywordGrid.AllowUserToAddRows = false;
             this.ComkeywordGrid.AllowUserToDeleteRows = false;
             this.ComkeywordGrid.BackgroundColor = System.Drawing.Color.White;
@@ -1032,16 +1032,16 @@ namespace TubeAmplify
             this.TabChartVideo.SelectedIndex = 0;
             this.TabChartVideo.SelectedIndexChanged += new System.EventHandler(this.TabChartVideo_SelectedIndexChanged);
             this.tbvideoview.Controls.Add(this.chartVideoView);
-            this.tbvideoview.Controls.Add(this.panel4);
+            this.tbvideoview.Controls.Add(this.panelVideoViewTime);
             this.tbvideoview.Name = "tbvideoview";
             this.tbvideoview.Padding = new System.Windows.Forms.Padding(3);
             this.tbvideoview.Text = "Views";
             this.tbvideoview.UseVisualStyleBackColor = true;
-            this.panel4.Controls.Add(this.cmbVideoView);
-            this.panel4.AutoSize = true;
-            this.panel4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panel4.Name = "panel4";
-            this.panel4.Padding = new System.Windows.Forms.Padding(3);
+            this.panelVideoViewTime.Controls.Add(this.cmbVideoView);
+            this.panelVideoViewTime.AutoSize = true;
+            this.panelVideoViewTime.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelVideoViewTime.Name = "panelVideoViewTime";
+            this.panelVideoViewTime.Padding = new System.Windows.Forms.Padding(3);
             this.cmbVideoView.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbVideoView.Items.AddRange(new object[] {
             "Week",

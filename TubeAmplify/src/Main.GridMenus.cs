@@ -65,7 +65,7 @@ namespace TubeAmplify
             }
         }
 
-        private void OpenComKeywordDetials_Click(object sender, EventArgs e)
+        private void OpenComKeywordDetails_Click(object sender, EventArgs e)
         {
             if (this.ComkeywordGrid.Rows[0].Cells[1].Value != null)
             {
@@ -214,8 +214,8 @@ namespace TubeAmplify
 
             // The plain keyword ranking task is started before the region update. The status
             // labels above are set first so the status bar shows the check as it begins.
-            this.RefreshDataFromYoutube(Task.Runer.Keyword);
-            this.RefreshDataFromYoutube(Task.Runer.KeywodUpdateWitRegions);
+            this.RefreshDataFromYoutube(Task.Runner.Keyword);
+            this.RefreshDataFromYoutube(Task.Runner.KeywodUpdateWitRegions);
         }
 
         private void Clipboard_Click(object sender, EventArgs e)
@@ -260,7 +260,7 @@ namespace TubeAmplify
             // or below, leaves the competitor combo, grid and chart as they were.
             if (val > 0)
             {
-                ComboBoxHandler.BindCompetitonVideoTabCombo(this.cmbCompetitorVideoList, val, 0, VideoManager.Owner.Self, this._lastVideoComboindex);
+                ComboBoxHandler.BindCompetitionVideoTabCombo(this.cmbCompetitorVideoList, val, 0, VideoManager.Owner.Self, this._lastVideoComboindex);
                 this.LoadVideoCompetitorGrid(VideoManager.Owner.Self, val, val);
                 this.setVideoChart();
             }
@@ -292,7 +292,7 @@ namespace TubeAmplify
             this.toolStripStatusLabel3.Text = "Status : Check Vodeos ranking";
             this.toolStripProgressBar1.Style = ProgressBarStyle.Marquee;
             this.toolStripStatusLabel1.Text = "Check Vodeos ranking";
-            this.RefreshDataFromYoutube(Task.Runer.VideoVideoTab);
+            this.RefreshDataFromYoutube(Task.Runner.VideoVideoTab);
         }
 
         private void btnforceUpdateVideoTabRanking_Click(object sender, EventArgs e)
@@ -411,7 +411,7 @@ namespace TubeAmplify
             this.toolStripStatusLabel3.Text = "Status : Check Channels ranking";
             this.toolStripProgressBar1.Style = ProgressBarStyle.Marquee;
             this.toolStripStatusLabel1.Text = "Check Channels ranking";
-            this.RefreshDataFromYoutube(Task.Runer.Channel);
+            this.RefreshDataFromYoutube(Task.Runner.Channel);
         }
 
         private void TabChartVideo_SelectedIndexChanged(object sender, EventArgs e)
@@ -515,7 +515,7 @@ namespace TubeAmplify
                 imenu = new ToolStripMenuItem();
                 imenu.Image = global::TubeAmplify.Properties.Resources.sugestkey;
                 imenu.Text = "View Keyword Details";
-                imenu.Click += this.OpenComKeywordDetials_Click;
+                imenu.Click += this.OpenComKeywordDetails_Click;
                 m.Items.Add(imenu);
 
                 m.Items.Add("-");
@@ -613,7 +613,7 @@ namespace TubeAmplify
                     for (int i = 0; i <= this.ComkeywordGrid.SelectedRows.Count - 1; i++)
                     {
                         int myid = Convert.ToInt32(this.ComkeywordGrid.SelectedRows[i].Cells[0].Value);
-                        KeywordManager.Keyword k = KeywordManager.GetKeyword(KeywordManager.KeyowrdBY.KeywordID, myid, "");
+                        KeywordManager.Keyword k = KeywordManager.GetKeyword(KeywordManager.KeywordBy.KeywordID, myid, "");
                         if (Convert.ToInt32(this.cmbKeywordVideo.SelectedValue) != k.VideoID)
                         {
                             VideoManager.DeleteVideo(k.VideoID);

@@ -306,8 +306,8 @@ namespace TubeAmplify
             List<int> keywordids = new List<int>();
             chartKeyword.Series.Clear();
             keywordids.Add(keywordid);
-            var allsubKeywords = KeywordManager.GetKeywordCollection(KeywordManager.Owner.Me, int.MaxValue, keywordid, 0);
-            allsubKeywords.AddRange(KeywordManager.GetKeywordCollection(KeywordManager.Owner.Me, int.MaxValue, keywordid, keywordid));
+            var allsubKeywords = KeywordManager.GetKeywordCollection(KeywordManager.Owner.Competitor, int.MaxValue, keywordid, 0);
+            allsubKeywords.AddRange(KeywordManager.GetKeywordCollection(KeywordManager.Owner.Competitor, int.MaxValue, keywordid, keywordid));
             // Ranks are fetched for the chosen keyword and its direct children only. Deeper
             // descendants are not included.
             keywordids.AddRange(allsubKeywords.Where(x => x.ParentID == keywordid).Select(y => y.ID).ToList());
@@ -327,7 +327,7 @@ namespace TubeAmplify
                 // result.
                 if (allsubKeywords != null && allsubKeywords.Count > 0 && keywordid > 0 && videoid > 0 && keywordRankCollection.Count > 0)
                 {
-                    // The keyword count is passed to every CreateChartSrieas call as its count
+                    // The keyword count is passed to every CreateChartSeries call as its count
                     // argument.
                     var countresult = allsubKeywords.Count;
                     foreach (var item1 in allsubKeywords)
@@ -365,7 +365,7 @@ namespace TubeAmplify
                                             }
                                             // Own series are always red (255, 29, 35), and
                                             // competitor series are always blue.
-                                            ChartHandler.CreateChartSrieas(chartKeyword, serriesname + " (You)", Color.FromArgb(255, 29, 35), "Rank", item.Date.ToOADate(), item.GORank, 2, countresult, Competitor, false);
+                                            ChartHandler.CreateChartSeries(chartKeyword, serriesname + " (You)", Color.FromArgb(255, 29, 35), "Rank", item.Date.ToOADate(), item.GORank, 2, countresult, Competitor, false);
                                         }
                                         if (Convert.ToInt32(cmbKeywordRegion.SelectedValue) == 86)
                                         {
@@ -374,7 +374,7 @@ namespace TubeAmplify
                                                 addsrieas.Add(serriesname + " (You)");
                                                 chartKeyword.Series.Add(serriesname + " (You)");
                                             }
-                                            ChartHandler.CreateChartSrieas(chartKeyword, serriesname + " (You)", Color.FromArgb(255, 29, 35), "Rank", item.Date.ToOADate(), item.YTRank, 2, countresult, Competitor, true);
+                                            ChartHandler.CreateChartSeries(chartKeyword, serriesname + " (You)", Color.FromArgb(255, 29, 35), "Rank", item.Date.ToOADate(), item.YTRank, 2, countresult, Competitor, true);
                                         }
 
                                       
@@ -415,7 +415,7 @@ namespace TubeAmplify
                                                     addsrieas.Add(serriesname);
                                                     chartKeyword.Series.Add(serriesname);
                                                 }
-                                                ChartHandler.CreateChartSrieas(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item.GORank, 2, countresult, Competitor, true);
+                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item.GORank, 2, countresult, Competitor, true);
                                             }
                                             if (Convert.ToInt32(cmbKeywordRegion.SelectedValue) == 86)
                                             {
@@ -424,7 +424,7 @@ namespace TubeAmplify
                                                     addsrieas.Add(serriesname);
                                                     chartKeyword.Series.Add(serriesname);
                                                 }
-                                                ChartHandler.CreateChartSrieas(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item.YTRank, 2, countresult, Competitor, true);
+                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item.YTRank, 2, countresult, Competitor, true);
                                             }
                                         }
                                     }
@@ -440,7 +440,7 @@ namespace TubeAmplify
                                                     addsrieas.Add(serriesname);
                                                     chartKeyword.Series.Add(serriesname);
                                                 }
-                                                ChartHandler.CreateChartSrieas(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item.GORank, 2, countresult, Competitor, true);
+                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item.GORank, 2, countresult, Competitor, true);
                                             }
                                             if (Convert.ToInt32(cmbKeywordRegion.SelectedValue) == 86)
                                             {
@@ -449,7 +449,7 @@ namespace TubeAmplify
                                                     addsrieas.Add(serriesname);
                                                     chartKeyword.Series.Add(serriesname);
                                                 }
-                                                ChartHandler.CreateChartSrieas(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item.YTRank, 2, countresult, Competitor, true);
+                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item.YTRank, 2, countresult, Competitor, true);
                                             }
                                         }
                                     }
@@ -481,7 +481,7 @@ namespace TubeAmplify
                                                     addsrieas.Add(serriesname + " (You)");
                                                     chartKeyword.Series.Add(serriesname + " (You)");
                                                 }
-                                                ChartHandler.CreateChartSrieas(chartKeyword, serriesname + " (You)", Color.FromArgb(255, 29, 35), "Rank", item.Date.ToOADate(), item2.Rank, 2, countresult, Competitor, true);
+                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname + " (You)", Color.FromArgb(255, 29, 35), "Rank", item.Date.ToOADate(), item2.Rank, 2, countresult, Competitor, true);
 
                                             }
                                         
@@ -506,7 +506,7 @@ namespace TubeAmplify
                                                     addsrieas.Add(serriesname);
                                                     chartKeyword.Series.Add(serriesname);
                                                 }
-                                                ChartHandler.CreateChartSrieas(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item2.Rank, 2, countresult, Competitor, false);
+                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item2.Rank, 2, countresult, Competitor, false);
                                             }
                                         }
                                         else if (Competitor == serriesname)
@@ -518,7 +518,7 @@ namespace TubeAmplify
                                                     addsrieas.Add(serriesname);
                                                     chartKeyword.Series.Add(serriesname);
                                                 }
-                                                ChartHandler.CreateChartSrieas(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item2.Rank, 2, countresult, Competitor, false);
+                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item2.Rank, 2, countresult, Competitor, false);
                                             }
                                         }
                                     }
@@ -535,7 +535,7 @@ namespace TubeAmplify
                     series.Name = "Data not Found";
                     chartKeyword.Series.Add(series);
                     // The placeholder series gets a single point at x 0 and y 10.
-                    ChartHandler.CreateChartSrieas(chartKeyword, series.Name, Color.FromArgb(239, 63, 32), "Rank", 0, 10, 5, 1, series.Name, false);
+                    ChartHandler.CreateChartSeries(chartKeyword, series.Name, Color.FromArgb(239, 63, 32), "Rank", 0, 10, 5, 1, series.Name, false);
                     return;
                    
                 }
@@ -566,7 +566,7 @@ namespace TubeAmplify
                                 addsrieas.Add(vid.Title + " (You)");
                                 chartKeyword.Series.Add(vid.Title + " (You)");
                             }
-                            ChartHandler.CreateChartSrieas(chartKeyword, vid.Title + " (You)", Color.FromArgb(255, 29, 35), "Views", vidrank.Date.ToOADate(), vidrank.ChangeViews, 2, countresult, Competitor, true);
+                            ChartHandler.CreateChartSeries(chartKeyword, vid.Title + " (You)", Color.FromArgb(255, 29, 35), "Views", vidrank.Date.ToOADate(), vidrank.ChangeViews, 2, countresult, Competitor, true);
                         }
                         // Competitor points come from videos whose ParentID is the selected video.
                         if (vidrank.Id == vid.ID && vid.ParentID == videoid && vid.owner == VideoManager.Owner.Competitor)
@@ -578,7 +578,7 @@ namespace TubeAmplify
                                     addsrieas.Add(vidrank.Title);
                                     chartKeyword.Series.Add(vidrank.Title);
                                 }
-                                ChartHandler.CreateChartSrieas(chartKeyword, vidrank.Title, Color.Blue, "Views", vidrank.Date.ToOADate(), vidrank.ChangeViews, 2, countresult, Competitor, false);
+                                ChartHandler.CreateChartSeries(chartKeyword, vidrank.Title, Color.Blue, "Views", vidrank.Date.ToOADate(), vidrank.ChangeViews, 2, countresult, Competitor, false);
                             }
                             else if(Competitor == vidrank.Title)
                             {
@@ -587,7 +587,7 @@ namespace TubeAmplify
                                     addsrieas.Add(vidrank.Title);
                                     chartKeyword.Series.Add(vidrank.Title);
                                 }
-                                ChartHandler.CreateChartSrieas(chartKeyword, vidrank.Title, Color.Blue, "Views", vidrank.Date.ToOADate(), vidrank.ChangeViews, 2, countresult, Competitor,false);
+                                ChartHandler.CreateChartSeries(chartKeyword, vidrank.Title, Color.Blue, "Views", vidrank.Date.ToOADate(), vidrank.ChangeViews, 2, countresult, Competitor,false);
                             }
                         }
 
@@ -598,7 +598,7 @@ namespace TubeAmplify
                     Series series = new System.Windows.Forms.DataVisualization.Charting.Series();
                     series.Name = "Data not Found";
                     chartKeyword.Series.Add(series);
-                    ChartHandler.CreateChartSrieas(chartKeyword, series.Name, Color.FromArgb(239, 63, 32), series.Name, 0, 10, 5, 1, series.Name, false);
+                    ChartHandler.CreateChartSeries(chartKeyword, series.Name, Color.FromArgb(239, 63, 32), series.Name, 0, 10, 5, 1, series.Name, false);
 
                 }
             } 

@@ -12,7 +12,7 @@ namespace TubeAmplify
         /// The row and combo indexes reselected after each reload, and the keyword the keyword
         /// panel's chart shows.
         /// </summary>
-        private int _lastindex = 0;
+        private int _lastKeywordComboindex = 0;
         private int _lastKeywordindex = 0;
         private int _lastVideoindex = 0;
         private int _lastChannelindex = 0;
@@ -48,7 +48,7 @@ namespace TubeAmplify
             BindChannelTab();
             BindVideoCompetitorTAB();
             BindKeywordTab();
-            if (MRU.GetAllTag("settings/KeywordGridColumn") == "")
+            if (MRU.GetTag("settings/KeywordGridColumn") == "")
             {
                 SaveUserSetting();
             }
@@ -69,7 +69,7 @@ namespace TubeAmplify
             }
             else
             {
-                tabControl1_SelectedIndexChanged(CompatitorTab, EventArgs.Empty);
+                CompatitorTab_SelectedIndexChanged(CompatitorTab, EventArgs.Empty);
             }
         }
 
@@ -93,10 +93,10 @@ namespace TubeAmplify
 
         private void SaveUserSetting()
         {
-            GetGridColumn(KeywordGrid, GridType.KeywordGrid);
-            GetGridColumn(ComkeywordGrid, GridType.KeywordCompetitorGrid);
-            GetGridColumn(ComChannelGrid, GridType.ChannelGrid);
-            GetGridColumn(ComVideoGrid, GridType.VideoGrid);
+            SaveGridColumn(KeywordGrid, GridType.KeywordGrid);
+            SaveGridColumn(ComkeywordGrid, GridType.KeywordCompetitorGrid);
+            SaveGridColumn(ComChannelGrid, GridType.ChannelGrid);
+            SaveGridColumn(ComVideoGrid, GridType.VideoGrid);
         }
     }
 }

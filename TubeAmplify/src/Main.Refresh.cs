@@ -13,24 +13,24 @@ namespace TubeAmplify
         /// The refreshes asked for and not yet run, each a kind and a row ID (0 for all rows); one
         /// worker thread runs them in order while it is set.
         /// </summary>
-        private readonly Queue<KeyValuePair<Task.Runer, int>> _refreshQueue = new Queue<KeyValuePair<Task.Runer, int>>();
+        private readonly Queue<KeyValuePair<Task.Runner, int>> _refreshQueue = new Queue<KeyValuePair<Task.Runner, int>>();
         private Thread _refreshThread;
 
-        private static readonly Dictionary<Task.Runer, string> RefreshNames = new Dictionary<Task.Runer, string>
+        private static readonly Dictionary<Task.Runner, string> RefreshNames = new Dictionary<Task.Runner, string>
         {
-            { Task.Runer.Keyword, "Keywords ranking" },
-            { Task.Runer.KeywodUpdateWitRegions, "Keywords ranking in regions" },
-            { Task.Runer.Video, "Videos" },
-            { Task.Runer.VideoVideoTab, "Video tab videos" },
-            { Task.Runer.Channel, "Channels" }
+            { Task.Runner.Keyword, "Keywords ranking" },
+            { Task.Runner.KeywodUpdateWitRegions, "Keywords ranking in regions" },
+            { Task.Runner.Video, "Videos" },
+            { Task.Runner.VideoVideoTab, "Video tab videos" },
+            { Task.Runner.Channel, "Channels" }
         };
 
         /// <summary>
         /// Queues a refresh from the platform; refreshes run one at a time in the order asked.
         /// </summary>
-        public void RefreshDataFromYoutube(Task.Runer runer)
+        public void RefreshDataFromYoutube(Task.Runner runner)
         {
-            QueueRefresh(runer, 0);
+            QueueRefresh(runner, 0);
         }
 
         /// <summary>
@@ -38,8 +38,8 @@ namespace TubeAmplify
         /// </summary>
         public void ForceUpdateKeyword(int keywordId)
         {
-            QueueRefresh(Task.Runer.Keyword, keywordId);
-            QueueRefresh(Task.Runer.KeywodUpdateWitRegions, keywordId);
+            QueueRefresh(Task.Runner.Keyword, keywordId);
+            QueueRefresh(Task.Runner.KeywodUpdateWitRegions, keywordId);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace TubeAmplify
         /// </summary>
         public void ForceUpdateVideoTab(int videoId)
         {
-            QueueRefresh(Task.Runer.VideoVideoTab, videoId);
+            QueueRefresh(Task.Runner.VideoVideoTab, videoId);
         }
 
         /// <summary>
@@ -55,14 +55,14 @@ namespace TubeAmplify
         /// </summary>
         public void ForceUpdateChannel(int channelId)
         {
-            QueueRefresh(Task.Runer.Channel, channelId);
+            QueueRefresh(Task.Runner.Channel, channelId);
         }
 
-        private void QueueRefresh(Task.Runer runer, int id)
+        private void QueueRefresh(Task.Runner runner, int id)
         {
             lock (_refreshQueue)
             {
-                _refreshQueue.Enqueue(new KeyValuePair<Task.Runer, int>(runer, id));
+                _refreshQueue.Enqueue(new KeyValuePair<Task.Runner, int>(runner, id));
                 if (_refreshThread == null)
                 {
                     _refreshThread = new Thread(RunRefreshQueue) { IsBackground = true };
@@ -75,7 +75,7 @@ namespace TubeAmplify
         {
             while (true)
             {
-                KeyValuePair<Task.Runer, int> item;
+                KeyValuePair<Task.Runner, int> item;
                 lock (_refreshQueue)
                 {
                     if (_refreshQueue.Count == 0)
@@ -114,12 +114,12 @@ namespace TubeAmplify
             }
         }
 
-        private void RunRefresh(Task.Runer runer, int id)
+        private void RunRefresh(Task.Runner runner, int id)
         {
-            switch (runer)
+            switch (runner)
             {
-                case Task.Runer.Keyword:
-                case Task.Runer.KeywodUpdateWitRegions:
+                case Task.Runner.Keyword:
+                case Task.Runner.KeywodUpdateWitRegions:
                     var keywords = Task.GetKeywords(id);
                     for (int i = 0; i < keywords.Count; i++)
                     {
@@ -129,7 +129,7 @@ namespace TubeAmplify
                         {
                             continue;
                         }
-                        if (runer == Task.Runer.Keyword)
+                        if (runner == Task.Runner.Keyword)
                         {
                             Task.UpdateKeyword(keywords[i], GetGoogleRank(keywords[i].Name, videoId));
                         }
@@ -139,13 +139,13 @@ namespace TubeAmplify
                         }
                     }
                     break;
-                case Task.Runer.Video:
+                case Task.Runner.Video:
                     Task.UpdateVideos(ShowRefreshProgress);
                     break;
-                case Task.Runer.VideoVideoTab:
+                case Task.Runner.VideoVideoTab:
                     Task.UpdateVideoTab(id, ShowRefreshProgress);
                     break;
-                case Task.Runer.Channel:
+                case Task.Runner.Channel:
                     ChannelManager.Progressbar += ShowRefreshProgress;
                     try
                     {

@@ -19,25 +19,25 @@ namespace TubeAmplify
             string Cols;
             if (type == GridType.KeywordGrid)
             {
-                // These setting keys, spelling included, must match the ones GetGridColumn writes,
+                // These setting keys, spelling included, must match the ones SaveGridColumn writes,
                 // or a saved layout is never read back.
-                Cols = MRU.GetAllTag("settings/KeywordGridColumn");
-                grid.ColumnHeadersHeight = Convert.ToInt32(MRU.GetAllTag("settings/KeywordGridColtumHeight"));
+                Cols = MRU.GetTag("settings/KeywordGridColumn");
+                grid.ColumnHeadersHeight = Convert.ToInt32(MRU.GetTag("settings/KeywordGridColtumHeight"));
             }
             else if (type == GridType.ChannelGrid)
             {
-                Cols = MRU.GetAllTag("settings/ComChannelGrid");
-                grid.ColumnHeadersHeight = Convert.ToInt32(MRU.GetAllTag("settings/ComChannelGridColtumHeight"));
+                Cols = MRU.GetTag("settings/ComChannelGrid");
+                grid.ColumnHeadersHeight = Convert.ToInt32(MRU.GetTag("settings/ComChannelGridColtumHeight"));
             }
             else if (type == GridType.KeywordCompetitorGrid)
             {
-                Cols = MRU.GetAllTag("settings/ComKeyWordGridColumn");
-                grid.ColumnHeadersHeight = Convert.ToInt32(MRU.GetAllTag("settings/ComKeyWordGridColtumHeight"));
+                Cols = MRU.GetTag("settings/ComKeyWordGridColumn");
+                grid.ColumnHeadersHeight = Convert.ToInt32(MRU.GetTag("settings/ComKeyWordGridColtumHeight"));
             }
             else
             {
-                Cols = MRU.GetAllTag("settings/ComVideoGrid");
-                grid.ColumnHeadersHeight = Convert.ToInt32(MRU.GetAllTag("settings/ComVideoGridColtumHeight"));
+                Cols = MRU.GetTag("settings/ComVideoGrid");
+                grid.ColumnHeadersHeight = Convert.ToInt32(MRU.GetTag("settings/ComVideoGridColtumHeight"));
             }
             // Every entry must be a whole number, since an empty or non-numeric item makes
             // int.Parse throw.
@@ -45,7 +45,7 @@ namespace TubeAmplify
 
             int[] Totalwidth = fulllist.ToArray();
 
-            // Column 0 is skipped, so its width is never restored even though GetGridColumn stores
+            // Column 0 is skipped, so its width is never restored even though SaveGridColumn stores
             // it. If the grid has more columns than stored widths, the check fails on the first
             // pass and no width is applied. For example, "30,200,80" on a 3-column grid sets
             // columns 1 and 2 to 200 and 80, but on a 4-column grid it changes nothing.
@@ -62,7 +62,7 @@ namespace TubeAmplify
             }
         }
         //Gets data grid column widths and stores it MRU xml
-        private void GetGridColumn(DataGridView Grid, GridType type)
+        private void SaveGridColumn(DataGridView Grid, GridType type)
         {
             // Widths are stored in column order starting with column 0, so position i in the list
             // matches column i when SetGridColumn reads it back.
@@ -75,23 +75,23 @@ namespace TubeAmplify
             string newwid = string.Join(",", wids.Select(i => i.ToString()).ToArray());
             if (type == GridType.KeywordGrid)
             {
-                MRU.AddToNode("settings/KeywordGridColumn", newwid);
-                MRU.AddToNode("settings/KeywordGridColtumHeight", Grid.ColumnHeadersHeight.ToString());
+                MRU.SetTag("settings/KeywordGridColumn", newwid);
+                MRU.SetTag("settings/KeywordGridColtumHeight", Grid.ColumnHeadersHeight.ToString());
             }
             else if (type == GridType.ChannelGrid)
             {
-                MRU.AddToNode("settings/ComChannelGrid", newwid);
-                MRU.AddToNode("settings/ComChannelGridColtumHeight", Grid.ColumnHeadersHeight.ToString());
+                MRU.SetTag("settings/ComChannelGrid", newwid);
+                MRU.SetTag("settings/ComChannelGridColtumHeight", Grid.ColumnHeadersHeight.ToString());
             }
             else if (type == GridType.KeywordCompetitorGrid)
             {
-                MRU.AddToNode("settings/ComKeyWordGridColumn", newwid);
-                MRU.AddToNode("settings/ComKeyWordGridColtumHeight", Grid.ColumnHeadersHeight.ToString());
+                MRU.SetTag("settings/ComKeyWordGridColumn", newwid);
+                MRU.SetTag("settings/ComKeyWordGridColtumHeight", Grid.ColumnHeadersHeight.ToString());
             }
             else
             {
-                MRU.AddToNode("settings/ComVideoGrid", newwid);
-                MRU.AddToNode("settings/ComVideoGridColtumHeight", Grid.ColumnHeadersHeight.ToString());
+                MRU.SetTag("settings/ComVideoGrid", newwid);
+                MRU.SetTag("settings/ComVideoGridColtumHeight", Grid.ColumnHeadersHeight.ToString());
             }
         }
         #endregion
@@ -122,7 +122,7 @@ namespace TubeAmplify
             LoadKeyWordGrid();
             _ChartKeywordID = KeywordManager.GetLastKeywordID();
             LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.ToString().Trim(), SetToDays(cmbKeywordChartTime.Text.ToString()));
-            BindKeywordDataPanel(panel14, KeywordGrid);
+            BindKeywordDataPanel(panelKeywordChartArea, KeywordGrid);
         }
 
         private void LoadKeyWordGrid()
@@ -150,7 +150,7 @@ namespace TubeAmplify
             {
                 KeywordGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             }
-            if (KeywordManager.GetkeywordCount(KeywordManager.Owner.Myproject) > 0)
+            if (KeywordManager.GetKeywordCount(KeywordManager.Owner.Myproject) > 0)
             {
                 int row = 0;
                 foreach (KeywordManager.Keyword Ldata in KeywordManager.GetKeywordCollection(KeywordManager.Owner.Myproject, int.MaxValue, 0, 0))
@@ -330,7 +330,7 @@ namespace TubeAmplify
                                 ChartKeyword.Series.Add(reg);
                                 lg.Add(reg);
                             }
-                            ChartHandler.CreateChartSrieas(ChartKeyword, reg, Color.FromArgb(239, 63, 32), "Rank", mrank.Date.ToOADate(), mrank.YTRank, 2, c, region, true);
+                            ChartHandler.CreateChartSeries(ChartKeyword, reg, Color.FromArgb(239, 63, 32), "Rank", mrank.Date.ToOADate(), mrank.YTRank, 2, c, region, true);
                         }
                         if (region == "Google WorldWide" || region == "All")
                         {
@@ -348,7 +348,7 @@ namespace TubeAmplify
                                 ChartKeyword.Series.Add(greg);
                                 lg.Add(greg);
                             }
-                            ChartHandler.CreateChartSrieas(ChartKeyword, greg, Color.Blue, "Rank", mrank.Date.ToOADate(), mrank.GORank, 2, c, region, true);
+                            ChartHandler.CreateChartSeries(ChartKeyword, greg, Color.Blue, "Rank", mrank.Date.ToOADate(), mrank.GORank, 2, c, region, true);
                         }
                         for (int i = 0; i < mrank.RegionRanks.Count; i++)
                         {
@@ -368,7 +368,7 @@ namespace TubeAmplify
                                         // Single throws when a region has no colour or more than
                                         // one.
                                         var c3 = from z in ChartColor where z.Key == Prank.RegionID select z.Value;
-                                        ChartHandler.CreateChartSrieas(ChartKeyword, Prank.DisplayName, c3.Single(), "Rank", mrank.Date.ToOADate(), rankItem.Rank, 1, c, region, false);
+                                        ChartHandler.CreateChartSeries(ChartKeyword, Prank.DisplayName, c3.Single(), "Rank", mrank.Date.ToOADate(), rankItem.Rank, 1, c, region, false);
                                     }
                                     else if (region == Prank.DisplayName)
                                     {
@@ -378,7 +378,7 @@ namespace TubeAmplify
                                             lg.Add(Prank.DisplayName);
                                         }
                                         var c3 = from z in ChartColor where z.Key == Prank.RegionID select z.Value;
-                                        ChartHandler.CreateChartSrieas(ChartKeyword, Prank.DisplayName, c3.Single(), "Rank", mrank.Date.ToOADate(), rankItem.Rank, 1, c, region, false);
+                                        ChartHandler.CreateChartSeries(ChartKeyword, Prank.DisplayName, c3.Single(), "Rank", mrank.Date.ToOADate(), rankItem.Rank, 1, c, region, false);
                                     }
                                 }
                             }
@@ -395,7 +395,7 @@ namespace TubeAmplify
                     Name = "Data not Found"
                 };
                 ChartKeyword.Series.Add(SErr);
-                ChartHandler.CreateChartSrieas(ChartKeyword, SErr.Name, Color.FromArgb(239, 63, 32), "Rank", 0.0, 10, 4, 1, region, false);
+                ChartHandler.CreateChartSeries(ChartKeyword, SErr.Name, Color.FromArgb(239, 63, 32), "Rank", 0.0, 10, 4, 1, region, false);
             }
         }
         private int SetToDays(string time)
@@ -430,7 +430,7 @@ namespace TubeAmplify
             return days;
         }
 
-        private void OpenKeywordDetials_Click(object sender, EventArgs e)
+        private void OpenKeywordDetails_Click(object sender, EventArgs e)
         {
             // The empty-project placeholder row has no keyword ID, so it must be caught before
             // cell 0 is read.
@@ -476,7 +476,7 @@ namespace TubeAmplify
                 contextMenustrip.Items.Add(new ToolStripMenuItem("Suggest Keyword", Resources.sugestkey, btnSuggestKeywordWithoutWindow_Click));
                 contextMenustrip.Items.Add("-");
                 contextMenustrip.Items.Add(new ToolStripMenuItem("Open in Browser", Resources.sugestkey, OpenKeywordGridBrowser_Click));
-                contextMenustrip.Items.Add(new ToolStripMenuItem("View Keyword Details", Resources.sugestkey, OpenKeywordDetials_Click));
+                contextMenustrip.Items.Add(new ToolStripMenuItem("View Keyword Details", Resources.sugestkey, OpenKeywordDetails_Click));
                 contextMenustrip.Items.Add("-");
                 contextMenustrip.Items.Add(new ToolStripMenuItem("Force Check Ranking", null, btnforceKeyword_Click));
                 contextMenustrip.Items.Add("-");
@@ -493,11 +493,11 @@ namespace TubeAmplify
             {
                 // The keyword count check keeps the placeholder row out, since its cell 0 holds
                 // text that Convert.ToInt32 cannot turn into an ID.
-                if (KeywordManager.GetkeywordCount(KeywordManager.Owner.Myproject) > 0 && KeywordGrid.SelectedRows.Count == 1)
+                if (KeywordManager.GetKeywordCount(KeywordManager.Owner.Myproject) > 0 && KeywordGrid.SelectedRows.Count == 1)
                 {
                     _ChartKeywordID = Convert.ToInt32(KeywordGrid.SelectedRows[0].Cells[0].Value);
                     LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.ToString().Trim(), SetToDays(cmbKeywordChartTime.Text.ToString()));
-                    BindKeywordDataPanel(panel14, KeywordGrid);
+                    BindKeywordDataPanel(panelKeywordChartArea, KeywordGrid);
                 }
             }
         }
@@ -602,7 +602,7 @@ namespace TubeAmplify
                     int id = Convert.ToInt32(KeywordGrid.SelectedRows[i].Cells[0].Value);
                     // The keyword is fetched before it is deleted, because its VideoID is still
                     // needed to delete the linked video afterwards.
-                    KeywordManager.Keyword k = KeywordManager.GetKeyword(KeywordManager.KeyowrdBY.KeywordID, id, "");
+                    KeywordManager.Keyword k = KeywordManager.GetKeyword(KeywordManager.KeywordBy.KeywordID, id, "");
                     KeywordManager.DeleteKeyword(id);
                     VideoManager.DeleteVideo(k.VideoID);
                 }
@@ -621,7 +621,7 @@ namespace TubeAmplify
             // placeholders.
             int Kid = 0;
             ComboBoxHandler.BindRegionCombo(cmbKeywordRegion, false);
-            ComboBoxHandler.BindkeywordCombo(cmbKeywordtext, _lastindex);
+            ComboBoxHandler.BindKeywordCombo(cmbKeywordtext, _lastKeywordComboindex);
             if (cmbKeywordtext.SelectedValue != null)
             {
                 Kid = Convert.ToInt32(cmbKeywordtext.SelectedValue);
@@ -645,10 +645,10 @@ namespace TubeAmplify
             {
                 // A keyword without a linked video leaves the video combo with a placeholder
                 // instead of a list.
-                int vidoid = KeywordManager.GetKeyword(KeywordManager.KeyowrdBY.KeywordID, kid, "").VideoID;
+                int vidoid = KeywordManager.GetKeyword(KeywordManager.KeywordBy.KeywordID, kid, "").VideoID;
                 if (vidoid > 0)
                 {
-                    ComboBoxHandler.BindkeywordVideoCombo(cmbKeywordVideo, 0, vidoid, VideoManager.Owner.Competitor, cmbKeywordtext, _lastindex);
+                    ComboBoxHandler.BindKeywordVideoCombo(cmbKeywordVideo, 0, vidoid, VideoManager.Owner.Competitor, cmbKeywordtext, _lastKeywordComboindex);
                 }
                 else
                 {
@@ -678,7 +678,7 @@ namespace TubeAmplify
             int vid = Convert.ToInt32(cmbKeywordVideo.SelectedValue);
             if (vid > 0)
             {
-                ComboBoxHandler.BindkeywordVideoCombo(cmbKeywordComVideoURL, vid, 0, VideoManager.Owner.Competitor, cmbKeywordtext, _lastindex);
+                ComboBoxHandler.BindKeywordVideoCombo(cmbKeywordComVideoURL, vid, 0, VideoManager.Owner.Competitor, cmbKeywordtext, _lastKeywordComboindex);
                 setKeywordChart(vid);
             }
             else

@@ -21,10 +21,10 @@ namespace TubeAmplify
             if (id == 0)
             {
                 // Fetched channels carry Owner Self, the default, so it is stored as the account.
-                ChannelManager.InsertorUpdateChannel(ChannelManager.GetChannel(channelId), false);
+                ChannelManager.InsertOrUpdateChannel(ChannelManager.GetChannel(channelId), false);
                 id = ChannelManager.GetChannelIDFromDatabase(channelId);
             }
-            AppGlobals.Account = new AppGlobals.UserAccount { Id = id, Channel = ChannelManager.GetChannelByid(id) };
+            AppGlobals.Account = new AppGlobals.UserAccount { Id = id, Channel = ChannelManager.GetChannelById(id) };
             AppGlobals.dctregion = RegionManager.GetRegionCollectionByAccount(id);
             AppGlobals.Main = new Main();
             Application.Run(AppGlobals.Main);

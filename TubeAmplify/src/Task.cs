@@ -13,7 +13,7 @@ namespace TubeAmplify
         /// <summary>
         /// The kinds of refresh the main window asks for.
         /// </summary>
-        public enum Runer { Keyword, KeywodUpdateWitRegions, Video, VideoVideoTab, Channel }
+        public enum Runner { Keyword, KeywodUpdateWitRegions, Video, VideoVideoTab, Channel }
 
         /// <summary>
         /// The keyword with keywordId, or with 0 every keyword of the keyword panel and of the
@@ -23,7 +23,7 @@ namespace TubeAmplify
         {
             if (keywordId > 0)
             {
-                return new List<KeywordManager.Keyword> { KeywordManager.GetKeyword(KeywordManager.KeyowrdBY.ID, keywordId) };
+                return new List<KeywordManager.Keyword> { KeywordManager.GetKeyword(KeywordManager.KeywordBy.ID, keywordId) };
             }
             var keywords = new List<KeywordManager.Keyword>();
             foreach (var owner in new[] { KeywordManager.Owner.Myproject, KeywordManager.Owner.Competitor })
@@ -95,7 +95,7 @@ namespace TubeAmplify
         /// </summary>
         public static void UpdateVideoTab(int videoId = 0, ChannelManager.Progress progress = null)
         {
-            var videos = videoId > 0 ? new List<VideoManager.Video> { VideoManager.GetVideoTab(videoId) } : VideoManager.GettabVideos("id", "desc", 0, int.MaxValue);
+            var videos = videoId > 0 ? new List<VideoManager.Video> { VideoManager.GetVideoTab(videoId) } : VideoManager.GetTabVideos("id", "desc", 0, int.MaxValue);
             UpdateVideos(videos, VideoManager.AddVideoTabStats, progress);
         }
 
@@ -119,11 +119,11 @@ namespace TubeAmplify
         /// </summary>
         public static void UpdateChannels(int channelId = 0)
         {
-            var channels = channelId > 0 ? new List<ChannelManager.Channel> { ChannelManager.GetChannelByid(channelId) } : ChannelManager.GetChannels("asc", 1, int.MaxValue);
+            var channels = channelId > 0 ? new List<ChannelManager.Channel> { ChannelManager.GetChannelById(channelId) } : ChannelManager.GetChannels("asc", 1, int.MaxValue);
             // The platform answers at most 50 channels per request.
             for (int i = 0; i < channels.Count; i += 50)
             {
-                ChannelManager.InsertorUpdateChannel(channels.Skip(i).Take(50).ToList(), true, true);
+                ChannelManager.InsertOrUpdateChannel(channels.Skip(i).Take(50).ToList(), true, true);
             }
         }
     }

@@ -16,7 +16,7 @@ namespace TubeAmplify
         public ViewKeywordDetails(int keywordId)
         {
             InitializeComponent();
-            KeywordManager.Keyword keyword = KeywordManager.GetKeyword(KeywordManager.KeyowrdBY.ID, keywordId);
+            KeywordManager.Keyword keyword = KeywordManager.GetKeyword(KeywordManager.KeywordBy.ID, keywordId);
             VideoManager.Video video = VideoManager.GetVideo(keyword.VideoID);
             lblKeyword.Text = "Keyword : " + keyword.Name;
             lblVideo.Text = "Video : " + video.Title + " (" + video.VideoID + ")";

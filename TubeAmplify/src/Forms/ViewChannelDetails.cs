@@ -17,7 +17,7 @@ namespace TubeAmplify.Forms
         public ViewChannelDetails(int channelId)
         {
             InitializeComponent();
-            ChannelManager.Channel channel = ChannelManager.GetChannelByid(channelId);
+            ChannelManager.Channel channel = ChannelManager.GetChannelById(channelId);
             Text = "Channel Details : " + channel.Title;
             lblTitle.Text = channel.Title;
             lblInfo.Text = "Channel ID: " + channel.URL + "    Owner: " + channel.Owner + "    Published: " + channel.PublishAt.ToShortDateString();
