@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using CsvHelper;
 using Newtonsoft.Json.Linq;
-using MyApp = Trackster.Globals;
 using RestSharp;
 
 namespace Trackster
@@ -157,7 +156,7 @@ namespace Trackster
 
             // The previous result is replaced, not added to.
             _RelatedChannels = new List<RelatedChannelManager.Channel>();
-            var id = MyApp.GetChannelString(channelURL);
+            var id = Globals.GetChannelString(channelURL);
             // An ID starting with "UC" is taken to be a channel ID already. Anything else is
             // treated as a user name, which is resolved through the API. That lookup can return "".
             if (!id.StartsWith("UC"))
@@ -180,7 +179,7 @@ namespace Trackster
         /// </summary>
         public static string GetChannelIdFromUserName(string name)
         {
-            var restClient = new RestClient(MyApp.YoutubeApiAddress + "channels");
+            var restClient = new RestClient(Globals.YoutubeApiAddress + "channels");
             var search = new RestRequest();
             search.AddParameter("key", "YOUR_YOUTUBE_API_KEY");
             search.AddParameter("part", "id");
@@ -205,22 +204,22 @@ namespace Trackster
         public static int GetChannelIDFromDatabase(string channelurl)
         {
             var qry = "SELECT id FROM channel WHERE url = @channelID";
-            var count = DBManager.ExecuteScalar(MyApp.WatchDog.ConnectionString, qry, new Dictionary<string, object> { { "channelID", channelurl } });
+            var id = DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, qry, new Dictionary<string, object> { { "channelID", channelurl } });
             // Both null and DBNull mean no matching row.
-            return count == DBNull.Value || count == null ? 0 : Convert.ToInt32(count);
+            return id == DBNull.Value || id == null ? 0 : Convert.ToInt32(id);
         }
 
         /// <summary>
         /// Get 50 channel value at once max youtube limit
         /// </summary>
-        /// <param name="channelID"></param>
+        /// <param name="channelIds"></param>
         /// <returns></returns>
-        public static List<Channel> GetChannel(string channelID)
+        public static List<Channel> GetChannel(string channelIds)
         {
             var channels = new List<Channel>();
-            var client = new RestClient(MyApp.YoutubeApiAddress + "channels");
+            var client = new RestClient(Globals.YoutubeApiAddress + "channels");
             var search = new RestRequest();
-            search.AddParameter("id", channelID);
+            search.AddParameter("id", channelIds);
             search.AddParameter("key", "YOUR_YOUTUBE_API_KEY");
             search.AddParameter("part", "snippet,statistics");
             search.AddParameter("maxResults", 50);
@@ -264,17 +263,17 @@ namespace Trackster
 
             var qry = "SELECT id FROM channel WHERE url =@url";
             // The URL is trimmed before comparing, the same way stored URLs are trimmed on insert.
-            var count = DBManager.ExecuteScalar(MyApp.WatchDog.ConnectionString, qry, new Dictionary<string, object>() { { "url", channelID.Trim() } });
-            return count != DBNull.Value && count != null && Convert.ToInt32(count) > 0;
+            var id = DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, qry, new Dictionary<string, object>() { { "url", channelID.Trim() } });
+            return id != DBNull.Value && id != null && Convert.ToInt32(id) > 0;
         }
 
         /// <summary>
-        /// Stores each channel and writes today's snapshot for it. When status is true, fresh
+        /// Stores each channel and writes today's snapshot for it. When fetchFromApi is true, fresh
         /// statistics are fetched from the API first, 50 URLs a request, since that is the most one
-        /// request returns. When status is false, the passed values are stored as they are. The
+        /// request returns. When fetchFromApi is false, the passed values are stored as they are. The
         /// return value only reflects the last snapshot write.
         /// </summary>
-        public static bool InsertOrUpdateChannel(List<Channel> channels, bool status, bool AddAverage = false)
+        public static bool InsertOrUpdateChannel(List<Channel> channels, bool fetchFromApi, bool addAverage = false)
         {
             var result = false;
             if (channels.Count == 0)
@@ -282,9 +281,9 @@ namespace Trackster
                 return result;
             }
             List<Channel> dataCollection;
-            // With status true, the rest of the method works on the API result. Channels the API
+            // With fetchFromApi true, the rest of the method works on the API result. Channels the API
             // does not return are skipped, and the fetched items take Owner from the passed ones.
-            if (status)
+            if (fetchFromApi)
             {
                 var ids = channels.Select(x => x.URL).ToArray();
                 dataCollection = new List<Channel>();
@@ -304,7 +303,7 @@ namespace Trackster
                 var channel = dataCollection.FirstOrDefault(x => x.URL == data.URL);
                 var qry = "SELECT ID FROM channel WHERE url =@url";
                 //Get Channel auto id
-                var channelID = DBManager.ExecuteScalar(MyApp.WatchDog.ConnectionString, qry, new Dictionary<string, object>() { { "url", data.URL.Trim() } });
+                var channelID = DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, qry, new Dictionary<string, object>() { { "url", data.URL.Trim() } });
                 if (channelID != DBNull.Value && channelID != null)
                     channel.ID = Convert.ToInt32(channelID);
 
@@ -317,7 +316,7 @@ namespace Trackster
                     //Insert Channel
                     qry = "INSERT INTO channel(title, url, owner, publishAt, lastvideocheckDate)" +
                            "VALUES(@title,@url, @owner, @publish, date('now','localtime'));";
-                    DBManager.ExecuteNonQuery(MyApp.WatchDog.ConnectionString, qry, new Dictionary<string, object>()
+                    DBManager.ExecuteNonQuery(Globals.WatchDog.ConnectionString, qry, new Dictionary<string, object>()
                     {
                         { "title", channel.Title.Trim()},
                         { "url", channel.URL.Trim()},
@@ -326,14 +325,14 @@ namespace Trackster
                     });
                     //Get channel id
                     qry = "SELECT ID FROM channel WHERE title = @title AND url =@url";
-                    channel.ID = Convert.ToInt32(DBManager.ExecuteScalar(MyApp.WatchDog.ConnectionString, qry, new Dictionary<string, object>() { { "title", channel.Title.Trim() }, { "url", channel.URL.Trim() } }));
+                    channel.ID = Convert.ToInt32(DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, qry, new Dictionary<string, object>() { { "title", channel.Title.Trim() }, { "url", channel.URL.Trim() } }));
                 }
                 else
                 {
                     // For a known channel, only the check date moves forward. Title and owner stay
                     // as first stored.
                     qry = "UPDATE channel SET lastvideocheckDate = date('now','localtime') WHERE url=@url";
-                    DBManager.ExecuteNonQuery(MyApp.WatchDog.ConnectionString, qry, new Dictionary<string, object>()
+                    DBManager.ExecuteNonQuery(Globals.WatchDog.ConnectionString, qry, new Dictionary<string, object>()
                     {
                         { "url", channel.URL.Trim() },
                     });
@@ -341,10 +340,9 @@ namespace Trackster
                 #endregion
                 counter++;
 
-                DateTime rankDate;
                 // This fills the days between the last stored snapshot and today with estimated
                 // rows, so the charts show no holes.
-                if (AddAverage)
+                if (addAverage)
                 {
                     var rankInformation = GetLastStatusDate(channel.ID);
                     //if last update date not today then add average and today stats; a channel
@@ -376,12 +374,11 @@ namespace Trackster
                 }
                 // Today's row always gets the fetched or passed values. If a row for today already
                 // exists, InsertChannelRank overwrites it.
-                rankDate = DateTime.Now.Date;
-                channel.Date = rankDate;
+                channel.Date = DateTime.Now.Date;
                 result = InsertChannelRank(channel);
 
                 // The progress total counts the channels passed in, which can be more than the
-                // number fetched when status is true.
+                // number fetched when fetchFromApi is true.
                 if (Progressbar != null)
                     Progressbar(counter, channels.Count, channel.Title.Trim());
 
@@ -395,9 +392,9 @@ namespace Trackster
         /// <summary>
         /// Get Last date information of the Channel
         /// </summary>
-        /// <param name="channelid"></param>
+        /// <param name="channelId"></param>
         /// <returns></returns>
-        public static Rank GetLastStatusDate(int channelid)
+        public static Rank GetLastStatusDate(int channelId)
         {
             var rank = new Rank();
             // The ORDER BY compares the stored date text. This matches date order only because
@@ -407,7 +404,7 @@ namespace Trackster
             {
                 var cmd = conn.CreateCommand();
                 cmd.CommandText = qry;
-                cmd.Parameters.AddWithValue("channelId", channelid);
+                cmd.Parameters.AddWithValue("channelId", channelId);
                 using (var reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
@@ -435,13 +432,13 @@ namespace Trackster
         {
             var result = false;
             var qry = "SELECT COUNT(ID) FROM channelstats WHERE channelid =@channelId AND datetime=@datetime";
-            var count = DBManager.ExecuteScalar(MyApp.WatchDog.ConnectionString, qry, new Dictionary<string, object> { { "channelId", channel.ID }, { "datetime", channel.Date.ToString("yyyy-MM-dd") } });
+            var count = DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, qry, new Dictionary<string, object> { { "channelId", channel.ID }, { "datetime", channel.Date.ToString("yyyy-MM-dd") } });
             if (Convert.ToInt32(count) == 0)
             {
                 //Insert Channel Rank
                 qry = "INSERT INTO channelstats(channelid, datetime,views,subscribers,videos,comments)" +
                         "VALUES(@channelId,@datetime,@views,@subscribers,@videos,@comment)";
-                result = DBManager.ExecuteNonQuery(MyApp.WatchDog.ConnectionString, qry, new Dictionary<string, object>()
+                result = DBManager.ExecuteNonQuery(Globals.WatchDog.ConnectionString, qry, new Dictionary<string, object>()
                 {
                     { "channelId", channel.ID },
                     { "views", channel.Views },
@@ -456,7 +453,7 @@ namespace Trackster
                 qry =
                     "UPDATE channelstats SET views = @views, subscribers = @subscribers, videos = @video ,comments = @comment WHERE  channelid = @channelId AND datetime = @datetime";
                 result =
-                    DBManager.ExecuteNonQuery(MyApp.WatchDog.ConnectionString, qry, new Dictionary<string, object>()
+                    DBManager.ExecuteNonQuery(Globals.WatchDog.ConnectionString, qry, new Dictionary<string, object>()
                     {
                         { "views", channel.Views },
                         { "subscribers", channel.Subscriber },
@@ -736,9 +733,9 @@ namespace Trackster
         ///  Get Channel info From ID
         /// </summary>
         /// <param name="channelId"></param>
-        /// <param name="type"></param>
+        /// <param name="owner"></param>
         /// <returns></returns>
-        public static Channel GetChannel(int channelId, Owner type)
+        public static Channel GetChannel(int channelId, Owner owner)
         {
             var channel = new Channel();
             var qry = "SELECT * FROM channel WHERE ID = @channelId LIMIT 1";
@@ -747,7 +744,7 @@ namespace Trackster
                 var cmd = conn.CreateCommand();
                 cmd.CommandText = qry;
                 cmd.Parameters.AddWithValue("channelId", channelId);
-                cmd.Parameters.AddWithValue("owner", type.ToString());
+                cmd.Parameters.AddWithValue("owner", owner.ToString());
                 using (var reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
@@ -772,9 +769,9 @@ namespace Trackster
         /// <summary>
         /// Get CHanel Info From AutoGenerated ID
         /// </summary>
-        /// <param name="channelURL"></param>
+        /// <param name="channelId"></param>
         /// <returns></returns>
-        public static Channel GetChannelById(int channelURL)
+        public static Channel GetChannelById(int channelId)
         {
             var channel = new Channel();
             var qry = "SELECT * FROM channel where id=@channelId";
@@ -782,7 +779,7 @@ namespace Trackster
             {
                 var cmd = conn.CreateCommand();
                 cmd.CommandText = qry;
-                cmd.Parameters.AddWithValue("channelId", channelURL);
+                cmd.Parameters.AddWithValue("channelId", channelId);
                 using (var reader = cmd.ExecuteReader())
                 {
                     while (reader.Read())
@@ -886,7 +883,7 @@ namespace Trackster
                     // Rows are sorted newest first. That makes temp.LastOrDefault() the oldest row
                     // in the window, and it is only used when the window holds a single row.
                     var temp = rankList.OrderByDescending(x => x.Date).ToList();
-                    var latest = temp.LastOrDefault();
+                    var oldest = temp.LastOrDefault();
                     // Each row gets its change against the next older row, and its Diff against
                     // the change after that. The oldest row of a window with two or more rows
                     // matches no branch and is left out of the result. A chart therefore shows one
@@ -924,8 +921,7 @@ namespace Trackster
                         }
                         else if (rankList.Count == 1)
                         {
-                            var data = latest;
-                            tempRank.Add(data);
+                            tempRank.Add(oldest);
                         }
                     }
                 }
@@ -938,13 +934,13 @@ namespace Trackster
         /// <summary>
         /// Delete Channel from Database
         /// </summary>
-        /// <param name="ChannelId"></param>
-        public static void DeleteChannel(int ChannelId)
+        /// <param name="channelId"></param>
+        public static void DeleteChannel(int channelId)
         {
             var delete = "DELETE FROM channelstats WHERE channelstats.channelid = @chId";
-            DBManager.ExecuteNonQuery(MyApp.WatchDog.ConnectionString, delete, new Dictionary<string, object>() { { "chId", ChannelId } });
+            DBManager.ExecuteNonQuery(Globals.WatchDog.ConnectionString, delete, new Dictionary<string, object>() { { "chId", channelId } });
             delete = "DELETE FROM channel WHERE channel.ID = @chId";
-            DBManager.ExecuteNonQuery(MyApp.WatchDog.ConnectionString, delete, new Dictionary<string, object>() { { "chId", ChannelId } });
+            DBManager.ExecuteNonQuery(Globals.WatchDog.ConnectionString, delete, new Dictionary<string, object>() { { "chId", channelId } });
             _AllChannel = null;
         }
 
@@ -1016,7 +1012,7 @@ namespace Trackster
                     // Same ordering and same per-row change rules as in GetChannelsFromId. The
                     // oldest row of a window with two or more rows is not returned.
                     var temp = rankList.OrderByDescending(x => x.Date).ToList();
-                    var latest = temp.LastOrDefault();
+                    var oldest = temp.LastOrDefault();
                     for (var j = 0; j < temp.Count; j++)
                     {
                         if ((j + 2) < temp.Count)
@@ -1047,8 +1043,7 @@ namespace Trackster
                         }
                         else if (rankList.Count == 1)
                         {
-                            var data = latest;
-                            tempRank.Add(data);
+                            tempRank.Add(oldest);
                         }
 
                     }
@@ -1066,7 +1061,7 @@ namespace Trackster
         public static int GetChannelCount()
         {
             var qry = "SELECT COUNT(ID) FROM channel";
-            return Convert.ToInt32(DBManager.ExecuteScalar(MyApp.WatchDog.ConnectionString, qry, new Dictionary<string, object> { }));
+            return Convert.ToInt32(DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, qry, new Dictionary<string, object> { }));
         }
 
         /// <summary>
@@ -1109,8 +1104,6 @@ namespace Trackster
                     }
                 }
                 csvWriter.Dispose();
-                stream.Close();
-                stream.Dispose();
             }
         }
     }

@@ -6,7 +6,6 @@ using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using VideoStats = Trackster.VideoManager.Video;
 
 namespace Trackster
 {
@@ -111,13 +110,13 @@ namespace Trackster
         /// empty. An empty table is therefore queried again on every access. The add, stats and
         /// delete methods set the lists to null so the next read reloads them.
         /// </summary>
-        private static List<VideoStats> _AllVideo = new List<VideoStats>();
-        private static List<VideoStats> _AllCompetitorVideo = new List<VideoStats>();
-        private static List<VideoStats> _AllSelfVideo = new List<VideoStats>();
-        private static List<VideoStats> _AllSelfVideoTab = new List<VideoStats>();
-        private static List<VideoStats> _AllVideoTabCollection = new List<VideoStats>();
-        private static List<VideoStats> _AllVideoTabComCollection = new List<VideoStats>();
-        public static List<VideoStats> GetAllKeywordVideoCollection
+        private static List<Video> _AllVideo = new List<Video>();
+        private static List<Video> _AllCompetitorVideo = new List<Video>();
+        private static List<Video> _AllSelfVideo = new List<Video>();
+        private static List<Video> _AllSelfVideoTab = new List<Video>();
+        private static List<Video> _AllVideoTabCollection = new List<Video>();
+        private static List<Video> _AllVideoTabComCollection = new List<Video>();
+        public static List<Video> GetAllKeywordVideoCollection
         {
             get
             {
@@ -130,7 +129,7 @@ namespace Trackster
                 return _AllVideo;
             }
         }
-        public static List<VideoStats> GetAllSelfVideoCollection
+        public static List<Video> GetAllSelfVideoCollection
         {
             get
             {
@@ -141,7 +140,7 @@ namespace Trackster
                 return _AllSelfVideo;
             }
         }
-        public static List<VideoStats> GetAllVideoTabCollection
+        public static List<Video> GetAllVideoTabCollection
         {
             get
             {
@@ -152,7 +151,7 @@ namespace Trackster
                 return _AllVideoTabCollection;
             }
         }
-        public static List<VideoStats> GetAllCompetitorVideoTabCollection
+        public static List<Video> GetAllCompetitorVideoTabCollection
         {
             get
             {
@@ -163,7 +162,7 @@ namespace Trackster
                 return _AllVideoTabComCollection;
             }
         }
-        public static List<VideoStats> GetAllSelfVideoTabCollection
+        public static List<Video> GetAllSelfVideoTabCollection
         {
             get
             {
@@ -175,13 +174,13 @@ namespace Trackster
             }
         }
         #region "Update Functions"
-        public bool IsVideoUpdate(bool IsVideoTab)
+        public bool IsVideoUpdate(bool isVideoTab)
         {
             // True when at least one stats row exists for today's local date, meaning a refresh
             // already ran today. date('now','localtime') yields "yyyy-MM-dd", which matches the
             // stored text.
             string query = "SELECT COUNT(ID) FROM vidstats WHERE datetime = date('now','localtime')";
-            if (IsVideoTab)
+            if (isVideoTab)
             {
                 query = "SELECT COUNT(ID) FROM vidtabstats WHERE datetime = date('now','localtime')";
             }
@@ -211,10 +210,10 @@ namespace Trackster
             }) > 0)
             {
                 query = "SELECT id from video where title = @title and url=@url and channelTitle IS @channelTitle ORDER BY id DESC LIMIT 1";
-                object d = DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, query, new Dictionary<string, object> { { "title", video.Title?.Trim() }, { "url", video.VideoID?.Trim() }, { "channelTitle", video.ChannelTitle?.Trim() } });
-                if (d != null && d != DBNull.Value)
+                object newId = DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, query, new Dictionary<string, object> { { "title", video.Title?.Trim() }, { "url", video.VideoID?.Trim() }, { "channelTitle", video.ChannelTitle?.Trim() } });
+                if (newId != null && newId != DBNull.Value)
                 {
-                    video.ID = Convert.ToInt32(d);
+                    video.ID = Convert.ToInt32(newId);
                 }
             }
             // Clears the video-table caches so the new row appears on the next read.
@@ -231,10 +230,10 @@ namespace Trackster
         /// </summary>
         public static Video AddVideoTab(Video video)
         {
-            var vidresp = IsVideoTabExist(video.VideoID, video.ParentID);
-            if (vidresp > 0)
+            var existingId = IsVideoTabExist(video.VideoID, video.ParentID);
+            if (existingId > 0)
             {
-                video.ID = vidresp;
+                video.ID = existingId;
                 return video;
             }
             string query = "INSERT INTO videotab (title,url,publishAt,owner,parentid,channelTitle) VALUES(@title,@url,@date,@owner,@parentid,@channelTitle)";
@@ -249,16 +248,16 @@ namespace Trackster
             }) > 0)
             {
                 query = "SELECT id from videotab where title = @title and url=@url and channelTitle IS @channelTitle ORDER BY id DESC LIMIT 1";
-                object d = DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, query, new Dictionary<string, object>
+                object newId = DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, query, new Dictionary<string, object>
                 {
                     { "title", video.Title.Trim() },
                     { "url", video.VideoID.Trim() },
                     { "channelTitle", video.ChannelTitle }
                 });
 
-                if (d != null && d != DBNull.Value)
+                if (newId != null && newId != DBNull.Value)
                 {
-                    video.ID = Convert.ToInt32(d);
+                    video.ID = Convert.ToInt32(newId);
                 }
             }
             _AllSelfVideoTab = null;
@@ -386,12 +385,12 @@ namespace Trackster
             // The date is compared as text. This matches only because every writer stores the same
             // "yyyy-MM-dd" form that SQLite's date() returns.
             string checkQuery = "SELECT COUNT(ID) FROM vidstats WHERE videoid=@videoId AND datetime=@datetime";
-            int cc = Convert.ToInt32(DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, checkQuery, new Dictionary<string, object>
+            int count = Convert.ToInt32(DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, checkQuery, new Dictionary<string, object>
             {
                 {"videoId",video.ID },
                 {"datetime",video.AddOn.ToString("yyyy-MM-dd")}
             }));
-            if (cc == 0)
+            if (count == 0)
             {
                 string query = "INSERT INTO vidstats(videoid,datetime,views,likes,dislikes,comments) VALUES(@videoId,@datetime,@views,@likes,@dislikes,@comments)";
                 return DBManager.ExecuteNonQuery(Globals.WatchDog.ConnectionString, query, new Dictionary<string, object>
@@ -433,12 +432,12 @@ namespace Trackster
             _AllVideoTabCollection = null;
             _AllVideoTabComCollection = null;
             string checkQuery = "SELECT COUNT(ID) FROM vidtabstats WHERE videoid=@videoId AND datetime=@datetime";
-            int cc = Convert.ToInt32(DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, checkQuery, new Dictionary<string, object>
+            int count = Convert.ToInt32(DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, checkQuery, new Dictionary<string, object>
             {
                 {"videoId",video.ID },
                 {"datetime",video.AddOn.ToString("yyyy-MM-dd")}
             }));
-            if (cc == 0)
+            if (count == 0)
             {
                 string query = "INSERT INTO vidtabstats(videoid,datetime,views,likes,dislikes,comments) VALUES(@videoId,@datetime,@views,@likes,@dislikes,@comments)";
                 return DBManager.ExecuteNonQuery(Globals.WatchDog.ConnectionString, query, new Dictionary<string, object>
@@ -479,11 +478,11 @@ namespace Trackster
             _AllCompetitorVideo = null;
             _AllSelfVideo = null;
             string checkQuery = "SELECT COUNT(ID) FROM vidstats WHERE videoid=@videoId";
-            int cc = Convert.ToInt32(DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, checkQuery, new Dictionary<string, object>
+            int count = Convert.ToInt32(DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, checkQuery, new Dictionary<string, object>
             {
                 {"videoId",video.ID }
             }));
-            if (cc == 0)
+            if (count == 0)
             {
                 string query = "INSERT INTO vidstats(videoid,datetime,views,likes,dislikes,comments) VALUES(@videoId,date('now','localtime'),@views,@likes,@dislikes,@comments)";
                 return DBManager.ExecuteNonQuery(Globals.WatchDog.ConnectionString, query, new Dictionary<string, object>
@@ -503,7 +502,7 @@ namespace Trackster
         /// rows. If no video has this Id, video.ID stays 0, and the stats query then looks for
         /// videoid 0.
         /// </summary>
-        public static Video GetVideo(int Id)
+        public static Video GetVideo(int id)
         {
             var query = "SELECT * FROM video WHERE ID=@chid";
             Video video = new Video();
@@ -511,7 +510,7 @@ namespace Trackster
             {
                 SQLiteCommand cmd = conn.CreateCommand();
                 cmd.CommandText = query;
-                cmd.Parameters.AddWithValue("chid", Id);
+                cmd.Parameters.AddWithValue("chid", id);
                 using (SQLiteDataReader myReader = cmd.ExecuteReader())
                 while (myReader.Read())
                 {
@@ -548,11 +547,11 @@ namespace Trackster
             var res = ranks.Where(x => x.VideoID == video.ID);
             var sorted = res.OrderByDescending(x => x.Date);
             // With no rows this is a default Rank, so every count becomes 0.
-            var lr = sorted.FirstOrDefault();
-            video.ViewCount = lr.Views;
-            video.NumLikes = lr.Likes;
-            video.NumDislikes = lr.DisLikes;
-            video.CommentCount = lr.CommentCount;
+            var latest = sorted.FirstOrDefault();
+            video.ViewCount = latest.Views;
+            video.NumLikes = latest.Likes;
+            video.NumDislikes = latest.DisLikes;
+            video.CommentCount = latest.CommentCount;
             // Three or more rows allow both the change and its difference. With exactly two rows
             // the difference falls back to the plain change. With one row only the totals are set,
             // so the Change fields stay 0 and LastChecked stays at its default.
@@ -561,41 +560,41 @@ namespace Trackster
                 // Index 0 is the newest row and index 1 the one before it. Rows are one per day,
                 // so this is the change since the previous stored day. If a day was skipped, the
                 // gap spans more than one day.
-                video.ChangeViews = lr.Views - sorted.ElementAtOrDefault(1).Views;
-                video.ChangeLikes = lr.Likes - sorted.ElementAtOrDefault(1).Likes;
-                video.ChangeDislikes = lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
-                video.ChangeComments = lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
+                video.ChangeViews = latest.Views - sorted.ElementAtOrDefault(1).Views;
+                video.ChangeLikes = latest.Likes - sorted.ElementAtOrDefault(1).Likes;
+                video.ChangeDislikes = latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
+                video.ChangeComments = latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
 
                 // Acceleration of the daily change, computed from the three newest rows in
                 // date-descending order. For example, views of 150, 120 and 100 give ChangeViews
                 // 30 and ChangeViewsDiff 30 - (120 - 100) = 10. A negative value means growth
                 // slowed compared with the day before.
-                video.ChangeViewsDiff = (lr.Views - sorted.ElementAtOrDefault(1).Views) - ((sorted.ElementAtOrDefault(1).Views - sorted.ElementAtOrDefault(2).Views));
-                video.ChangeLikesDiff = (lr.Likes - sorted.ElementAtOrDefault(1).Likes) - ((sorted.ElementAtOrDefault(1).Likes - sorted.ElementAtOrDefault(2).Likes));
-                video.ChangeDislikesDiff = (lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes) - ((sorted.ElementAtOrDefault(1).DisLikes - sorted.ElementAtOrDefault(2).DisLikes));
-                video.ChangeCommentsDiff = (lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount) - ((sorted.ElementAtOrDefault(1).CommentCount - sorted.ElementAtOrDefault(2).CommentCount));
-                video.LastChecked = lr.Date;
+                video.ChangeViewsDiff = (latest.Views - sorted.ElementAtOrDefault(1).Views) - ((sorted.ElementAtOrDefault(1).Views - sorted.ElementAtOrDefault(2).Views));
+                video.ChangeLikesDiff = (latest.Likes - sorted.ElementAtOrDefault(1).Likes) - ((sorted.ElementAtOrDefault(1).Likes - sorted.ElementAtOrDefault(2).Likes));
+                video.ChangeDislikesDiff = (latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes) - ((sorted.ElementAtOrDefault(1).DisLikes - sorted.ElementAtOrDefault(2).DisLikes));
+                video.ChangeCommentsDiff = (latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount) - ((sorted.ElementAtOrDefault(1).CommentCount - sorted.ElementAtOrDefault(2).CommentCount));
+                video.LastChecked = latest.Date;
             }
             else if (res.Count() > 1)
             {
-                video.ChangeViews = lr.Views - sorted.ElementAtOrDefault(1).Views;
-                video.ChangeLikes = lr.Likes - sorted.ElementAtOrDefault(1).Likes;
-                video.ChangeDislikes = lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
-                video.ChangeComments = lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
+                video.ChangeViews = latest.Views - sorted.ElementAtOrDefault(1).Views;
+                video.ChangeLikes = latest.Likes - sorted.ElementAtOrDefault(1).Likes;
+                video.ChangeDislikes = latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
+                video.ChangeComments = latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
                 // With only two rows there is no earlier change to compare against, so the
                 // difference equals the change itself. For example, 150 and 120 give 30 for both.
                 video.ChangeViewsDiff = video.ChangeViews;
                 video.ChangeLikesDiff = video.ChangeLikes;
                 video.ChangeDislikesDiff = video.ChangeDislikes;
                 video.ChangeCommentsDiff = video.ChangeComments;
-                video.LastChecked = lr.Date;
+                video.LastChecked = latest.Date;
             }
             return video;
         }
         /// <summary>
         /// Tab-table counterpart of GetVideo(int).
         /// </summary>
-        public static Video GetVideoTab(int Id)
+        public static Video GetVideoTab(int id)
         {
             var query = "SELECT * FROM videotab WHERE ID=@chid";
             Video video = new Video();
@@ -603,7 +602,7 @@ namespace Trackster
             {
                 SQLiteCommand cmd = conn.CreateCommand();
                 cmd.CommandText = query;
-                cmd.Parameters.AddWithValue("chid", Id);
+                cmd.Parameters.AddWithValue("chid", id);
                 using (SQLiteDataReader myReader = cmd.ExecuteReader())
                 while (myReader.Read())
                 {
@@ -635,35 +634,35 @@ namespace Trackster
 
             var res = ranks.Where(x => x.VideoID == video.ID);
             var sorted = res.OrderByDescending(x => x.Date);
-            var lr = sorted.FirstOrDefault();
-            video.ViewCount = lr.Views;
-            video.NumLikes = lr.Likes;
-            video.NumDislikes = lr.DisLikes;
-            video.CommentCount = lr.CommentCount;
+            var latest = sorted.FirstOrDefault();
+            video.ViewCount = latest.Views;
+            video.NumLikes = latest.Likes;
+            video.NumDislikes = latest.DisLikes;
+            video.CommentCount = latest.CommentCount;
             if (res.Count() > 2)
             {
-                video.ChangeViews = lr.Views - sorted.ElementAtOrDefault(1).Views;
-                video.ChangeLikes = lr.Likes - sorted.ElementAtOrDefault(1).Likes;
-                video.ChangeDislikes = lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
-                video.ChangeComments = lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
+                video.ChangeViews = latest.Views - sorted.ElementAtOrDefault(1).Views;
+                video.ChangeLikes = latest.Likes - sorted.ElementAtOrDefault(1).Likes;
+                video.ChangeDislikes = latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
+                video.ChangeComments = latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
 
-                video.ChangeViewsDiff = (lr.Views - sorted.ElementAtOrDefault(1).Views) - ((sorted.ElementAtOrDefault(1).Views - sorted.ElementAtOrDefault(2).Views));
-                video.ChangeLikesDiff = (lr.Likes - sorted.ElementAtOrDefault(1).Likes) - ((sorted.ElementAtOrDefault(1).Likes - sorted.ElementAtOrDefault(2).Likes));
-                video.ChangeDislikesDiff = (lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes) - ((sorted.ElementAtOrDefault(1).DisLikes - sorted.ElementAtOrDefault(2).DisLikes));
-                video.ChangeCommentsDiff = (lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount) - ((sorted.ElementAtOrDefault(1).CommentCount - sorted.ElementAtOrDefault(2).CommentCount));
-                video.LastChecked = lr.Date;
+                video.ChangeViewsDiff = (latest.Views - sorted.ElementAtOrDefault(1).Views) - ((sorted.ElementAtOrDefault(1).Views - sorted.ElementAtOrDefault(2).Views));
+                video.ChangeLikesDiff = (latest.Likes - sorted.ElementAtOrDefault(1).Likes) - ((sorted.ElementAtOrDefault(1).Likes - sorted.ElementAtOrDefault(2).Likes));
+                video.ChangeDislikesDiff = (latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes) - ((sorted.ElementAtOrDefault(1).DisLikes - sorted.ElementAtOrDefault(2).DisLikes));
+                video.ChangeCommentsDiff = (latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount) - ((sorted.ElementAtOrDefault(1).CommentCount - sorted.ElementAtOrDefault(2).CommentCount));
+                video.LastChecked = latest.Date;
             }
             else if (res.Count() > 1)
             {
-                video.ChangeViews = lr.Views - sorted.ElementAtOrDefault(1).Views;
-                video.ChangeLikes = lr.Likes - sorted.ElementAtOrDefault(1).Likes;
-                video.ChangeDislikes = lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
-                video.ChangeComments = lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
+                video.ChangeViews = latest.Views - sorted.ElementAtOrDefault(1).Views;
+                video.ChangeLikes = latest.Likes - sorted.ElementAtOrDefault(1).Likes;
+                video.ChangeDislikes = latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
+                video.ChangeComments = latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
                 video.ChangeViewsDiff = video.ChangeViews;
                 video.ChangeLikesDiff = video.ChangeLikes;
                 video.ChangeDislikesDiff = video.ChangeDislikes;
                 video.ChangeCommentsDiff = video.ChangeComments;
-                video.LastChecked = lr.Date;
+                video.LastChecked = latest.Date;
             }
             return video;
         }
@@ -725,17 +724,17 @@ namespace Trackster
         /// descending. A videoid above 0 takes precedence over parentid, because its query is
         /// assigned last.
         /// </summary>
-        public static List<Video> GetVideosCollection(Owner type, int parentid = 0, int videoid = 0)
+        public static List<Video> GetVideosCollection(Owner owner, int parentid = 0, int videoid = 0)
         {
             List<Video> collection = new List<Video>();
-            var query = $"SELECT * FROM video Where owner='{type}'";
+            var query = $"SELECT * FROM video Where owner='{owner}'";
             if (parentid > 0)
             {
-                query = $"SELECT * FROM video Where owner='{type}' AND parentid ={parentid}";
+                query = $"SELECT * FROM video Where owner='{owner}' AND parentid ={parentid}";
             }
             if (videoid > 0)
             {
-                query = $"SELECT * FROM video Where id={videoid} AND owner='{type}'";
+                query = $"SELECT * FROM video Where id={videoid} AND owner='{owner}'";
             }
             using (SQLiteConnection conn = DBManager.GetConnection(Globals.WatchDog.ConnectionString))
             {
@@ -777,69 +776,69 @@ namespace Trackster
                     }
                 }
             }
-            List<Video> collection2 = new List<Video>();
+            List<Video> result = new List<Video>();
             foreach (Video vid in collection)
             {
 
                 var res = ranks.Where(x => x.VideoID == vid.ID);
                 // Returns the same object as vid, because IDs are unique. The object in collection
-                // is updated in place and also added to collection2.
+                // is updated in place and also added to result.
                 var v = collection.FindLast(x => x.ID == vid.ID);
                 // A video with no stats rows keeps zero counts and a default LastChecked.
                 if (res.Any())
                 {
                     var sorted = res.OrderByDescending(x => x.Date);
-                    var lr = sorted.FirstOrDefault();
-                    v.ViewCount = lr.Views;
-                    v.NumLikes = lr.Likes;
-                    v.NumDislikes = lr.DisLikes;
-                    v.CommentCount = lr.CommentCount;
+                    var latest = sorted.FirstOrDefault();
+                    v.ViewCount = latest.Views;
+                    v.NumLikes = latest.Likes;
+                    v.NumDislikes = latest.DisLikes;
+                    v.CommentCount = latest.CommentCount;
                     if (res.Count() > 2)
                     {
-                        v.ChangeViews = lr.Views - sorted.ElementAtOrDefault(1).Views;
-                        v.ChangeLikes = lr.Likes - sorted.ElementAtOrDefault(1).Likes;
-                        v.ChangeDislikes = lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
-                        v.ChangeComments = lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
+                        v.ChangeViews = latest.Views - sorted.ElementAtOrDefault(1).Views;
+                        v.ChangeLikes = latest.Likes - sorted.ElementAtOrDefault(1).Likes;
+                        v.ChangeDislikes = latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
+                        v.ChangeComments = latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
 
 
-                        v.ChangeViewsDiff = (lr.Views - sorted.ElementAtOrDefault(1).Views) - ((sorted.ElementAtOrDefault(1).Views - sorted.ElementAtOrDefault(2).Views));
-                        v.ChangeLikesDiff = (lr.Likes - sorted.ElementAtOrDefault(1).Likes) - ((sorted.ElementAtOrDefault(1).Likes - sorted.ElementAtOrDefault(2).Likes));
-                        v.ChangeDislikesDiff = (lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes) - ((sorted.ElementAtOrDefault(1).DisLikes - sorted.ElementAtOrDefault(2).DisLikes));
-                        v.ChangeCommentsDiff = (lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount) - ((sorted.ElementAtOrDefault(1).CommentCount - sorted.ElementAtOrDefault(2).CommentCount));
-                        v.LastChecked = lr.Date;
+                        v.ChangeViewsDiff = (latest.Views - sorted.ElementAtOrDefault(1).Views) - ((sorted.ElementAtOrDefault(1).Views - sorted.ElementAtOrDefault(2).Views));
+                        v.ChangeLikesDiff = (latest.Likes - sorted.ElementAtOrDefault(1).Likes) - ((sorted.ElementAtOrDefault(1).Likes - sorted.ElementAtOrDefault(2).Likes));
+                        v.ChangeDislikesDiff = (latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes) - ((sorted.ElementAtOrDefault(1).DisLikes - sorted.ElementAtOrDefault(2).DisLikes));
+                        v.ChangeCommentsDiff = (latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount) - ((sorted.ElementAtOrDefault(1).CommentCount - sorted.ElementAtOrDefault(2).CommentCount));
+                        v.LastChecked = latest.Date;
                     }
                     else if (res.Count() > 1)
                     {
-                        v.ChangeViews = lr.Views - sorted.ElementAtOrDefault(1).Views;
-                        v.ChangeLikes = lr.Likes - sorted.ElementAtOrDefault(1).Likes;
-                        v.ChangeDislikes = lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
-                        v.ChangeComments = lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
+                        v.ChangeViews = latest.Views - sorted.ElementAtOrDefault(1).Views;
+                        v.ChangeLikes = latest.Likes - sorted.ElementAtOrDefault(1).Likes;
+                        v.ChangeDislikes = latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
+                        v.ChangeComments = latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
                         v.ChangeViewsDiff = v.ChangeViews;
                         v.ChangeLikesDiff = v.ChangeLikes;
                         v.ChangeDislikesDiff = v.ChangeDislikes;
                         v.ChangeCommentsDiff = v.ChangeComments;
-                        v.LastChecked = lr.Date;
+                        v.LastChecked = latest.Date;
                     }
                 }
-                collection2.Add(v);
+                result.Add(v);
             }
-            collection2 = collection2.OrderByDescending(x => x.ID).ToList();
-            return collection2;
+            result = result.OrderByDescending(x => x.ID).ToList();
+            return result;
         }
         /// <summary>
         /// Tab-table counterpart of GetVideosCollection.
         /// </summary>
-        public static List<Video> GetVideosTabCollection(Owner type, int parentid = 0, int videoid = 0)
+        public static List<Video> GetVideosTabCollection(Owner owner, int parentid = 0, int videoid = 0)
         {
             List<Video> collection = new List<Video>();
-            var query = $"SELECT * FROM videotab Where owner='{type}'";
+            var query = $"SELECT * FROM videotab Where owner='{owner}'";
             if (parentid > 0)
             {
-                query = $"SELECT * FROM videotab Where owner='{type}' AND parentid ={parentid}";
+                query = $"SELECT * FROM videotab Where owner='{owner}' AND parentid ={parentid}";
             }
             if (videoid > 0)
             {
-                query = $"SELECT * FROM videotab Where id={videoid} AND owner='{type}'";
+                query = $"SELECT * FROM videotab Where id={videoid} AND owner='{owner}'";
             }
             using (SQLiteConnection conn = DBManager.GetConnection(Globals.WatchDog.ConnectionString))
             {
@@ -879,7 +878,7 @@ namespace Trackster
                     }
                 }
             }
-            List<Video> collection2 = new List<Video>();
+            List<Video> result = new List<Video>();
             foreach (Video vid in collection)
             {
 
@@ -888,42 +887,42 @@ namespace Trackster
                 if (res.Any())
                 {
                     var sorted = res.OrderByDescending(x => x.Date);
-                    var lr = sorted.FirstOrDefault();
-                    v.ViewCount = lr.Views;
-                    v.NumLikes = lr.Likes;
-                    v.NumDislikes = lr.DisLikes;
-                    v.CommentCount = lr.CommentCount;
+                    var latest = sorted.FirstOrDefault();
+                    v.ViewCount = latest.Views;
+                    v.NumLikes = latest.Likes;
+                    v.NumDislikes = latest.DisLikes;
+                    v.CommentCount = latest.CommentCount;
                     if (res.Count() > 2)
                     {
-                        v.ChangeViews = lr.Views - sorted.ElementAtOrDefault(1).Views;
-                        v.ChangeLikes = lr.Likes - sorted.ElementAtOrDefault(1).Likes;
-                        v.ChangeDislikes = lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
-                        v.ChangeComments = lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
+                        v.ChangeViews = latest.Views - sorted.ElementAtOrDefault(1).Views;
+                        v.ChangeLikes = latest.Likes - sorted.ElementAtOrDefault(1).Likes;
+                        v.ChangeDislikes = latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
+                        v.ChangeComments = latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
 
-                        v.ChangeViewsDiff = (lr.Views - sorted.ElementAtOrDefault(1).Views) - ((sorted.ElementAtOrDefault(1).Views - sorted.ElementAtOrDefault(2).Views));
-                        v.ChangeLikesDiff = (lr.Likes - sorted.ElementAtOrDefault(1).Likes) - ((sorted.ElementAtOrDefault(1).Likes - sorted.ElementAtOrDefault(2).Likes));
-                        v.ChangeDislikesDiff = (lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes) - ((sorted.ElementAtOrDefault(1).DisLikes - sorted.ElementAtOrDefault(2).DisLikes));
-                        v.ChangeCommentsDiff = (lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount) - ((sorted.ElementAtOrDefault(1).CommentCount - sorted.ElementAtOrDefault(2).CommentCount));
+                        v.ChangeViewsDiff = (latest.Views - sorted.ElementAtOrDefault(1).Views) - ((sorted.ElementAtOrDefault(1).Views - sorted.ElementAtOrDefault(2).Views));
+                        v.ChangeLikesDiff = (latest.Likes - sorted.ElementAtOrDefault(1).Likes) - ((sorted.ElementAtOrDefault(1).Likes - sorted.ElementAtOrDefault(2).Likes));
+                        v.ChangeDislikesDiff = (latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes) - ((sorted.ElementAtOrDefault(1).DisLikes - sorted.ElementAtOrDefault(2).DisLikes));
+                        v.ChangeCommentsDiff = (latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount) - ((sorted.ElementAtOrDefault(1).CommentCount - sorted.ElementAtOrDefault(2).CommentCount));
 
-                        v.LastChecked = lr.Date;
+                        v.LastChecked = latest.Date;
                     }
                     else if (res.Count() > 1)
                     {
-                        v.ChangeViews = lr.Views - sorted.ElementAtOrDefault(1).Views;
-                        v.ChangeLikes = lr.Likes - sorted.ElementAtOrDefault(1).Likes;
-                        v.ChangeDislikes = lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
-                        v.ChangeComments = lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
+                        v.ChangeViews = latest.Views - sorted.ElementAtOrDefault(1).Views;
+                        v.ChangeLikes = latest.Likes - sorted.ElementAtOrDefault(1).Likes;
+                        v.ChangeDislikes = latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
+                        v.ChangeComments = latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
                         v.ChangeViewsDiff = v.ChangeViews;
                         v.ChangeLikesDiff = v.ChangeLikes;
                         v.ChangeDislikesDiff = v.ChangeDislikes;
                         v.ChangeCommentsDiff = v.ChangeComments;
-                        v.LastChecked = lr.Date;
+                        v.LastChecked = latest.Date;
                     }
                 }
-                collection2.Add(v);
+                result.Add(v);
             }
-            collection2 = collection2.OrderByDescending(x => x.ID).ToList();
-            return collection2;
+            result = result.OrderByDescending(x => x.ID).ToList();
+            return result;
         }
         /// <summary>
         /// Maps a video or videotab row to a Video without any counts. VideoID holds the stored url
@@ -1015,7 +1014,7 @@ namespace Trackster
                     }
                 }
             }
-            List<Video> collection2 = new List<Video>();
+            List<Video> result = new List<Video>();
             foreach (Video vid in collection)
             {
 
@@ -1024,43 +1023,43 @@ namespace Trackster
                 if (res.Any())
                 {
                     var sorted = res.OrderByDescending(x => x.Date);
-                    var lr = sorted.FirstOrDefault();
-                    v.ViewCount = lr.Views;
-                    v.NumLikes = lr.Likes;
-                    v.NumDislikes = lr.DisLikes;
-                    v.CommentCount = lr.CommentCount;
+                    var latest = sorted.FirstOrDefault();
+                    v.ViewCount = latest.Views;
+                    v.NumLikes = latest.Likes;
+                    v.NumDislikes = latest.DisLikes;
+                    v.CommentCount = latest.CommentCount;
                     if (res.Count() > 2)
                     {
-                        v.ChangeViews = lr.Views - sorted.ElementAtOrDefault(1).Views;
-                        v.ChangeLikes = lr.Likes - sorted.ElementAtOrDefault(1).Likes;
-                        v.ChangeDislikes = lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
-                        v.ChangeComments = lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
+                        v.ChangeViews = latest.Views - sorted.ElementAtOrDefault(1).Views;
+                        v.ChangeLikes = latest.Likes - sorted.ElementAtOrDefault(1).Likes;
+                        v.ChangeDislikes = latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
+                        v.ChangeComments = latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
 
 
-                        v.ChangeViewsDiff = (lr.Views - sorted.ElementAtOrDefault(1).Views) - ((sorted.ElementAtOrDefault(1).Views - sorted.ElementAtOrDefault(2).Views));
-                        v.ChangeLikesDiff = (lr.Likes - sorted.ElementAtOrDefault(1).Likes) - ((sorted.ElementAtOrDefault(1).Likes - sorted.ElementAtOrDefault(2).Likes));
-                        v.ChangeDislikesDiff = (lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes) - ((sorted.ElementAtOrDefault(1).DisLikes - sorted.ElementAtOrDefault(2).DisLikes));
-                        v.ChangeCommentsDiff = (lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount) - ((sorted.ElementAtOrDefault(1).CommentCount - sorted.ElementAtOrDefault(2).CommentCount));
-                        v.LastChecked = lr.Date;
+                        v.ChangeViewsDiff = (latest.Views - sorted.ElementAtOrDefault(1).Views) - ((sorted.ElementAtOrDefault(1).Views - sorted.ElementAtOrDefault(2).Views));
+                        v.ChangeLikesDiff = (latest.Likes - sorted.ElementAtOrDefault(1).Likes) - ((sorted.ElementAtOrDefault(1).Likes - sorted.ElementAtOrDefault(2).Likes));
+                        v.ChangeDislikesDiff = (latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes) - ((sorted.ElementAtOrDefault(1).DisLikes - sorted.ElementAtOrDefault(2).DisLikes));
+                        v.ChangeCommentsDiff = (latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount) - ((sorted.ElementAtOrDefault(1).CommentCount - sorted.ElementAtOrDefault(2).CommentCount));
+                        v.LastChecked = latest.Date;
                     }
                     else if (res.Count() > 1)
                     {
-                        v.ChangeViews = lr.Views - sorted.ElementAtOrDefault(1).Views;
-                        v.ChangeLikes = lr.Likes - sorted.ElementAtOrDefault(1).Likes;
-                        v.ChangeDislikes = lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
-                        v.ChangeComments = lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
+                        v.ChangeViews = latest.Views - sorted.ElementAtOrDefault(1).Views;
+                        v.ChangeLikes = latest.Likes - sorted.ElementAtOrDefault(1).Likes;
+                        v.ChangeDislikes = latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
+                        v.ChangeComments = latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
                         v.ChangeViewsDiff = v.ChangeViews;
                         v.ChangeLikesDiff = v.ChangeLikes;
                         v.ChangeDislikesDiff = v.ChangeDislikes;
                         v.ChangeCommentsDiff = v.ChangeComments;
-                        v.LastChecked = lr.Date;
+                        v.LastChecked = latest.Date;
                     }
                 }
                 // Runs even when the video has no stats rows. LastChecked then becomes
                 // DateTime.MinValue, the date of a default Rank.
                 var last = res.OrderByDescending(x => x.Date).FirstOrDefault();
                 v.LastChecked = last.Date;
-                collection2.Add(v);
+                result.Add(v);
             }
             // Only "id" is recognised as a sort column. Any other column leaves the rows in the
             // order the table returned them. Any mode other than "asc" sorts descending.
@@ -1068,18 +1067,18 @@ namespace Trackster
             {
                 if (mode == "asc")
                 {
-                    collection2 = collection2.OrderBy(x => x.ID).ToList();
+                    result = result.OrderBy(x => x.ID).ToList();
                 }
                 else
                 {
-                    collection2 = collection2.OrderByDescending(x => x.ID).ToList();
+                    result = result.OrderByDescending(x => x.ID).ToList();
                 }
 
             }
             // Paging is done in memory after loading every video and every stats row. The database
             // query itself is never limited.
-            collection2 = collection2.Skip(offset).Take(limit).ToList();
-            return collection2;
+            result = result.Skip(offset).Take(limit).ToList();
+            return result;
         }
         /// <summary>
         /// Same as GetVideos but over videotab and vidtabstats.
@@ -1127,7 +1126,7 @@ namespace Trackster
                     }
                 }
             }
-            List<Video> collection2 = new List<Video>();
+            List<Video> result = new List<Video>();
             foreach (Video vid in collection)
             {
 
@@ -1136,56 +1135,56 @@ namespace Trackster
                 if (res.Any())
                 {
                     var sorted = res.OrderByDescending(x => x.Date);
-                    var lr = sorted.FirstOrDefault();
-                    v.ViewCount = lr.Views;
-                    v.NumLikes = lr.Likes;
-                    v.NumDislikes = lr.DisLikes;
-                    v.CommentCount = lr.CommentCount;
+                    var latest = sorted.FirstOrDefault();
+                    v.ViewCount = latest.Views;
+                    v.NumLikes = latest.Likes;
+                    v.NumDislikes = latest.DisLikes;
+                    v.CommentCount = latest.CommentCount;
                     if (res.Count() > 2)
                     {
-                        v.ChangeViews = lr.Views - sorted.ElementAtOrDefault(1).Views;
-                        v.ChangeLikes = lr.Likes - sorted.ElementAtOrDefault(1).Likes;
-                        v.ChangeDislikes = lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
-                        v.ChangeComments = lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
+                        v.ChangeViews = latest.Views - sorted.ElementAtOrDefault(1).Views;
+                        v.ChangeLikes = latest.Likes - sorted.ElementAtOrDefault(1).Likes;
+                        v.ChangeDislikes = latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
+                        v.ChangeComments = latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
 
-                        v.ChangeViewsDiff = (lr.Views - sorted.ElementAtOrDefault(1).Views) - ((sorted.ElementAtOrDefault(1).Views - sorted.ElementAtOrDefault(2).Views));
-                        v.ChangeLikesDiff = (lr.Likes - sorted.ElementAtOrDefault(1).Likes) - ((sorted.ElementAtOrDefault(1).Likes - sorted.ElementAtOrDefault(2).Likes));
-                        v.ChangeDislikesDiff = (lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes) - ((sorted.ElementAtOrDefault(1).DisLikes - sorted.ElementAtOrDefault(2).DisLikes));
-                        v.ChangeCommentsDiff = (lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount) - ((sorted.ElementAtOrDefault(1).CommentCount - sorted.ElementAtOrDefault(2).CommentCount));
-                        v.LastChecked = lr.Date;
+                        v.ChangeViewsDiff = (latest.Views - sorted.ElementAtOrDefault(1).Views) - ((sorted.ElementAtOrDefault(1).Views - sorted.ElementAtOrDefault(2).Views));
+                        v.ChangeLikesDiff = (latest.Likes - sorted.ElementAtOrDefault(1).Likes) - ((sorted.ElementAtOrDefault(1).Likes - sorted.ElementAtOrDefault(2).Likes));
+                        v.ChangeDislikesDiff = (latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes) - ((sorted.ElementAtOrDefault(1).DisLikes - sorted.ElementAtOrDefault(2).DisLikes));
+                        v.ChangeCommentsDiff = (latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount) - ((sorted.ElementAtOrDefault(1).CommentCount - sorted.ElementAtOrDefault(2).CommentCount));
+                        v.LastChecked = latest.Date;
                     }
                     else if (res.Count() > 1)
                     {
-                        v.ChangeViews = lr.Views - sorted.ElementAtOrDefault(1).Views;
-                        v.ChangeLikes = lr.Likes - sorted.ElementAtOrDefault(1).Likes;
-                        v.ChangeDislikes = lr.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
-                        v.ChangeComments = lr.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
+                        v.ChangeViews = latest.Views - sorted.ElementAtOrDefault(1).Views;
+                        v.ChangeLikes = latest.Likes - sorted.ElementAtOrDefault(1).Likes;
+                        v.ChangeDislikes = latest.DisLikes - sorted.ElementAtOrDefault(1).DisLikes;
+                        v.ChangeComments = latest.CommentCount - sorted.ElementAtOrDefault(1).CommentCount;
                         v.ChangeViewsDiff = v.ChangeViews;
                         v.ChangeLikesDiff = v.ChangeLikes;
                         v.ChangeDislikesDiff = v.ChangeDislikes;
                         v.ChangeCommentsDiff = v.ChangeComments;
-                        v.LastChecked = lr.Date;
+                        v.LastChecked = latest.Date;
                     }
                 }
                 // As in GetVideos, a video with no stats rows gets DateTime.MinValue here.
                 var last = res.OrderByDescending(x => x.Date).FirstOrDefault();
                 v.LastChecked = last.Date;
-                collection2.Add(v);
+                result.Add(v);
             }
             if (column == "id")
             {
                 if (mode == "asc")
                 {
-                    collection2 = collection2.OrderBy(x => x.ID).ToList();
+                    result = result.OrderBy(x => x.ID).ToList();
                 }
                 else
                 {
-                    collection2 = collection2.OrderByDescending(x => x.ID).ToList();
+                    result = result.OrderByDescending(x => x.ID).ToList();
                 }
 
             }
-            collection2 = collection2.Skip(offset).Take(limit).ToList();
-            return collection2;
+            result = result.Skip(offset).Take(limit).ToList();
+            return result;
         }
         #endregion
 
@@ -1306,11 +1305,11 @@ namespace Trackster
 
         #region "Graph Functions"
         /// <summary>
-        /// Builds chart points for one video and, when isparent is true, for every video whose
+        /// Builds chart points for one video and, when isParent is true, for every video whose
         /// parentid is that video. Each point carries that day's counts, its change from the
         /// previous stored day and the difference of those changes.
         /// </summary>
-        public static List<Rank> GetVideosChart(int videoid, int days, bool isparent = true)
+        public static List<Rank> GetVideosChart(int videoid, int days, bool isParent = true)
         {
             var videos = new List<Video>();
 
@@ -1335,11 +1334,11 @@ namespace Trackster
                 }
             }
 
-            // With isparent false, only the video itself is charted. Its own parentid still has to
+            // With isParent false, only the video itself is charted. Its own parentid still has to
             // match videoid to pass the filter below.
-            if (isparent)
+            if (isParent)
             {
-                query = $"select * from video where video.parentid = @parentid";
+                query = "select * from video where video.parentid = @parentid";
                 using (SQLiteConnection conn = DBManager.GetConnection(Globals.WatchDog.ConnectionString))
                 {
                     SQLiteCommand cmd = conn.CreateCommand();
@@ -1365,7 +1364,7 @@ namespace Trackster
             // The window is exclusive of its start day. With days = 7, rows dated seven days
             // before today are dropped and the six days before today plus today remain. The
             // comparison works because datetime is stored as "yyyy-MM-dd" text.
-            query = $"SELECT * FROM vidstats WHERE videoid IN (" + string.Join(",", videos.Select(x => x.ID.ToString()).ToArray()) + $") AND datetime > (SELECT DATE('now', '-{days} day'))";
+            query = "SELECT * FROM vidstats WHERE videoid IN (" + string.Join(",", videos.Select(x => x.ID.ToString()).ToArray()) + $") AND datetime > (SELECT DATE('now', '-{days} day'))";
             var ranks = new List<Rank>();
             using (SQLiteConnection conn = DBManager.GetConnection(Globals.WatchDog.ConnectionString))
             {
@@ -1388,14 +1387,14 @@ namespace Trackster
                 }
             }
 
-            List<Rank> collection2 = new List<Rank>();
+            List<Rank> points = new List<Rank>();
             for (int i = 0; i < videos.Count; i++)
             {
                 var vid = videos[i];
-                var ranks2 = (ranks.FindAll(x => x.VideoID == vid.ID)).ToList();
-                if (ranks2.Any())
+                var videoRanks = ranks.FindAll(x => x.VideoID == vid.ID);
+                if (videoRanks.Any())
                 {
-                    var sorted = (ranks2.OrderByDescending(x => x.Date)).ToList();
+                    var sorted = videoRanks.OrderByDescending(x => x.Date).ToList();
                     var lastitem = sorted.Last();
                     for (int j = 0; j < sorted.Count; j++)
                     {
@@ -1428,7 +1427,7 @@ namespace Trackster
                             // check only repeats that rule.
                             if (rank.Id == videoid || rank.parentid == videoid)
                             {
-                                collection2.Add(rank);
+                                points.Add(rank);
                             }
                         }
                         else if (sorted.Count > j + 1)
@@ -1450,11 +1449,11 @@ namespace Trackster
                             rank.ChangeCommentsDiff = rank.ChangeComments;
                             if (rank.Id == videoid || rank.parentid == videoid)
                             {
-                                collection2.Add(rank);
+                                points.Add(rank);
                             }
 
                         }
-                        else if (ranks2.Count == 1)
+                        else if (videoRanks.Count == 1)
                         {
                             lastitem.Title = vid.Title;
                             lastitem.Id = vid.ID;
@@ -1463,18 +1462,18 @@ namespace Trackster
                             lastitem.parentid = vid.ParentID;
                             if (lastitem.Id == videoid || lastitem.parentid == videoid)
                             {
-                                collection2.Add(lastitem);
+                                points.Add(lastitem);
                             }
                         }
                     }
                 }
             }
-            return collection2;
+            return points;
         }
         /// <summary>
         /// Same as GetVideosChart but over the videotab and vidtabstats tables.
         /// </summary>
-        public static List<Rank> GetVideosTabChart(int videoid, int days, bool Isparent = true)
+        public static List<Rank> GetVideosTabChart(int videoid, int days, bool isParent = true)
         {
             var videos = new List<Video>();
 
@@ -1499,9 +1498,9 @@ namespace Trackster
                 }
             }
 
-            if (Isparent)
+            if (isParent)
             {
-                query = $"select * from videotab where videotab.parentid = @parentid";
+                query = "select * from videotab where videotab.parentid = @parentid";
                 using (SQLiteConnection conn = DBManager.GetConnection(Globals.WatchDog.ConnectionString))
                 {
                     SQLiteCommand cmd = conn.CreateCommand();
@@ -1524,7 +1523,7 @@ namespace Trackster
 
 
 
-            query = $"SELECT * FROM vidtabstats WHERE videoid IN (" + string.Join(",", videos.Select(x => x.ID.ToString()).ToArray()) + $") AND datetime > (SELECT DATE('now', '-{days} day'))";
+            query = "SELECT * FROM vidtabstats WHERE videoid IN (" + string.Join(",", videos.Select(x => x.ID.ToString()).ToArray()) + $") AND datetime > (SELECT DATE('now', '-{days} day'))";
             var ranks = new List<Rank>();
             using (SQLiteConnection conn = DBManager.GetConnection(Globals.WatchDog.ConnectionString))
             {
@@ -1547,14 +1546,14 @@ namespace Trackster
                 }
             }
 
-            List<Rank> collection2 = new List<Rank>();
+            List<Rank> points = new List<Rank>();
             for (int i = 0; i < videos.Count; i++)
             {
                 var vid = videos[i];
-                var ranks2 = (ranks.FindAll(x => x.VideoID == vid.ID)).ToList();
-                if (ranks2.Any())
+                var videoRanks = ranks.FindAll(x => x.VideoID == vid.ID);
+                if (videoRanks.Any())
                 {
-                    var sorted = (ranks2.OrderByDescending(x => x.Date)).ToList();
+                    var sorted = videoRanks.OrderByDescending(x => x.Date).ToList();
                     var lastitem = sorted.Last();
                     for (int j = 0; j < sorted.Count; j++)
                     {
@@ -1577,7 +1576,7 @@ namespace Trackster
                             rank.ChangeCommentsDiff = rank.ChangeComments - (sorted[j + 1].CommentCount - sorted[j + 2].CommentCount);
                             if (rank.Id == videoid || rank.parentid == videoid)
                             {
-                                collection2.Add(rank);
+                                points.Add(rank);
                             }
                         }
                         else if (sorted.Count > j + 1)
@@ -1599,11 +1598,11 @@ namespace Trackster
                             rank.ChangeCommentsDiff = rank.ChangeComments;
                             if (rank.Id == videoid || rank.parentid == videoid)
                             {
-                                collection2.Add(rank);
+                                points.Add(rank);
                             }
 
                         }
-                        else if (ranks2.Count == 1)
+                        else if (videoRanks.Count == 1)
                         {
                             lastitem.Title = vid.Title;
                             lastitem.ChannelTitle = vid.ChannelTitle;
@@ -1612,13 +1611,13 @@ namespace Trackster
                             lastitem.parentid = vid.ParentID;
                             if (lastitem.Id == videoid || lastitem.parentid == videoid)
                             {
-                                collection2.Add(lastitem);
+                                points.Add(lastitem);
                             }
                         }
                     }
                 }
             }
-            return collection2;
+            return points;
         }
         #endregion
 
@@ -1628,7 +1627,7 @@ namespace Trackster
         /// </summary>
         public static int GetVideosCount()
         {
-            var query = $"SELECT COUNT(ID) FROM video";
+            var query = "SELECT COUNT(ID) FROM video";
             return Convert.ToInt32(DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, query, new Dictionary<string, object>()));
         }
 
@@ -1636,7 +1635,7 @@ namespace Trackster
         {
             // Counts joined rows, so a Self video with five days of stats counts five times. A
             // video with no stats is not counted.
-            var query = $"SELECT COUNT(video.ID) FROM video INNER JOIN vidstats on video.id = vidstats.videoid Where owner = 'Self'";
+            var query = "SELECT COUNT(video.ID) FROM video INNER JOIN vidstats on video.id = vidstats.videoid Where owner = 'Self'";
             return Convert.ToInt32(DBManager.ExecuteScalar(Globals.WatchDog.ConnectionString, query, new Dictionary<string, object>()));
         }
 
@@ -1645,16 +1644,16 @@ namespace Trackster
         /// the first column, and any other row puts it in the second. The "Today" columns hold the
         /// change since the previous stored day.
         /// </summary>
-        public static void ExportCompetitionVideos(string filepath, int VideoID, int parentid)
+        public static void ExportCompetitionVideos(string filepath, int videoId, int parentid)
         {
             List<Video> collection = new List<Video>();
-            if (VideoID > 0)
+            if (videoId > 0)
             {
-                collection.Add(GetVideoTab(VideoID));
+                collection.Add(GetVideoTab(videoId));
             }
             if (parentid > 0)
             {
-                var res = GetVideosTabCollection(Owner.Competitor, VideoID);
+                var res = GetVideosTabCollection(Owner.Competitor, videoId);
 
                 if (res != null || res.Count > 0)
                 {
@@ -1665,7 +1664,7 @@ namespace Trackster
             // StreamWriter overwrites any existing file at filepath.
             using (TextWriter writer = new StreamWriter(filepath))
             {
-                var csv = new CsvHelper.CsvWriter(writer);
+                var csv = new CsvWriter(writer);
                 csv.Configuration.HasHeaderRecord = true;
                 csv.WriteField("Your Video ID");
                 csv.WriteField("Comaptitor Video ID");
@@ -1724,8 +1723,6 @@ namespace Trackster
                 }
                 // Disposing the CsvWriter flushes its buffered fields before the writer is closed.
                 csv.Dispose();
-                writer.Close();
-                writer.Dispose();
             }
         }
         #endregion

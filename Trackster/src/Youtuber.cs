@@ -49,12 +49,12 @@ namespace Trackster
                             // The count goes up before the link is checked, so a thumbnail without
                             // a usable link still takes a position in the ranking.
                             count++;
-                            var domain = ele.GetElementsByTagName("a")?.FirstOrDefault()?.Attributes["href"]?.Value;
-                            if (!String.IsNullOrEmpty(domain))
+                            var href = ele.GetElementsByTagName("a")?.FirstOrDefault()?.Attributes["href"]?.Value;
+                            if (!String.IsNullOrEmpty(href))
                             {
                                 // Takes the text after the first "v=". For example, "/watch?v=abc"
                                 // splits into "/watch?" and "abc", which gives "abc".
-                                var id = domain.Split(new String[] { "v=" }, StringSplitOptions.RemoveEmptyEntries).ElementAtOrDefault(1);
+                                var id = href.Split(new String[] { "v=" }, StringSplitOptions.RemoveEmptyEntries).ElementAtOrDefault(1);
 
                                 if (videoID.Trim() == id?.Trim()) return count;
                             }
