@@ -21,12 +21,12 @@ namespace TubeAmplify
         /// Class constructor
         /// </summary>
         /// <param name="name">the keyword searched for</param>
-        /// <param name="url">the platform's ID of the video looked for</param>
-        public BrowserWindow(string name, string url)
+        /// <param name="videoId">the platform's ID of the video looked for</param>
+        public BrowserWindow(string name, string videoId)
         {
             InitializeComponent();
             _name = name;
-            _videoID = url;
+            _videoID = videoId;
             Text = "Google : " + name;
         }
 

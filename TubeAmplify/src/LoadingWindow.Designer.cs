@@ -9,7 +9,7 @@ namespace TubeAmplify
 
         public System.Windows.Forms.Label lblstatus;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.PictureBox button1;
+        private System.Windows.Forms.PictureBox btnStop;
         private System.Windows.Forms.PictureBox loadinpicture;
 
         /// <summary>
@@ -31,9 +31,9 @@ namespace TubeAmplify
         {
             this.lblstatus = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.PictureBox();
+            this.btnStop = new System.Windows.Forms.PictureBox();
             this.loadinpicture = new System.Windows.Forms.PictureBox();
-            ((System.ComponentModel.ISupportInitialize)(this.button1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnStop)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.loadinpicture)).BeginInit();
             this.SuspendLayout();
             // 
@@ -62,18 +62,18 @@ namespace TubeAmplify
             this.label1.Text = "Please Wait..";
             this.label1.Click += new System.EventHandler(this.label1_Click);
             // 
-            // button1
+            // btnStop
             // 
-            this.button1.BackColor = System.Drawing.Color.Transparent;
-            this.button1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.button1.Image = global::TubeAmplify.Properties.Resources.stop;
-            this.button1.Location = new System.Drawing.Point(106, 130);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(106, 39);
-            this.button1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-            this.button1.TabIndex = 6;
-            this.button1.TabStop = false;
-            this.button1.Click += new System.EventHandler(this.btnStop_Click);
+            this.btnStop.BackColor = System.Drawing.Color.Transparent;
+            this.btnStop.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnStop.Image = global::TubeAmplify.Properties.Resources.stop;
+            this.btnStop.Location = new System.Drawing.Point(106, 130);
+            this.btnStop.Name = "btnStop";
+            this.btnStop.Size = new System.Drawing.Size(106, 39);
+            this.btnStop.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnStop.TabIndex = 6;
+            this.btnStop.TabStop = false;
+            this.btnStop.Click += new System.EventHandler(this.btnStop_Click);
             // 
             // loadinpicture
             // 
@@ -95,7 +95,7 @@ namespace TubeAmplify
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(349, 191);
             this.Controls.Add(this.loadinpicture);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnStop);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.lblstatus);
             this.DoubleBuffered = true;
@@ -107,7 +107,7 @@ namespace TubeAmplify
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LoadingWindow_FormClosed);
             this.Load += new System.EventHandler(this.LoadingWindow_Load);
             this.Click += new System.EventHandler(this.LoadingWindow_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.button1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnStop)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.loadinpicture)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -54,13 +54,13 @@ namespace TubeAmplify
         /// </summary>
         private object thisLock = new Object();
 
-        public LoadingWindow(LoadingType type, string key = "")
+        public LoadingWindow(LoadingType type, string keyword = "")
         {
             InitializeComponent();
             _type = type;
-            keyw = key;
+            _keyword = keyword;
         }
-        private string keyw = "";
+        private string _keyword = "";
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             // Escape stops the background thread, as the stop button does, and closes the window.
@@ -88,18 +88,18 @@ namespace TubeAmplify
         {
             if (_type == LoadingType.SuggestedKeyword)
             {
-                if (!string.IsNullOrEmpty(keyw))
+                if (!string.IsNullOrEmpty(_keyword))
                 {
                     // GetClueWords runs on the new thread before ShowSuggestedKeywords is called, and
                     // this branch takes no lock.
-                    WorkerThread = new Thread(() => ShowSuggestedKeywords(Google.GetClueWords(keyw)));
+                    WorkerThread = new Thread(() => ShowSuggestedKeywords(Google.GetClueWords(_keyword)));
                     WorkerThread.Start();
                 }
                
             }
             if (_type == LoadingType.SuggestedKeywordWithoutWindow)
             {
-                if (!string.IsNullOrEmpty(keyw))
+                if (!string.IsNullOrEmpty(_keyword))
                 {
                     // Load is also wired to the form's Click event, so a click starts another
                     // search. The lock makes a later job on this window wait until the earlier one
@@ -108,7 +108,7 @@ namespace TubeAmplify
                     {
                         lock (thisLock)
                         {
-                            ShowSuggestedKeywords(Google.GetClueWords(keyw));
+                            ShowSuggestedKeywords(Google.GetClueWords(_keyword));
                         }
                     });
                     WorkerThread.Start();
@@ -126,9 +126,9 @@ namespace TubeAmplify
                             KeywordManager.Keyword key = new KeywordManager.Keyword();
                             key.Name = AppGlobals.AddKeyword._keyword;
                             AppGlobals.LoadingWindow.SetText("Searching " + key.Name + " ...");
-                            string url = AppGlobals.AddKeyword._videoID;
+                            string videoId = AppGlobals.AddKeyword._videoID;
                             key.VideoID = AppGlobals.AddKeyword._videoRowID;
-                            int googlerank = ShowBrowser(key.Name, url);
+                            int googlerank = ShowBrowser(key.Name, videoId);
                             AppGlobals.LoadingWindow.SetText("Searching Google Rank (" + googlerank + ") ...");
                             key.Owner = KeywordManager.Owner.Myproject;
                             key.ParentID = 0;
@@ -137,7 +137,7 @@ namespace TubeAmplify
                             key.KeyWordRank = new KeywordManager.KeywordRank();
                             // The US rank is stored on the keyword rank itself. Every region in
                             // AppGlobals.dctregion then gets its own row linked by KeywordRankID.
-                            key.KeyWordRank.YTRank = Youtuber.GetRank(url, key.Name, "US");
+                            key.KeyWordRank.YTRank = Youtuber.GetRank(videoId, key.Name, "US");
                             key.KeyWordRank.KeywordID = key.ID;
                             AppGlobals.LoadingWindow.SetText("Searching Youtube Rank (" + key.KeyWordRank.YTRank + ") ...");
                             key.KeyWordRank.GORank=googlerank;
@@ -150,14 +150,14 @@ namespace TubeAmplify
                        
 
 
-                            foreach (RegionManager.Region r in AppGlobals.dctregion.Values)
+                            foreach (RegionManager.Region region in AppGlobals.dctregion.Values)
                             {
-                                KeywordManager.RegionRank region = new KeywordManager.RegionRank();
-                                region.KeywordRankID = key.KeyWordRank.ID;
-                                region.Rank = Youtuber.GetRank(url, key.Name, r.RegionCode);
-                                AppGlobals.LoadingWindow.SetText("Searching " + r.DisplayName + "Rank (" + region.Rank + ") ...");
-                                region.RegionID = r.RegionID;
-                                KeywordManager.InsertKeywordRegion(region);
+                                KeywordManager.RegionRank regionRank = new KeywordManager.RegionRank();
+                                regionRank.KeywordRankID = key.KeyWordRank.ID;
+                                regionRank.Rank = Youtuber.GetRank(videoId, key.Name, region.RegionCode);
+                                AppGlobals.LoadingWindow.SetText("Searching " + region.DisplayName + "Rank (" + regionRank.Rank + ") ...");
+                                regionRank.RegionID = region.RegionID;
+                                KeywordManager.InsertKeywordRegion(regionRank);
                             }
                             ThreadComplete();
                             }
@@ -180,12 +180,11 @@ namespace TubeAmplify
                     {
                         this._RelatedVideo=new List<VideoManager.Video>();
                         this.SetText("Search for : https://www.youtube.com/watch?v=" + _videoid);
-                        List<VideoManager.Video> LSuggestedVideo = Youtuber.GetRelatedVideos(_videoid, _parentvideoid);
-                        foreach(VideoManager.Video v in LSuggestedVideo)
+                        List<VideoManager.Video> suggestedVideos = Youtuber.GetRelatedVideos(_videoid, _parentvideoid);
+                        foreach(VideoManager.Video v in suggestedVideos)
                         {
                            // Only videos for which IsVideoTabExist returns 0 are offered.
-                           int existvideo= VideoManager.IsVideoTabExist(v.VideoID, v.ParentID);
-                           if (existvideo == 0)
+                           if (VideoManager.IsVideoTabExist(v.VideoID, v.ParentID) == 0)
                            {
                                _RelatedVideo.Add(v);
                            }
@@ -243,12 +242,12 @@ namespace TubeAmplify
                                     // caps items examined, not channels added: with limit 10 and 4
                                     // already added, at most 6 are offered.
                                     totalFound++;
-                                    ChannelManager.Channel yt = ChannelManager.GetChannel(d.Channel.URL).FirstOrDefault();
-                                    d.Channel.ViewCount = yt.Views;
-                                    d.Channel.TotalYoutubeVideos = yt.TotalVideo;
-                                    d.Channel.SubscriberCount = yt.Subscriber;
-                                    d.Channel.CommentCount = yt.TotalComments;
-                                    d.Channel.PublishAt = yt.PublishAt;
+                                    ChannelManager.Channel fetched = ChannelManager.GetChannel(d.Channel.URL).FirstOrDefault();
+                                    d.Channel.ViewCount = fetched.Views;
+                                    d.Channel.TotalYoutubeVideos = fetched.TotalVideo;
+                                    d.Channel.SubscriberCount = fetched.Subscriber;
+                                    d.Channel.CommentCount = fetched.TotalComments;
+                                    d.Channel.PublishAt = fetched.PublishAt;
                                     if (!ChannelManager.IsChannelExist(d.Channel.URL, false))
                                         _RelatedChannels.Add(d.Channel);
                                     // An early return still shows the results, the same as when
@@ -437,7 +436,7 @@ namespace TubeAmplify
         /// <summary>
         /// This method is used for calling google and get ranking
         /// </summary>
-        private int ShowBrowser(string name,string url)
+        private int ShowBrowser(string name,string videoId)
         {
             int rank = 0;
             if (this.InvokeRequired)
@@ -445,11 +444,11 @@ namespace TubeAmplify
                // The worker blocks in EndInvoke until the UI thread has run ShowBrowser, so the
                // BrowserWindow is created on the UI thread. The closure writes rank there, and
                // this thread reads it only after EndInvoke returns.
-               EndInvoke(BeginInvoke(new MethodInvoker(()=> rank= ShowBrowser(name,url))));
+               EndInvoke(BeginInvoke(new MethodInvoker(()=> rank= ShowBrowser(name,videoId))));
             }
             else
             {
-                BrowserWindow b = new BrowserWindow(name, url);
+                BrowserWindow b = new BrowserWindow(name, videoId);
                 b.Show();
                 rank = b.GetRating();
                 // When GetRating returns -1 the browser window stays open, and -1 is still

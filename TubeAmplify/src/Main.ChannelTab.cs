@@ -18,30 +18,30 @@ namespace TubeAmplify
         {
             // A null selection converts to 0.
             int ParentID = System.Convert.ToInt32(this.cmbvideoList.SelectedValue);
-            string Child = this.cmbCompetitorVideoList.Text.ToString();
-            if ((Child != "All") && (Child != "No Video found"))
+            string childTitle = this.cmbCompetitorVideoList.Text;
+            if ((childTitle != "All") && (childTitle != "No Video found"))
             {
                 // Drops the trailing " (...)" suffix and the space before it, so "Cats (12)"
                 // becomes "Cats". Every entry other than the two fixed ones must contain "(" after
                 // its first character, or Substring gets a negative length and throws.
-                Child = Child.Substring(0, Child.LastIndexOf("(") - 1);
+                childTitle = childTitle.Substring(0, childTitle.LastIndexOf("(") - 1);
             }
             // Any tab not named here falls through to the dislikes chart.
             if (this.TabChartVideo.SelectedTab == this.TabChartVideo.TabPages["tbvideoview"])
             {
-                this.BindVideoChartData(this.chartVideoView, VideoManager.VideoType.Views, ParentID, ParentID, Child, AppGlobals.SetToDaysForChannel(this.cmbVideoView.Text.ToString()));
+                this.BindVideoChartData(this.chartVideoView, VideoManager.VideoType.Views, ParentID, ParentID, childTitle, AppGlobals.SetToDaysForChannel(this.cmbVideoView.Text));
             }
             else if (this.TabChartVideo.SelectedTab == this.TabChartVideo.TabPages["tbvideolike"])
             {
-                this.BindVideoChartData(this.chartVideoLike, VideoManager.VideoType.Like, ParentID, ParentID, Child, AppGlobals.SetToDaysForChannel(this.cmbVideoLike.Text.ToString()));
+                this.BindVideoChartData(this.chartVideoLike, VideoManager.VideoType.Like, ParentID, ParentID, childTitle, AppGlobals.SetToDaysForChannel(this.cmbVideoLike.Text));
             }
             else if (this.TabChartVideo.SelectedTab == this.TabChartVideo.TabPages["tbvideocomment"])
             {
-                this.BindVideoChartData(this.chartvideoComment, VideoManager.VideoType.Comment, ParentID, ParentID, Child, AppGlobals.SetToDaysForChannel(this.cmbVideoComment.Text.ToString()));
+                this.BindVideoChartData(this.chartvideoComment, VideoManager.VideoType.Comment, ParentID, ParentID, childTitle, AppGlobals.SetToDaysForChannel(this.cmbVideoComment.Text));
             }
             else
             {
-                this.BindVideoChartData(this.chartVideoDislike, VideoManager.VideoType.Dislike, ParentID, ParentID, Child, AppGlobals.SetToDaysForChannel(this.cmbVideoDislike.Text.ToString()));
+                this.BindVideoChartData(this.chartVideoDislike, VideoManager.VideoType.Dislike, ParentID, ParentID, childTitle, AppGlobals.SetToDaysForChannel(this.cmbVideoDislike.Text));
             }
         }
 
@@ -81,10 +81,10 @@ namespace TubeAmplify
 
         private void btnDeleteCompVideo_Click(object sender, System.EventArgs e)
         {
-            int Child = System.Convert.ToInt32(this.cmbCompetitorVideoList.SelectedValue);
-            if ((Child > 0) && (System.Windows.Forms.MessageBox.Show("Remove (" + this.cmbCompetitorVideoList.Text + ") video from this project.\n Are you sure you want to proceed?", "Removal Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
+            int childVideoId = System.Convert.ToInt32(this.cmbCompetitorVideoList.SelectedValue);
+            if ((childVideoId > 0) && (System.Windows.Forms.MessageBox.Show("Remove (" + this.cmbCompetitorVideoList.Text + ") video from this project.\n Are you sure you want to proceed?", "Removal Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
             {
-                VideoManager.DeleteParentTabChildVideo(Child);
+                VideoManager.DeleteParentTabChildVideo(childVideoId);
                 this.RefreshData();
             }
         }
@@ -184,7 +184,7 @@ namespace TubeAmplify
             {
                 // Only the views tab is redrawn here. The other tabs are drawn by setChannelChart
                 // when they are selected or their period changes.
-                this.BindChannelChartData(this.chartChannelView, ChannelManager.ChannelType.Views, this.cmbCompatitorChannelURL.Text.ToString().Trim(), AppGlobals.SetToDaysForChannel(this.cmbChannelView.Text.ToString()));
+                this.BindChannelChartData(this.chartChannelView, ChannelManager.ChannelType.Views, this.cmbCompatitorChannelURL.Text.Trim(), AppGlobals.SetToDaysForChannel(this.cmbChannelView.Text));
             }
         }
 
@@ -364,9 +364,9 @@ namespace TubeAmplify
 
         /// <summary>
         /// Fills one chart with per-day points for the account channel and for the competitors
-        /// chosen by Channel, which is either "All" or a title.
+        /// chosen by channelTitle, which is either "All" or a title.
         /// </summary>
-        private void BindChannelChartData(System.Windows.Forms.DataVisualization.Charting.Chart chartChannelView, ChannelManager.ChannelType channeltype, string Channel, int days)
+        private void BindChannelChartData(System.Windows.Forms.DataVisualization.Charting.Chart chart, ChannelManager.ChannelType channeltype, string channelTitle, int days)
         {
             panelVideoViewTime.Controls.Add(this.cmbVideoView);
             int count;
@@ -375,99 +375,99 @@ namespace TubeAmplify
             {
                 days = days + 1;
             }
-            List<Trackster.ChannelManager.Chart> keywordrank = ChannelManager.GetChannelsChart(days);
+            List<Trackster.ChannelManager.Chart> channelCharts = ChannelManager.GetChannelsChart(days);
 
-            count = keywordrank.Count;
-            chartChannelView.Series.Clear();
+            count = channelCharts.Count;
+            chart.Series.Clear();
             if (count > 0)
             {
-                for (int i = 0; i < keywordrank.Count; i++)
+                for (int i = 0; i < channelCharts.Count; i++)
                 {
                     // Points are sorted by date so each series is plotted left to right.
-                    List<ChannelManager.Rank> lra = keywordrank[i].Rank.OrderBy(x => x.Date).ToList<ChannelManager.Rank>();
-                    if (lra != null && lra.Count > 0)
+                    List<ChannelManager.Rank> ranks = channelCharts[i].Rank.OrderBy(x => x.Date).ToList();
+                    if (ranks != null && ranks.Count > 0)
                     {
                         // count now holds this channel's point count, and that is the value
                         // CreateChartSeries receives.
-                        count = lra.Count;
+                        count = ranks.Count;
                         // A competitor title gets a series only once, and a later entry with the
                         // same title adds its points to that series. Account titles are never
                         // recorded here.
-                        if (!alreadyAdded.Exists(x => x == keywordrank[i].Title))
+                        if (!alreadyAdded.Exists(x => x == channelCharts[i].Title))
                         {
-                            if (keywordrank[i].Owner == ChannelManager.Owner.Self)
+                            if (channelCharts[i].Owner == ChannelManager.Owner.Self)
                             {
                                 // The " (You)" suffix is part of the series name, so the account's
                                 // CreateChartSeries calls below must append the same suffix.
-                                chartChannelView.Series.Add(keywordrank[i].Title + " (You)");
+                                chart.Series.Add(channelCharts[i].Title + " (You)");
                             }
                             else
                             {
-                                // Channel is the competitor combo's display text, so channels are
+                                // channelTitle is the competitor combo's display text, so channels are
                                 // matched by title. "All" selects every competitor.
-                                if (keywordrank[i].Title == Channel)
+                                if (channelCharts[i].Title == channelTitle)
                                 {
-                                    chartChannelView.Series.Add(keywordrank[i].Title);
-                                    alreadyAdded.Add(keywordrank[i].Title);
+                                    chart.Series.Add(channelCharts[i].Title);
+                                    alreadyAdded.Add(channelCharts[i].Title);
                                 }
-                                else if (Channel == "All")
+                                else if (channelTitle == "All")
                                 {
-                                    chartChannelView.Series.Add(keywordrank[i].Title);
-                                    alreadyAdded.Add(keywordrank[i].Title);
+                                    chart.Series.Add(channelCharts[i].Title);
+                                    alreadyAdded.Add(channelCharts[i].Title);
                                 }
                             }
                         }
-                        for (int j = 0; j < lra.Count; j++)
+                        for (int j = 0; j < ranks.Count; j++)
                         {
                             // Account series are drawn in red and competitor series in blue. A
                             // ChannelType other than Views, Subscribers or Comments adds the
                             // series but no points.
-                            if (keywordrank[i].Owner == ChannelManager.Owner.Self)
+                            if (channelCharts[i].Owner == ChannelManager.Owner.Self)
                             {
                                 if (channeltype == ChannelManager.ChannelType.Views)
                                 {
-                                    ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Views", lra[j].Date.ToOADate(), lra[j].ChangeViews, 2, count, Channel, true);
+                                    ChartHandler.CreateChartSeries(chart, channelCharts[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Views", ranks[j].Date.ToOADate(), ranks[j].ChangeViews, 2, count, channelTitle, true);
                                 }
                                 else if (channeltype == ChannelManager.ChannelType.Subscriber)
                                 {
-                                    ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Subscribers", lra[j].Date.ToOADate(), lra[j].ChangeSubscriber, 2, count, Channel, true);
+                                    ChartHandler.CreateChartSeries(chart, channelCharts[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Subscribers", ranks[j].Date.ToOADate(), ranks[j].ChangeSubscriber, 2, count, channelTitle, true);
                                 }
                                 else if (channeltype == ChannelManager.ChannelType.Comment)
                                 {
-                                    ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Comments", lra[j].Date.ToOADate(), lra[j].ChangeComments, 2, count, Channel, true);
+                                    ChartHandler.CreateChartSeries(chart, channelCharts[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Comments", ranks[j].Date.ToOADate(), ranks[j].ChangeComments, 2, count, channelTitle, true);
                                 }
                             }
                             else
                             {
-                                if (Channel == "All")
+                                if (channelTitle == "All")
                                 {
                                     if (channeltype == ChannelManager.ChannelType.Views)
                                     {
-                                        ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", lra[j].Date.ToOADate(), lra[j].ChangeViews, 1, count, Channel, false);
+                                        ChartHandler.CreateChartSeries(chart, channelCharts[i].Title, Color.FromArgb(25, 123, 206), "Views", ranks[j].Date.ToOADate(), ranks[j].ChangeViews, 1, count, channelTitle, false);
                                     }
                                     else if (channeltype == ChannelManager.ChannelType.Subscriber)
                                     {
-                                        ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Subscribers", lra[j].Date.ToOADate(), lra[j].ChangeSubscriber, 1, count, Channel, false);
+                                        ChartHandler.CreateChartSeries(chart, channelCharts[i].Title, Color.FromArgb(25, 123, 206), "Subscribers", ranks[j].Date.ToOADate(), ranks[j].ChangeSubscriber, 1, count, channelTitle, false);
                                     }
                                     else if (channeltype == ChannelManager.ChannelType.Comment)
                                     {
-                                        ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", lra[j].Date.ToOADate(), lra[j].ChangeComments, 1, count, Channel, false);
+                                        ChartHandler.CreateChartSeries(chart, channelCharts[i].Title, Color.FromArgb(25, 123, 206), "Comments", ranks[j].Date.ToOADate(), ranks[j].ChangeComments, 1, count, channelTitle, false);
                                     }
                                 }
 
-                                else if (keywordrank[i].Title == Channel)
+                                else if (channelCharts[i].Title == channelTitle)
                                 {
                                     if (channeltype == ChannelManager.ChannelType.Views)
                                     {
-                                        ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", lra[j].Date.ToOADate(), lra[j].ChangeViews, 1, count, Channel, false);
+                                        ChartHandler.CreateChartSeries(chart, channelCharts[i].Title, Color.FromArgb(25, 123, 206), "Views", ranks[j].Date.ToOADate(), ranks[j].ChangeViews, 1, count, channelTitle, false);
                                     }
                                     else if (channeltype == ChannelManager.ChannelType.Subscriber)
                                     {
-                                        ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Subscribers", lra[j].Date.ToOADate(), lra[j].ChangeSubscriber, 1, count, Channel, false);
+                                        ChartHandler.CreateChartSeries(chart, channelCharts[i].Title, Color.FromArgb(25, 123, 206), "Subscribers", ranks[j].Date.ToOADate(), ranks[j].ChangeSubscriber, 1, count, channelTitle, false);
                                     }
                                     else if (channeltype == ChannelManager.ChannelType.Comment)
                                     {
-                                        ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", lra[j].Date.ToOADate(), lra[j].ChangeComments, 1, count, Channel, false);
+                                        ChartHandler.CreateChartSeries(chart, channelCharts[i].Title, Color.FromArgb(25, 123, 206), "Comments", ranks[j].Date.ToOADate(), ranks[j].ChangeComments, 1, count, channelTitle, false);
                                     }
                                 }
                             }
@@ -480,8 +480,8 @@ namespace TubeAmplify
                         // are not drawn.
                         System.Windows.Forms.DataVisualization.Charting.Series series = new System.Windows.Forms.DataVisualization.Charting.Series();
                         series.Name = "Data not Found";
-                        chartChannelView.Series.Add(series);
-                        ChartHandler.CreateChartSeries(chartChannelView, series.Name, Color.FromArgb(239, 63, 32), series.Name, 0, 10, 5, 1, series.Name, false);
+                        chart.Series.Add(series);
+                        ChartHandler.CreateChartSeries(chart, series.Name, Color.FromArgb(239, 63, 32), series.Name, 0, 10, 5, 1, series.Name, false);
                         return;
                     }
                 }
@@ -491,10 +491,10 @@ namespace TubeAmplify
             }
 
             // With no chart data at all, a single "Data not Found" series replaces an empty chart.
-            System.Windows.Forms.DataVisualization.Charting.Series nreSeries = new System.Windows.Forms.DataVisualization.Charting.Series();
-            nreSeries.Name = "Data not Found";
-            chartChannelView.Series.Add(nreSeries);
-            ChartHandler.CreateChartSeries(chartChannelView, nreSeries.Name, Color.FromArgb(239, 63, 32), nreSeries.Name, 0, 10, 5, 1, nreSeries.Name, false);
+            System.Windows.Forms.DataVisualization.Charting.Series noDataSeries = new System.Windows.Forms.DataVisualization.Charting.Series();
+            noDataSeries.Name = "Data not Found";
+            chart.Series.Add(noDataSeries);
+            ChartHandler.CreateChartSeries(chart, noDataSeries.Name, Color.FromArgb(239, 63, 32), noDataSeries.Name, 0, 10, 5, 1, noDataSeries.Name, false);
         }
 
         private void TABChannelChart_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -528,21 +528,21 @@ namespace TubeAmplify
 
         private void btnDeleteChannel_Click(object sender, EventArgs e)
         {
-            int iid = 0;
+            int channelId = 0;
             // Convert.ToInt32 turns a null SelectedValue into 0. Both the "All" row and the "No
             // Channel Found" item therefore count as nothing selected.
             if (this.cmbCompatitorChannelURL.Items.Count > 0)
             {
-                iid = Convert.ToInt32(this.cmbCompatitorChannelURL.SelectedValue);
+                channelId = Convert.ToInt32(this.cmbCompatitorChannelURL.SelectedValue);
             }
-            if (iid == 0)
+            if (channelId == 0)
             {
                 MessageBox.Show("Channel not found.", "Please select one channel from list", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             if (MessageBox.Show("Do you really want to Delete this channel ?", "Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                ChannelManager.DeleteChannel(iid);
+                ChannelManager.DeleteChannel(channelId);
                 RefreshData();
             }
         }
@@ -551,17 +551,17 @@ namespace TubeAmplify
             // Any tab other than views and subscribers is treated as the comments tab.
             if (this.TABChannelChart.SelectedTab == this.TABChannelChart.TabPages["tbchannelviews"])
             {
-                this.BindChannelChartData(this.chartChannelView, ChannelManager.ChannelType.Views, this.cmbCompatitorChannelURL.Text.ToString().Trim(), AppGlobals.SetToDaysForChannel(this.cmbChannelView.Text.ToString()));
+                this.BindChannelChartData(this.chartChannelView, ChannelManager.ChannelType.Views, this.cmbCompatitorChannelURL.Text.Trim(), AppGlobals.SetToDaysForChannel(this.cmbChannelView.Text));
                 this.BindKeywordDataPanel(panelchannelView, ComChannelGrid);
             }
             else if (this.TABChannelChart.SelectedTab == this.TABChannelChart.TabPages["tbchannelsubscriber"])
             {
-                this.BindChannelChartData(this.chartChannelSubscriber, ChannelManager.ChannelType.Subscriber, this.cmbCompatitorChannelURL.Text.ToString().Trim(), AppGlobals.SetToDaysForChannel(this.cmbChannelSubscriber.Text.ToString()));
+                this.BindChannelChartData(this.chartChannelSubscriber, ChannelManager.ChannelType.Subscriber, this.cmbCompatitorChannelURL.Text.Trim(), AppGlobals.SetToDaysForChannel(this.cmbChannelSubscriber.Text));
                 this.BindKeywordDataPanel(panelchannelSubscriber, ComChannelGrid);
             }
             else
             {
-                this.BindChannelChartData(this.chartChannelComment, ChannelManager.ChannelType.Comment, this.cmbCompatitorChannelURL.Text.ToString().Trim(), AppGlobals.SetToDaysForChannel(this.cmbChannelComment.Text.ToString()));
+                this.BindChannelChartData(this.chartChannelComment, ChannelManager.ChannelType.Comment, this.cmbCompatitorChannelURL.Text.Trim(), AppGlobals.SetToDaysForChannel(this.cmbChannelComment.Text));
                 this.BindKeywordDataPanel(panelchannelcomment, ComChannelGrid);
             }
         }
@@ -634,8 +634,8 @@ namespace TubeAmplify
 
         private void btnAddCompetitor_Click(object sender, EventArgs e)
         {
-            AddCompetitorChannel sc = new AddCompetitorChannel();
-            if (sc.ShowDialog(this) == DialogResult.OK)
+            AddCompetitorChannel dialog = new AddCompetitorChannel();
+            if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 this.RefreshData();
             }

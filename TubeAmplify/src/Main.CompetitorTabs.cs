@@ -90,7 +90,7 @@ namespace TubeAmplify
         {
             // The account's current regions are passed in so the dialog can show them. Adding and
             // removing regions both go through this same dialog.
-            AppGlobals.AddRegion = new AddRegion(AppGlobals.Account.Id, AppGlobals.dctregion.Values.ToList<RegionManager.Region>());
+            AppGlobals.AddRegion = new AddRegion(AppGlobals.Account.Id, AppGlobals.dctregion.Values.ToList());
             if (AppGlobals.AddRegion.ShowDialog(this) == DialogResult.OK)
             {
                 // The region dictionary is reloaded from storage after OK so later reads see the
@@ -203,7 +203,7 @@ namespace TubeAmplify
         {
 
             // Same dialog and reload as adding a region; removal is done inside the dialog.
-            AppGlobals.AddRegion = new AddRegion(AppGlobals.Account.Id, AppGlobals.dctregion.Values.ToList<RegionManager.Region>());
+            AppGlobals.AddRegion = new AddRegion(AppGlobals.Account.Id, AppGlobals.dctregion.Values.ToList());
             if (AppGlobals.AddRegion.ShowDialog(this) == DialogResult.OK)
             {
                 AppGlobals.dctregion = RegionManager.GetRegionCollectionByAccount(AppGlobals.Account.Id);
@@ -271,11 +271,11 @@ namespace TubeAmplify
 
             // The selected id is passed as both the video id and the parent id, so the grid lists
             // that video followed by its competitors.
-            int keywordid = Convert.ToInt32(cmbvideoList.SelectedValue);
-            LoadVideoCompetitorGrid(VideoManager.Owner.Competitor, keywordid, keywordid);
-            if (keywordid > 0)
+            int videoId = Convert.ToInt32(cmbvideoList.SelectedValue);
+            LoadVideoCompetitorGrid(VideoManager.Owner.Competitor, videoId, videoId);
+            if (videoId > 0)
             {
-                ComboBoxHandler.BindCompetitionVideoTabCombo(cmbCompetitorVideoList, keywordid, 0, VideoManager.Owner.Competitor, _lastVideoComboindex);
+                ComboBoxHandler.BindCompetitionVideoTabCombo(cmbCompetitorVideoList, videoId, 0, VideoManager.Owner.Competitor, _lastVideoComboindex);
             }
             else
             {
@@ -306,24 +306,24 @@ namespace TubeAmplify
             ComVideoGrid.Refresh();
 
             int i = 0;
-            List<VideoManager.Video> dctVideo = new List<VideoManager.Video>();
+            List<VideoManager.Video> videos = new List<VideoManager.Video>();
             // Row order is the video itself first, then its competitor videos; either part is
             // skipped when its id is not positive.
             if (VideoID > 0)
             {
-                dctVideo.Add(VideoManager.GetVideoTab(VideoID));
+                videos.Add(VideoManager.GetVideoTab(VideoID));
             }
             if (parentid > 0)
             {
                 List<VideoManager.Video> collection = VideoManager.GetVideosTabCollection(VideoManager.Owner.Competitor, VideoID);
                 if (collection != null && collection.Count > 0)
                 {
-                    dctVideo.AddRange(collection);
+                    videos.AddRange(collection);
                 }
             }
-            if (dctVideo != null && dctVideo.Count > 0)
+            if (videos != null && videos.Count > 0)
             {
-                foreach (var value in dctVideo)
+                foreach (var value in videos)
                 {
                     if (value != null)
                     {
@@ -488,12 +488,12 @@ namespace TubeAmplify
                 ComVideoGrid.Rows[_lastVideoindex].Selected = true;
             }
         }
-        private void BindVideoChartData(Chart chartChannelView, VideoManager.VideoType channeltype, int videoid, int parentid, string Channel, int days)
+        private void BindVideoChartData(Chart chart, VideoManager.VideoType videoType, int videoid, int parentid, string selectedVideo, int days)
         {
 
-            chartChannelView.Series.Clear();
+            chart.Series.Clear();
             panelVideoViewTime.Controls.Add(cmbVideoView);
-            List<string> channelsktitle = new List<string>();
+            List<string> alreadyAdded = new List<string>();
             // A one-day window is widened to two days before querying, so the request always spans
             // at least two dates.
             if (days == 1)
@@ -501,107 +501,107 @@ namespace TubeAmplify
                 days = days + 1;
             }
             // Ordered by date so each series receives its points in time order.
-            List<VideoManager.Rank> keywordrank = VideoManager.GetVideosTabChart(parentid, days, true).OrderBy(x => x.Date).ToList();
-            int count = keywordrank.Count;
+            List<VideoManager.Rank> videoRanks = VideoManager.GetVideosTabChart(parentid, days, true).OrderBy(x => x.Date).ToList();
+            int count = videoRanks.Count;
 
             // The chart is built only when ranks exist and both ids are positive; anything else
             // falls through to the "Data not Found" placeholder.
             if (count > 0 && videoid > 0 && parentid > 0)
             {
-                for (int i = 0; i < keywordrank.Count; i++)
+                for (int i = 0; i < videoRanks.Count; i++)
                 {
 
-                    // Series names must stay unique in a chart, so channelsktitle records every
+                    // Series names must stay unique in a chart, so alreadyAdded records every
                     // name already added. The user's own video is suffixed " (You)" so it cannot
                     // share a name with a competitor of the same title.
-                    if (keywordrank[i].VideoID == videoid && !channelsktitle.Exists(x => x == keywordrank[i].Title + " (You)"))
+                    if (videoRanks[i].VideoID == videoid && !alreadyAdded.Exists(x => x == videoRanks[i].Title + " (You)"))
                     {
-                        chartChannelView.Series.Add(keywordrank[i].Title + " (You)");
-                        channelsktitle.Add(keywordrank[i].Title + " (You)");
+                        chart.Series.Add(videoRanks[i].Title + " (You)");
+                        alreadyAdded.Add(videoRanks[i].Title + " (You)");
                     }
-                    if (keywordrank[i].parentid == parentid)
+                    if (videoRanks[i].parentid == parentid)
                     {
-                        if (keywordrank[i].Title == Channel)
+                        if (videoRanks[i].Title == selectedVideo)
                         {
-                            if (!channelsktitle.Exists(x => x == keywordrank[i].Title))
+                            if (!alreadyAdded.Exists(x => x == videoRanks[i].Title))
                             {
-                                chartChannelView.Series.Add(keywordrank[i].Title);
-                                channelsktitle.Add(keywordrank[i].Title);
+                                chart.Series.Add(videoRanks[i].Title);
+                                alreadyAdded.Add(videoRanks[i].Title);
                             }
                         }
-                        else if (Channel == "All")
+                        else if (selectedVideo == "All")
                         {
-                            if (!channelsktitle.Exists(x => x == keywordrank[i].Title))
+                            if (!alreadyAdded.Exists(x => x == videoRanks[i].Title))
                             {
-                                chartChannelView.Series.Add(keywordrank[i].Title);
-                                channelsktitle.Add(keywordrank[i].Title);
+                                chart.Series.Add(videoRanks[i].Title);
+                                alreadyAdded.Add(videoRanks[i].Title);
                             }
                         }
                     }
-                    if (keywordrank[i].VideoID == videoid)
+                    if (videoRanks[i].VideoID == videoid)
                     {
-                        if (channeltype == VideoManager.VideoType.Views)
+                        if (videoType == VideoManager.VideoType.Views)
                         {
                             // The series name must match the one added above, including the "
                             // (You)" suffix, or the point lands in a different series. The user's
                             // video is drawn in red, competitors in blue.
-                            ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Views", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeViews, 2, count, Channel, true);
+                            ChartHandler.CreateChartSeries(chart, videoRanks[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Views", videoRanks[i].Date.ToOADate(), videoRanks[i].ChangeViews, 2, count, selectedVideo, true);
                         }
-                        else if (channeltype == VideoManager.VideoType.Like)
+                        else if (videoType == VideoManager.VideoType.Like)
                         {
-                            ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Likes", keywordrank[i].Date.Date.ToOADate(), keywordrank[i].ChangeLikes, 2, count, Channel, true);
+                            ChartHandler.CreateChartSeries(chart, videoRanks[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Likes", videoRanks[i].Date.Date.ToOADate(), videoRanks[i].ChangeLikes, 2, count, selectedVideo, true);
                         }
-                        else if (channeltype == VideoManager.VideoType.Comment)
+                        else if (videoType == VideoManager.VideoType.Comment)
                         {
-                            ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Comments", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeComments, 2, count, Channel, true);
+                            ChartHandler.CreateChartSeries(chart, videoRanks[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Comments", videoRanks[i].Date.ToOADate(), videoRanks[i].ChangeComments, 2, count, selectedVideo, true);
                         }
                         else
                         {
-                            ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Dislikes", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeDislikes, 2, count, Channel, true);
+                            ChartHandler.CreateChartSeries(chart, videoRanks[i].Title + " (You)", Color.FromArgb(255, 29, 35), "Dislikes", videoRanks[i].Date.ToOADate(), videoRanks[i].ChangeDislikes, 2, count, selectedVideo, true);
                         }
                     }
                     // Points for other videos are plotted only when their parent is the video
-                    // passed in. With Channel "All" every such video gets a line; otherwise only
-                    // the one whose title equals Channel does.
-                    if (keywordrank[i].parentid == videoid)
+                    // passed in. With selectedVideo "All" every such video gets a line; otherwise only
+                    // the one whose title equals selectedVideo does.
+                    if (videoRanks[i].parentid == videoid)
                     {
 
-                        if (Channel == "All")
+                        if (selectedVideo == "All")
                         {
-                            if (channeltype == VideoManager.VideoType.Views)
+                            if (videoType == VideoManager.VideoType.Views)
                             {
-                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeViews, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chart, videoRanks[i].Title, Color.FromArgb(25, 123, 206), "Views", videoRanks[i].Date.ToOADate(), videoRanks[i].ChangeViews, 1, count, selectedVideo, false);
                             }
-                            else if (channeltype == VideoManager.VideoType.Like)
+                            else if (videoType == VideoManager.VideoType.Like)
                             {
-                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Likes", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeLikes, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chart, videoRanks[i].Title, Color.FromArgb(25, 123, 206), "Likes", videoRanks[i].Date.ToOADate(), videoRanks[i].ChangeLikes, 1, count, selectedVideo, false);
                             }
-                            else if (channeltype == VideoManager.VideoType.Comment)
+                            else if (videoType == VideoManager.VideoType.Comment)
                             {
-                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeComments, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chart, videoRanks[i].Title, Color.FromArgb(25, 123, 206), "Comments", videoRanks[i].Date.ToOADate(), videoRanks[i].ChangeComments, 1, count, selectedVideo, false);
                             }
                             else
                             {
-                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Dislikes", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeDislikes, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chart, videoRanks[i].Title, Color.FromArgb(25, 123, 206), "Dislikes", videoRanks[i].Date.ToOADate(), videoRanks[i].ChangeDislikes, 1, count, selectedVideo, false);
                             }
                         }
-                        else if (keywordrank[i].Title == Channel)
+                        else if (videoRanks[i].Title == selectedVideo)
                         {
-                            if (channeltype == VideoManager.VideoType.Views)
+                            if (videoType == VideoManager.VideoType.Views)
                             {
-                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Views", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeViews, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chart, videoRanks[i].Title, Color.FromArgb(25, 123, 206), "Views", videoRanks[i].Date.ToOADate(), videoRanks[i].ChangeViews, 1, count, selectedVideo, false);
                             }
-                            else if (channeltype == VideoManager.VideoType.Like)
+                            else if (videoType == VideoManager.VideoType.Like)
                             {
-                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Likes", keywordrank[i].Date.Date.ToOADate(), keywordrank[i].ChangeLikes, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chart, videoRanks[i].Title, Color.FromArgb(25, 123, 206), "Likes", videoRanks[i].Date.Date.ToOADate(), videoRanks[i].ChangeLikes, 1, count, selectedVideo, false);
                             }
-                            else if (channeltype == VideoManager.VideoType.Comment)
+                            else if (videoType == VideoManager.VideoType.Comment)
                             {
-                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Comments", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeComments, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chart, videoRanks[i].Title, Color.FromArgb(25, 123, 206), "Comments", videoRanks[i].Date.ToOADate(), videoRanks[i].ChangeComments, 1, count, selectedVideo, false);
                             }
                             else
                             {
-                                ChartHandler.CreateChartSeries(chartChannelView, keywordrank[i].Title, Color.FromArgb(25, 123, 206), "Dislikes", keywordrank[i].Date.ToOADate(), keywordrank[i].ChangeDislikes, 1, count, Channel, false);
+                                ChartHandler.CreateChartSeries(chart, videoRanks[i].Title, Color.FromArgb(25, 123, 206), "Dislikes", videoRanks[i].Date.ToOADate(), videoRanks[i].ChangeDislikes, 1, count, selectedVideo, false);
                             }
                         }
                     }
@@ -613,8 +613,8 @@ namespace TubeAmplify
                 // single fixed point, so the chart area is never left empty.
                 Series noResult = new Series();
                 noResult.Name = "Data not Found";
-                chartChannelView.Series.Add(noResult);
-                ChartHandler.CreateChartSeries(chartChannelView, noResult.Name, Color.FromArgb(239, 63, 32), noResult.Name, 0, 10, 5, 1, noResult.Name, false);
+                chart.Series.Add(noResult);
+                ChartHandler.CreateChartSeries(chart, noResult.Name, Color.FromArgb(239, 63, 32), noResult.Name, 0, 10, 5, 1, noResult.Name, false);
             }
         }
     }

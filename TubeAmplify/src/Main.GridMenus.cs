@@ -19,8 +19,7 @@ namespace TubeAmplify
             // action on the placeholder. The comparison is exact and case-sensitive.
             if (this.KeywordGrid.Rows[0].Cells[1].Value != null)
             {
-                var hasvalue = this.KeywordGrid.Rows[0].Cells[1].Value.ToString();
-                if (hasvalue == "No Keywords found")
+                if (this.KeywordGrid.Rows[0].Cells[1].Value.ToString() == "No Keywords found")
                 {
                     MessageBox.Show("You have not added any keywords in this project.", "No Keywords Found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -37,8 +36,7 @@ namespace TubeAmplify
         {
             if (this.ComkeywordGrid.Rows[0].Cells[1].Value != null)
             {
-                var hasvalue = this.ComkeywordGrid.Rows[0].Cells[1].Value.ToString();
-                if (hasvalue == "No Keywords found")
+                if (this.ComkeywordGrid.Rows[0].Cells[1].Value.ToString() == "No Keywords found")
                 {
                     MessageBox.Show("You have not added any keywords in this project.", "No Keywords Found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -69,8 +67,7 @@ namespace TubeAmplify
         {
             if (this.ComkeywordGrid.Rows[0].Cells[1].Value != null)
             {
-                var hasvalue = this.ComkeywordGrid.Rows[0].Cells[1].Value.ToString();
-                if (hasvalue == "No Keywords found")
+                if (this.ComkeywordGrid.Rows[0].Cells[1].Value.ToString() == "No Keywords found")
                 {
                     MessageBox.Show("You have not added any keywords in this project.", "No Keywords Found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -165,7 +162,7 @@ namespace TubeAmplify
             }
         }
 
-        private void ViewChannelDetails(object sender, EventArgs e)
+        private void ViewChannelDetails_Click(object sender, EventArgs e)
         {
             if (this.ComChannelGrid.SelectedRows.Count == 1)
             {
@@ -186,8 +183,7 @@ namespace TubeAmplify
         {
             if (this.KeywordGrid.Rows[0].Cells[1].Value != null)
             {
-                var hasvalue = this.KeywordGrid.Rows[0].Cells[1].Value.ToString();
-                if (hasvalue == "No Keywords found")
+                if (this.KeywordGrid.Rows[0].Cells[1].Value.ToString() == "No Keywords found")
                 {
                     MessageBox.Show("You have not added any keywords in this project.", "No Keywords Found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -255,13 +251,13 @@ namespace TubeAmplify
             this._lastParentVideoComboindex = this.cmbvideoList.SelectedIndex;
             this._lastVideoComboindex = 0;
             this._lastVideoindex = 0;
-            int val = Convert.ToInt32(this.cmbvideoList.SelectedValue);
+            int parentVideoId = Convert.ToInt32(this.cmbvideoList.SelectedValue);
             // Convert.ToInt32 turns a null SelectedValue into 0, so no selection, or a value of 0
             // or below, leaves the competitor combo, grid and chart as they were.
-            if (val > 0)
+            if (parentVideoId > 0)
             {
-                ComboBoxHandler.BindCompetitionVideoTabCombo(this.cmbCompetitorVideoList, val, 0, VideoManager.Owner.Self, this._lastVideoComboindex);
-                this.LoadVideoCompetitorGrid(VideoManager.Owner.Self, val, val);
+                ComboBoxHandler.BindCompetitionVideoTabCombo(this.cmbCompetitorVideoList, parentVideoId, 0, VideoManager.Owner.Self, this._lastVideoComboindex);
+                this.LoadVideoCompetitorGrid(VideoManager.Owner.Self, parentVideoId, parentVideoId);
                 this.setVideoChart();
             }
         }
@@ -321,8 +317,7 @@ namespace TubeAmplify
         {
             if (this.ComkeywordGrid.Rows[0].Cells[1].Value != null)
             {
-                var hasvalue = this.ComkeywordGrid.Rows[0].Cells[1].Value.ToString();
-                if (hasvalue == "No Keywords found")
+                if (this.ComkeywordGrid.Rows[0].Cells[1].Value.ToString() == "No Keywords found")
                 {
                     MessageBox.Show("You have not added any keywords in this project.", "No Keywords Found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -351,8 +346,7 @@ namespace TubeAmplify
         {
             if (this.KeywordGrid.Rows[0].Cells[1].Value != null)
             {
-                var hasvalue = this.KeywordGrid.Rows[0].Cells[1].Value.ToString();
-                if (hasvalue == "No Keywords found")
+                if (this.KeywordGrid.Rows[0].Cells[1].Value.ToString() == "No Keywords found")
                 {
                     MessageBox.Show("You have not added any keywords in this project.", "No Keywords Found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -376,11 +370,10 @@ namespace TubeAmplify
         {
             if (this.ComChannelGrid.Rows[0].Cells[1].Value != null)
             {
-                var hasvalue = this.ComChannelGrid.Rows[0].Cells[1].Value.ToString();
                 // Unlike the keyword checks, this one lowercases and uses Contains, so any casing
                 // of "no channels found" inside the cell matches. The selected-row check further
                 // down still compares exactly against "No Channels Found".
-                if (hasvalue.ToLower().Contains("no channels found"))
+                if (this.ComChannelGrid.Rows[0].Cells[1].Value.ToString().ToLower().Contains("no channels found"))
                 {
                     MessageBox.Show("You have not added any channels in this project.", "No Channels Found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -425,20 +418,17 @@ namespace TubeAmplify
         {
             // The region, view and rank selectors all redraw the chart for the video currently
             // chosen in cmbKeywordVideo. The changed selector's own value is not passed in.
-            var myID = Convert.ToInt32(this.cmbKeywordVideo.SelectedValue);
-            this.setKeywordChart(myID);
+            this.setKeywordChart(Convert.ToInt32(this.cmbKeywordVideo.SelectedValue));
         }
 
         private void cmbKeywordView_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            var myID = Convert.ToInt32(this.cmbKeywordVideo.SelectedValue);
-            this.setKeywordChart(myID);
+            this.setKeywordChart(Convert.ToInt32(this.cmbKeywordVideo.SelectedValue));
         }
 
         private void cmbKeywordRank_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var myID = Convert.ToInt32(this.cmbKeywordVideo.SelectedValue);
-            this.setKeywordChart(myID);
+            this.setKeywordChart(Convert.ToInt32(this.cmbKeywordVideo.SelectedValue));
         }
 
         private void cmbVideoView_SelectionChangeCommitted(object sender, EventArgs e)
@@ -583,8 +573,7 @@ namespace TubeAmplify
         {
             if (this.ComkeywordGrid.Rows[0].Cells[1].Value != null)
             {
-                var hasvalue = this.ComkeywordGrid.Rows[0].Cells[1].Value.ToString();
-                if (hasvalue == "No Keywords found")
+                if (this.ComkeywordGrid.Rows[0].Cells[1].Value.ToString() == "No Keywords found")
                 {
                     MessageBox.Show("You have not added any keywords in this project.", "No Keywords Found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -610,13 +599,13 @@ namespace TubeAmplify
                     // the grid is compared against therefore survives even if its own row is
                     // selected. The count shown in the prompt is the number of selected rows,
                     // including any that end up skipped.
-                    for (int i = 0; i <= this.ComkeywordGrid.SelectedRows.Count - 1; i++)
+                    for (int i = 0; i < this.ComkeywordGrid.SelectedRows.Count; i++)
                     {
-                        int myid = Convert.ToInt32(this.ComkeywordGrid.SelectedRows[i].Cells[0].Value);
-                        KeywordManager.Keyword k = KeywordManager.GetKeyword(KeywordManager.KeywordBy.KeywordID, myid, "");
-                        if (Convert.ToInt32(this.cmbKeywordVideo.SelectedValue) != k.VideoID)
+                        int keywordId = Convert.ToInt32(this.ComkeywordGrid.SelectedRows[i].Cells[0].Value);
+                        KeywordManager.Keyword keyword = KeywordManager.GetKeyword(KeywordManager.KeywordBy.KeywordID, keywordId, "");
+                        if (Convert.ToInt32(this.cmbKeywordVideo.SelectedValue) != keyword.VideoID)
                         {
-                            VideoManager.DeleteVideo(k.VideoID);
+                            VideoManager.DeleteVideo(keyword.VideoID);
                         }
                     }
 
@@ -688,7 +677,7 @@ namespace TubeAmplify
                 imenu = new ToolStripMenuItem();
                 imenu.Image = global::TubeAmplify.Properties.Resources.sugestkey;
                 imenu.Text = "View Channel Details";
-                imenu.Click += this.ViewChannelDetails;
+                imenu.Click += this.ViewChannelDetails_Click;
                 m.Items.Add(imenu);
 
                 m.Items.Add("-");
@@ -752,15 +741,15 @@ namespace TubeAmplify
             {
                 if (MessageBox.Show("Remove (" + this.ComChannelGrid.SelectedRows.Count + ") channels from this project.\n Are you sure you want to proceed?", "Removal Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    for (int i = 0; i <= this.ComChannelGrid.SelectedRows.Count - 1; i++)
+                    for (int i = 0; i < this.ComChannelGrid.SelectedRows.Count; i++)
                     {
-                        int myid = Convert.ToInt32(this.ComChannelGrid.SelectedRows[i].Cells[0].Value);
+                        int channelId = Convert.ToInt32(this.ComChannelGrid.SelectedRows[i].Cells[0].Value);
                         // The channel chosen in cmbChannelURL is never deleted here, even when its
                         // row is selected. Every other selected channel is removed by its column 0
                         // ID.
-                        if (Convert.ToInt32(this.cmbChannelURL.SelectedValue) != myid)
+                        if (Convert.ToInt32(this.cmbChannelURL.SelectedValue) != channelId)
                         {
-                            ChannelManager.DeleteChannel(myid);
+                            ChannelManager.DeleteChannel(channelId);
                         }
                     }
 

@@ -60,9 +60,8 @@ namespace TubeAmplify
             keywordCollection.AddRange(KeywordManager.GetKeywordCollection(type, int.MaxValue, keywordid, parentid));
             if (keywordCollection.Count > 0)
             {
-                foreach (var item in keywordCollection)
+                foreach (KeywordManager.Keyword keyword in keywordCollection)
                 {
-                    KeywordManager.Keyword keyword = item;
                     VideoManager.Video video = VideoManager.GetVideo(keyword.VideoID);
                     // Keywords with no video or an empty VideoID get no row, and RowIndex stays
                     // put.
@@ -101,9 +100,9 @@ namespace TubeAmplify
                             row.Cells[7].Value = AppGlobals.SetToMillion(video.ChangeViews);
                             // Own rows style the change cell from ChangeViews. Competitor rows use
                             // ChangeViewsDiff, while the value shown is ChangeViews.
-                            AppGlobals.SetFontStyle SetStyles = AppGlobals.GetStyles(video.ChangeViews);
-                            row.Cells[7].Style.Font = SetStyles.font;
-                            row.Cells[7].Style.ForeColor = SetStyles.color;
+                            AppGlobals.SetFontStyle styles = AppGlobals.GetStyles(video.ChangeViews);
+                            row.Cells[7].Style.Font = styles.font;
+                            row.Cells[7].Style.ForeColor = styles.color;
                             row.Cells[7].Tag = video.ChangeViews;
                             row.Cells[7].ToolTipText = "Today Views : " + video.ChangeViews.ToString("#,##0");
                             row.Cells[8].Value = keyword.KeyWordRank.YTRank;
@@ -134,16 +133,16 @@ namespace TubeAmplify
                                 // gets "N/A" and column 11 gets 12.
                                 for (int i = 10; i <= ComkeywordGrid.Columns.Count - 1; i++)
                                 {
-                                    foreach (var item1 in keyword.KeyWordRank.RegionRanks)
+                                    foreach (var regionRank in keyword.KeyWordRank.RegionRanks)
                                     {
                                         // int.Parse needs every column from index 10 onward to
                                         // carry the RegionID Tag set in the header loop above.
-                                        if (item1.RegionID == int.Parse(ComkeywordGrid.Columns[i].Tag.ToString()))
+                                        if (regionRank.RegionID == int.Parse(ComkeywordGrid.Columns[i].Tag.ToString()))
                                         {
-                                            row.Cells[colindex].Value = item1.Rank;
-                                            row.Cells[colindex].Tag = item1.Rank;
-                                            row.Cells[colindex].ToolTipText = item1.Rank.ToString();
-                                            if (item1.Rank == 0)
+                                            row.Cells[colindex].Value = regionRank.Rank;
+                                            row.Cells[colindex].Tag = regionRank.Rank;
+                                            row.Cells[colindex].ToolTipText = regionRank.Rank.ToString();
+                                            if (regionRank.Rank == 0)
                                             {
                                                 row.Cells[colindex].ToolTipText = "Not in top 100";
 
@@ -196,9 +195,9 @@ namespace TubeAmplify
                             row.Cells[6].ToolTipText = "Total Views : " + video.ViewCount.ToString("#,##0");
                             row.Cells[7].Value = AppGlobals.SetToMillion(video.ChangeViews);
                             row.Cells[7].Tag = video.ChangeViews;
-                            AppGlobals.SetFontStyle SetStyles = AppGlobals.GetStyles(video.ChangeViewsDiff);
-                            row.Cells[7].Style.Font = SetStyles.font;
-                            row.Cells[7].Style.ForeColor = SetStyles.color;
+                            AppGlobals.SetFontStyle styles = AppGlobals.GetStyles(video.ChangeViewsDiff);
+                            row.Cells[7].Style.Font = styles.font;
+                            row.Cells[7].Style.ForeColor = styles.color;
                             row.Cells[7].ToolTipText = "Today Views : " + video.ChangeViews.ToString("#,##0");
                             row.Cells[8].Value = keyword.KeyWordRank.YTRank;
                             row.Cells[8].Tag = keyword.KeyWordRank.YTRank;
@@ -218,13 +217,13 @@ namespace TubeAmplify
                             {
                                 for (int i = 10; i <= ComkeywordGrid.Columns.Count - 1; i++)
                                 {
-                                    foreach (var item1 in keyword.KeyWordRank.RegionRanks)
+                                    foreach (var regionRank in keyword.KeyWordRank.RegionRanks)
                                     {
-                                        if (item1.RegionID == int.Parse(ComkeywordGrid.Columns[i].Tag.ToString()))
+                                        if (regionRank.RegionID == int.Parse(ComkeywordGrid.Columns[i].Tag.ToString()))
                                         {
-                                            row.Cells[colindex].Value = item1.Rank;
-                                            row.Cells[colindex].Tag = item1.Rank;
-                                            if (item1.Rank == 0)
+                                            row.Cells[colindex].Value = regionRank.Rank;
+                                            row.Cells[colindex].Tag = regionRank.Rank;
+                                            if (regionRank.Rank == 0)
                                             {
                                                 row.Cells[colindex].ToolTipText = "Not in top 100";
 
@@ -297,14 +296,14 @@ namespace TubeAmplify
         ///
         ///This Methord is to set Chart For Competitor
         /// 
-        private void LoadCompetitorKeywordChartData(Chart chartKeyword, int keywordid, int videoid, KeywordManager.KeywordType Keytype, string Competitor, int days)
+        private void LoadCompetitorKeywordChartData(Chart chart, int keywordid, int videoid, KeywordManager.KeywordType keywordType, string selectedCompetitor, int days)
         {
 
             // Series names must be unique within a chart, so each name is recorded here before
             // Series.Add. Later points are then appended to the existing series.
-            List<String> addsrieas = new List<string>();
+            List<String> alreadyAdded = new List<string>();
             List<int> keywordids = new List<int>();
-            chartKeyword.Series.Clear();
+            chart.Series.Clear();
             keywordids.Add(keywordid);
             var allsubKeywords = KeywordManager.GetKeywordCollection(KeywordManager.Owner.Competitor, int.MaxValue, keywordid, 0);
             allsubKeywords.AddRange(KeywordManager.GetKeywordCollection(KeywordManager.Owner.Competitor, int.MaxValue, keywordid, keywordid));
@@ -312,15 +311,15 @@ namespace TubeAmplify
             // descendants are not included.
             keywordids.AddRange(allsubKeywords.Where(x => x.ParentID == keywordid).Select(y => y.ID).ToList());
 
-            if (Keytype == KeywordManager.KeywordType.Rank)
+            if (keywordType == KeywordManager.KeywordType.Rank)
             {
                 var keywordRankCollection = KeywordManager.GetKeywordRank(keywordids, days);
                 // The Y axis is reversed so that rank 1 is drawn at the top. The views chart below
                 // switches this back to false.
-                chartKeyword.ChartAreas[0].AxisY.IsReversed = true;
-                chartKeyword.ChartAreas[0].AxisX2.Enabled = AxisEnabled.False;
-                chartKeyword.ChartAreas[0].AxisX.Enabled = AxisEnabled.True;
-                chartKeyword.ChartAreas[0].AxisX.IsReversed = false;
+                chart.ChartAreas[0].AxisY.IsReversed = true;
+                chart.ChartAreas[0].AxisX2.Enabled = AxisEnabled.False;
+                chart.ChartAreas[0].AxisX.Enabled = AxisEnabled.True;
+                chart.ChartAreas[0].AxisX.IsReversed = false;
 
                 // All four conditions must hold, or a single "Data not Found" series is drawn and
                 // the method returns. An empty rank history for positive ids gives the same
@@ -330,10 +329,10 @@ namespace TubeAmplify
                     // The keyword count is passed to every CreateChartSeries call as its count
                     // argument.
                     var countresult = allsubKeywords.Count;
-                    foreach (var item1 in allsubKeywords)
+                    foreach (var keyword in allsubKeywords)
                     {
                             
-                        foreach (var item in keywordRankCollection)
+                        foreach (var rank in keywordRankCollection)
                         {
                             DataTable dtSource = (DataTable)cmbKeywordVideo.DataSource;
                             if (dtSource != null && dtSource.Rows.Count > 0)
@@ -341,16 +340,16 @@ namespace TubeAmplify
                                 foreach (DataRow dtrowmy in dtSource.Rows)
                                 {
                                     int dtid = Convert.ToInt32(dtrowmy["ID"]);
-                                    string serriesname = dtrowmy["Display"].ToString();
-                                    if (serriesname != "All" && serriesname != "No Video found")
+                                    string seriesName = dtrowmy["Display"].ToString();
+                                    if (seriesName != "All" && seriesName != "No Video found")
                                     {
                                         // This strips the trailing " (...)" suffix together with
                                         // the space before it, so "Clip (42)" becomes "Clip". A
                                         // display text with no '(' at index 1 or later makes
                                         // Substring throw.
-                                        serriesname = serriesname.Substring(0, serriesname.LastIndexOf('(') - 1);
+                                        seriesName = seriesName.Substring(0, seriesName.LastIndexOf('(') - 1);
                                     }
-                                    if (dtid == videoid && item.KeywordID == item1.ID && item1.ParentID == 0)
+                                    if (dtid == videoid && rank.KeywordID == keyword.ID && keyword.ParentID == 0)
                                     {
                                         // A region combo value of 87 plots GORank and 86 plots
                                         // YTRank. Any other value draws nothing here and reaches
@@ -358,23 +357,23 @@ namespace TubeAmplify
                                         // it must equal a RegionID.
                                         if (Convert.ToInt32(cmbKeywordRegion.SelectedValue) == 87)
                                         {
-                                            if (!addsrieas.Exists(x => x == serriesname + " (You)"))
+                                            if (!alreadyAdded.Exists(x => x == seriesName + " (You)"))
                                             {
-                                                addsrieas.Add(serriesname + " (You)");
-                                                chartKeyword.Series.Add(serriesname + " (You)");
+                                                alreadyAdded.Add(seriesName + " (You)");
+                                                chart.Series.Add(seriesName + " (You)");
                                             }
                                             // Own series are always red (255, 29, 35), and
                                             // competitor series are always blue.
-                                            ChartHandler.CreateChartSeries(chartKeyword, serriesname + " (You)", Color.FromArgb(255, 29, 35), "Rank", item.Date.ToOADate(), item.GORank, 2, countresult, Competitor, false);
+                                            ChartHandler.CreateChartSeries(chart, seriesName + " (You)", Color.FromArgb(255, 29, 35), "Rank", rank.Date.ToOADate(), rank.GORank, 2, countresult, selectedCompetitor, false);
                                         }
                                         if (Convert.ToInt32(cmbKeywordRegion.SelectedValue) == 86)
                                         {
-                                            if (!addsrieas.Exists(x => x == serriesname + " (You)"))
+                                            if (!alreadyAdded.Exists(x => x == seriesName + " (You)"))
                                             {
-                                                addsrieas.Add(serriesname + " (You)");
-                                                chartKeyword.Series.Add(serriesname + " (You)");
+                                                alreadyAdded.Add(seriesName + " (You)");
+                                                chart.Series.Add(seriesName + " (You)");
                                             }
-                                            ChartHandler.CreateChartSeries(chartKeyword, serriesname + " (You)", Color.FromArgb(255, 29, 35), "Rank", item.Date.ToOADate(), item.YTRank, 2, countresult, Competitor, true);
+                                            ChartHandler.CreateChartSeries(chart, seriesName + " (You)", Color.FromArgb(255, 29, 35), "Rank", rank.Date.ToOADate(), rank.YTRank, 2, countresult, selectedCompetitor, true);
                                         }
 
                                       
@@ -388,68 +387,68 @@ namespace TubeAmplify
                                 foreach (DataRow dtrowcom in dtSourcecom.Rows)
                                 {
                                     int dtidcom = Convert.ToInt32(dtrowcom["ID"]);
-                                    string serriesname = dtrowcom["Display"].ToString();
-                                    if (serriesname != "All" && serriesname != "No Video found")
+                                    string seriesName = dtrowcom["Display"].ToString();
+                                    if (seriesName != "All" && seriesName != "No Video found")
                                     {
-                                        serriesname = serriesname.Substring(0, serriesname.LastIndexOf('(') - 1);
+                                        seriesName = seriesName.Substring(0, seriesName.LastIndexOf('(') - 1);
                                     }
 
                                     // "All" draws every competitor row. Otherwise only the row
-                                    // whose stripped display text equals Competitor is drawn.
-                                    // setKeywordChart strips Competitor with the same LastIndexOf
-                                    // rule.
-                                    if (Competitor == "All")
+                                    // whose stripped display text equals selectedCompetitor is
+                                    // drawn. setKeywordChart strips selectedCompetitor with the
+                                    // same LastIndexOf rule.
+                                    if (selectedCompetitor == "All")
                                     {
 
 
                                         // A competitor point needs the row's ID to be the
                                         // keyword's video and the keyword to be a direct child of
                                         // keywordid. Own points need ParentID 0 instead.
-                                        if (dtidcom == item1.VideoID && item.KeywordID == item1.ID && item1.ParentID == keywordid)
+                                        if (dtidcom == keyword.VideoID && rank.KeywordID == keyword.ID && keyword.ParentID == keywordid)
                                         {
                                             //Add Global 
                                             if (Convert.ToInt32(cmbKeywordRegion.SelectedValue) == 87)
                                             {
-                                                if (!addsrieas.Exists(x => x == serriesname))
+                                                if (!alreadyAdded.Exists(x => x == seriesName))
                                                 {
-                                                    addsrieas.Add(serriesname);
-                                                    chartKeyword.Series.Add(serriesname);
+                                                    alreadyAdded.Add(seriesName);
+                                                    chart.Series.Add(seriesName);
                                                 }
-                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item.GORank, 2, countresult, Competitor, true);
+                                                ChartHandler.CreateChartSeries(chart, seriesName, Color.Blue, "Rank", rank.Date.ToOADate(), rank.GORank, 2, countresult, selectedCompetitor, true);
                                             }
                                             if (Convert.ToInt32(cmbKeywordRegion.SelectedValue) == 86)
                                             {
-                                                if (!addsrieas.Exists(x => x == serriesname))
+                                                if (!alreadyAdded.Exists(x => x == seriesName))
                                                 {
-                                                    addsrieas.Add(serriesname);
-                                                    chartKeyword.Series.Add(serriesname);
+                                                    alreadyAdded.Add(seriesName);
+                                                    chart.Series.Add(seriesName);
                                                 }
-                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item.YTRank, 2, countresult, Competitor, true);
+                                                ChartHandler.CreateChartSeries(chart, seriesName, Color.Blue, "Rank", rank.Date.ToOADate(), rank.YTRank, 2, countresult, selectedCompetitor, true);
                                             }
                                         }
                                     }
-                                    else if (Competitor == serriesname)
+                                    else if (selectedCompetitor == seriesName)
                                     {
-                                        if (dtidcom == item1.VideoID && item.KeywordID == item1.ID && item1.ParentID == keywordid)
+                                        if (dtidcom == keyword.VideoID && rank.KeywordID == keyword.ID && keyword.ParentID == keywordid)
                                         {
                                             //Add Global 
                                             if (Convert.ToInt32(cmbKeywordRegion.SelectedValue) == 87)
                                             {
-                                                if (!addsrieas.Exists(x => x == serriesname))
+                                                if (!alreadyAdded.Exists(x => x == seriesName))
                                                 {
-                                                    addsrieas.Add(serriesname);
-                                                    chartKeyword.Series.Add(serriesname);
+                                                    alreadyAdded.Add(seriesName);
+                                                    chart.Series.Add(seriesName);
                                                 }
-                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item.GORank, 2, countresult, Competitor, true);
+                                                ChartHandler.CreateChartSeries(chart, seriesName, Color.Blue, "Rank", rank.Date.ToOADate(), rank.GORank, 2, countresult, selectedCompetitor, true);
                                             }
                                             if (Convert.ToInt32(cmbKeywordRegion.SelectedValue) == 86)
                                             {
-                                                if (!addsrieas.Exists(x => x == serriesname))
+                                                if (!alreadyAdded.Exists(x => x == seriesName))
                                                 {
-                                                    addsrieas.Add(serriesname);
-                                                    chartKeyword.Series.Add(serriesname);
+                                                    alreadyAdded.Add(seriesName);
+                                                    chart.Series.Add(seriesName);
                                                 }
-                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item.YTRank, 2, countresult, Competitor, true);
+                                                ChartHandler.CreateChartSeries(chart, seriesName, Color.Blue, "Rank", rank.Date.ToOADate(), rank.YTRank, 2, countresult, selectedCompetitor, true);
                                             }
                                         }
                                     }
@@ -460,7 +459,7 @@ namespace TubeAmplify
                             // Region ranks reach the chart only for the region chosen in
                             // cmbKeywordRegion. Ranks for other regions on the same date are
                             // ignored.
-                            foreach (var item2 in item.RegionRanks)
+                            foreach (var regionRank in rank.RegionRanks)
                             {
                                 
                                 if (dtSource != null && dtSource.Rows.Count > 0)
@@ -468,20 +467,20 @@ namespace TubeAmplify
                                     foreach (DataRow dtrowmy in dtSource.Rows)
                                     {
                                         int dtid = Convert.ToInt32(dtrowmy["ID"]);
-                                        string serriesname = dtrowmy["Display"].ToString();
-                                        if (serriesname != "All" && serriesname != "No Video found")
+                                        string seriesName = dtrowmy["Display"].ToString();
+                                        if (seriesName != "All" && seriesName != "No Video found")
                                         {
-                                            serriesname = serriesname.Substring(0, serriesname.LastIndexOf('(') - 1);
+                                            seriesName = seriesName.Substring(0, seriesName.LastIndexOf('(') - 1);
                                         }
                                         
-                                            if (dtid == videoid && item.KeywordID == item1.ID && item1.ParentID == 0 && Convert.ToInt32(cmbKeywordRegion.SelectedValue) == item2.RegionID)
+                                            if (dtid == videoid && rank.KeywordID == keyword.ID && keyword.ParentID == 0 && Convert.ToInt32(cmbKeywordRegion.SelectedValue) == regionRank.RegionID)
                                             {
-                                                if (!addsrieas.Exists(x => x == serriesname + " (You)"))
+                                                if (!alreadyAdded.Exists(x => x == seriesName + " (You)"))
                                                 {
-                                                    addsrieas.Add(serriesname + " (You)");
-                                                    chartKeyword.Series.Add(serriesname + " (You)");
+                                                    alreadyAdded.Add(seriesName + " (You)");
+                                                    chart.Series.Add(seriesName + " (You)");
                                                 }
-                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname + " (You)", Color.FromArgb(255, 29, 35), "Rank", item.Date.ToOADate(), item2.Rank, 2, countresult, Competitor, true);
+                                                ChartHandler.CreateChartSeries(chart, seriesName + " (You)", Color.FromArgb(255, 29, 35), "Rank", rank.Date.ToOADate(), regionRank.Rank, 2, countresult, selectedCompetitor, true);
 
                                             }
                                         
@@ -492,33 +491,33 @@ namespace TubeAmplify
                                     foreach (DataRow dtrowcom in dtSourcecom.Rows)
                                     {
                                         int dtidcom = Convert.ToInt32(dtrowcom["ID"]);
-                                        string serriesname = dtrowcom["Display"].ToString();
-                                        if (serriesname != "All" && serriesname != "No Video found")
+                                        string seriesName = dtrowcom["Display"].ToString();
+                                        if (seriesName != "All" && seriesName != "No Video found")
                                         {
-                                            serriesname = serriesname.Substring(0, serriesname.LastIndexOf('(') - 1);
+                                            seriesName = seriesName.Substring(0, seriesName.LastIndexOf('(') - 1);
                                         }
-                                        if (Competitor == "All")
+                                        if (selectedCompetitor == "All")
                                         {
-                                            if (dtidcom == item1.VideoID && item.KeywordID == item1.ID && item1.ParentID == keywordid && Convert.ToInt32(cmbKeywordRegion.SelectedValue) == item2.RegionID)
+                                            if (dtidcom == keyword.VideoID && rank.KeywordID == keyword.ID && keyword.ParentID == keywordid && Convert.ToInt32(cmbKeywordRegion.SelectedValue) == regionRank.RegionID)
                                             {
-                                                if (!addsrieas.Exists(x => x == serriesname))
+                                                if (!alreadyAdded.Exists(x => x == seriesName))
                                                 {
-                                                    addsrieas.Add(serriesname);
-                                                    chartKeyword.Series.Add(serriesname);
+                                                    alreadyAdded.Add(seriesName);
+                                                    chart.Series.Add(seriesName);
                                                 }
-                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item2.Rank, 2, countresult, Competitor, false);
+                                                ChartHandler.CreateChartSeries(chart, seriesName, Color.Blue, "Rank", rank.Date.ToOADate(), regionRank.Rank, 2, countresult, selectedCompetitor, false);
                                             }
                                         }
-                                        else if (Competitor == serriesname)
+                                        else if (selectedCompetitor == seriesName)
                                         {
-                                            if (dtidcom == item1.VideoID && item.KeywordID == item1.ID && item1.ParentID == keywordid && Convert.ToInt32(cmbKeywordRegion.SelectedValue) == item2.RegionID)
+                                            if (dtidcom == keyword.VideoID && rank.KeywordID == keyword.ID && keyword.ParentID == keywordid && Convert.ToInt32(cmbKeywordRegion.SelectedValue) == regionRank.RegionID)
                                             {
-                                                if (!addsrieas.Exists(x => x == serriesname))
+                                                if (!alreadyAdded.Exists(x => x == seriesName))
                                                 {
-                                                    addsrieas.Add(serriesname);
-                                                    chartKeyword.Series.Add(serriesname);
+                                                    alreadyAdded.Add(seriesName);
+                                                    chart.Series.Add(seriesName);
                                                 }
-                                                ChartHandler.CreateChartSeries(chartKeyword, serriesname, Color.Blue, "Rank", item.Date.ToOADate(), item2.Rank, 2, countresult, Competitor, false);
+                                                ChartHandler.CreateChartSeries(chart, seriesName, Color.Blue, "Rank", rank.Date.ToOADate(), regionRank.Rank, 2, countresult, selectedCompetitor, false);
                                             }
                                         }
                                     }
@@ -533,17 +532,17 @@ namespace TubeAmplify
                 {
                     Series series = new System.Windows.Forms.DataVisualization.Charting.Series();
                     series.Name = "Data not Found";
-                    chartKeyword.Series.Add(series);
+                    chart.Series.Add(series);
                     // The placeholder series gets a single point at x 0 and y 10.
-                    ChartHandler.CreateChartSeries(chartKeyword, series.Name, Color.FromArgb(239, 63, 32), "Rank", 0, 10, 5, 1, series.Name, false);
+                    ChartHandler.CreateChartSeries(chart, series.Name, Color.FromArgb(239, 63, 32), "Rank", 0, 10, 5, 1, series.Name, false);
                     return;
                    
                 }
             }
             else
             {
-                chartKeyword.ChartAreas[0].AxisY.IsReversed = false;
-                chartKeyword.ChartAreas[0].AxisX.IsReversed = false;
+                chart.ChartAreas[0].AxisY.IsReversed = false;
+                chart.ChartAreas[0].AxisX.IsReversed = false;
                 // A one-day selection is widened to two days before the view history is requested.
                 if (days == 1)
                 {
@@ -561,33 +560,33 @@ namespace TubeAmplify
                         // only when that video is top-level and owned by Me.
                         if (vidrank.VideoID == videoid && vid.ID == vidrank.VideoID && vid.ParentID == 0 && vid.owner == VideoManager.Owner.Self)
                         {
-                            if (!addsrieas.Exists(x => x == vid.Title + " (You)"))
+                            if (!alreadyAdded.Exists(x => x == vid.Title + " (You)"))
                             {
-                                addsrieas.Add(vid.Title + " (You)");
-                                chartKeyword.Series.Add(vid.Title + " (You)");
+                                alreadyAdded.Add(vid.Title + " (You)");
+                                chart.Series.Add(vid.Title + " (You)");
                             }
-                            ChartHandler.CreateChartSeries(chartKeyword, vid.Title + " (You)", Color.FromArgb(255, 29, 35), "Views", vidrank.Date.ToOADate(), vidrank.ChangeViews, 2, countresult, Competitor, true);
+                            ChartHandler.CreateChartSeries(chart, vid.Title + " (You)", Color.FromArgb(255, 29, 35), "Views", vidrank.Date.ToOADate(), vidrank.ChangeViews, 2, countresult, selectedCompetitor, true);
                         }
                         // Competitor points come from videos whose ParentID is the selected video.
                         if (vidrank.Id == vid.ID && vid.ParentID == videoid && vid.owner == VideoManager.Owner.Competitor)
                         {
-                            if (Competitor == "All")
+                            if (selectedCompetitor == "All")
                             {
-                                if (!addsrieas.Exists(x => x == vidrank.Title))
+                                if (!alreadyAdded.Exists(x => x == vidrank.Title))
                                 {
-                                    addsrieas.Add(vidrank.Title);
-                                    chartKeyword.Series.Add(vidrank.Title);
+                                    alreadyAdded.Add(vidrank.Title);
+                                    chart.Series.Add(vidrank.Title);
                                 }
-                                ChartHandler.CreateChartSeries(chartKeyword, vidrank.Title, Color.Blue, "Views", vidrank.Date.ToOADate(), vidrank.ChangeViews, 2, countresult, Competitor, false);
+                                ChartHandler.CreateChartSeries(chart, vidrank.Title, Color.Blue, "Views", vidrank.Date.ToOADate(), vidrank.ChangeViews, 2, countresult, selectedCompetitor, false);
                             }
-                            else if(Competitor == vidrank.Title)
+                            else if(selectedCompetitor == vidrank.Title)
                             {
-                                if (!addsrieas.Exists(x => x == vidrank.Title))
+                                if (!alreadyAdded.Exists(x => x == vidrank.Title))
                                 {
-                                    addsrieas.Add(vidrank.Title);
-                                    chartKeyword.Series.Add(vidrank.Title);
+                                    alreadyAdded.Add(vidrank.Title);
+                                    chart.Series.Add(vidrank.Title);
                                 }
-                                ChartHandler.CreateChartSeries(chartKeyword, vidrank.Title, Color.Blue, "Views", vidrank.Date.ToOADate(), vidrank.ChangeViews, 2, countresult, Competitor,false);
+                                ChartHandler.CreateChartSeries(chart, vidrank.Title, Color.Blue, "Views", vidrank.Date.ToOADate(), vidrank.ChangeViews, 2, countresult, selectedCompetitor,false);
                             }
                         }
 
@@ -597,8 +596,8 @@ namespace TubeAmplify
                 {
                     Series series = new System.Windows.Forms.DataVisualization.Charting.Series();
                     series.Name = "Data not Found";
-                    chartKeyword.Series.Add(series);
-                    ChartHandler.CreateChartSeries(chartKeyword, series.Name, Color.FromArgb(239, 63, 32), series.Name, 0, 10, 5, 1, series.Name, false);
+                    chart.Series.Add(series);
+                    ChartHandler.CreateChartSeries(chart, series.Name, Color.FromArgb(239, 63, 32), series.Name, 0, 10, 5, 1, series.Name, false);
 
                 }
             } 
@@ -611,7 +610,7 @@ namespace TubeAmplify
         /// </summary>
         private void setKeywordChart(int videoID)
         {
-            string cmbValue = cmbKeywordComVideoURL.Text.ToString();
+            string cmbValue = cmbKeywordComVideoURL.Text;
             if (cmbValue != "" && cmbValue != "All" && cmbValue != "No Video found")
             {
                 cmbValue = cmbValue.Substring(0, cmbValue.LastIndexOf('(') - 1);
@@ -619,16 +618,15 @@ namespace TubeAmplify
             // Convert.ToInt32 turns a null SelectedValue into 0. A keyword id of 0 fails the
             // keywordid > 0 test in the rank chart, which then shows "Data not Found".
             int keywordid = Convert.ToInt32(cmbKeywordtext.SelectedValue);
-            var cmbTabValue = TabKeywordChart.SelectedTab;
             // Only the tbkeywordview tab draws daily views. Every other tab draws ranks. The day
             // count comes from the combo that belongs to that tab.
-            if (cmbTabValue == TabKeywordChart.TabPages["tbkeywordview"])
+            if (TabKeywordChart.SelectedTab == TabKeywordChart.TabPages["tbkeywordview"])
             {
-                LoadCompetitorKeywordChartData(chartKeywordView, keywordid, videoID, KeywordManager.KeywordType.Chart, cmbValue, AppGlobals.SetToDaysForChannel(cmbKeywordView.Text.ToString()));
+                LoadCompetitorKeywordChartData(chartKeywordView, keywordid, videoID, KeywordManager.KeywordType.Chart, cmbValue, AppGlobals.SetToDaysForChannel(cmbKeywordView.Text));
             }
             else
             {
-                LoadCompetitorKeywordChartData(chartKeywordRank, keywordid, videoID, KeywordManager.KeywordType.Rank, cmbValue, AppGlobals.SetToDaysForChannel(cmbKeywordRank.Text.ToString()));
+                LoadCompetitorKeywordChartData(chartKeywordRank, keywordid, videoID, KeywordManager.KeywordType.Rank, cmbValue, AppGlobals.SetToDaysForChannel(cmbKeywordRank.Text));
             }
 
 

@@ -41,9 +41,7 @@ namespace TubeAmplify
             }
             // Every entry must be a whole number, since an empty or non-numeric item makes
             // int.Parse throw.
-            var fulllist = from i in Cols.Split(',') select int.Parse(i);
-
-            int[] Totalwidth = fulllist.ToArray();
+            int[] widths = (from i in Cols.Split(',') select int.Parse(i)).ToArray();
 
             // Column 0 is skipped, so its width is never restored even though SaveGridColumn stores
             // it. If the grid has more columns than stored widths, the check fails on the first
@@ -51,13 +49,13 @@ namespace TubeAmplify
             // columns 1 and 2 to 200 and 80, but on a 4-column grid it changes nothing.
             for (int i = 1; i < grid.ColumnCount; i++)
             {
-                if (grid.ColumnCount > Totalwidth.Length)
+                if (grid.ColumnCount > widths.Length)
                 {
                     break;
                 }
                 else
                 {
-                    grid.Columns[i].Width = Totalwidth[i];
+                    grid.Columns[i].Width = widths[i];
                 }
             }
         }
@@ -121,7 +119,7 @@ namespace TubeAmplify
             ComboBoxHandler.BindRegionCombo(cmbRegion, true);
             LoadKeyWordGrid();
             _ChartKeywordID = KeywordManager.GetLastKeywordID();
-            LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.ToString().Trim(), SetToDays(cmbKeywordChartTime.Text.ToString()));
+            LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.Trim(), SetToDays(cmbKeywordChartTime.Text));
             BindKeywordDataPanel(panelKeywordChartArea, KeywordGrid);
         }
 
@@ -153,10 +151,9 @@ namespace TubeAmplify
             if (KeywordManager.GetKeywordCount(KeywordManager.Owner.Myproject) > 0)
             {
                 int row = 0;
-                foreach (KeywordManager.Keyword Ldata in KeywordManager.GetKeywordCollection(KeywordManager.Owner.Myproject, int.MaxValue, 0, 0))
+                foreach (KeywordManager.Keyword k in KeywordManager.GetKeywordCollection(KeywordManager.Owner.Myproject, int.MaxValue, 0, 0))
                 {
-                    KeywordManager.Keyword k = Ldata;
-                    int Winkey = 8;
+                    int regionCell = 8;
                     VideoManager.Video Pvideo = VideoManager.GetVideo(k.VideoID);
                     // A keyword whose video cannot be found gets no row.
                     if (Pvideo != null)
@@ -217,29 +214,29 @@ namespace TubeAmplify
                                 {
                                     // Each region column j fills exactly one cell. Either a
                                     // matching rank is found, or at m = 0 the Any check proves the
-                                    // region has no rank at all. So Winkey moves in step with j
+                                    // region has no rank at all. So regionCell moves in step with j
                                     // and always equals it.
                                     if (k.KeyWordRank.RegionRanks[m].RegionID == int.Parse(KeywordGrid.Columns[j].Tag.ToString()))
                                     {
-                                        r.Cells[Winkey].Value = k.KeyWordRank.RegionRanks[m].Rank;
-                                        r.Cells[Winkey].Tag = k.KeyWordRank.RegionRanks[m].Rank;
-                                        r.Cells[Winkey].ToolTipText = k.KeyWordRank.RegionRanks[m].Rank.ToString();
+                                        r.Cells[regionCell].Value = k.KeyWordRank.RegionRanks[m].Rank;
+                                        r.Cells[regionCell].Tag = k.KeyWordRank.RegionRanks[m].Rank;
+                                        r.Cells[regionCell].ToolTipText = k.KeyWordRank.RegionRanks[m].Rank.ToString();
                                         f = AppGlobals.GetStyles(k.KeyWordRank.RegionRanks[m].ChangeRank);
-                                        r.Cells[Winkey].Style.Font = f.font;
-                                        r.Cells[Winkey].Style.ForeColor = f.color;
+                                        r.Cells[regionCell].Style.Font = f.font;
+                                        r.Cells[regionCell].Style.ForeColor = f.color;
                                         if (k.KeyWordRank.RegionRanks[m].Rank == 0)
                                         {
-                                            r.Cells[Winkey].ToolTipText = "Not in top 100";
+                                            r.Cells[regionCell].ToolTipText = "Not in top 100";
                                         }
-                                        Winkey++;
+                                        regionCell++;
                                         break;
                                     }
                                     else if (k.KeyWordRank.RegionRanks.Any(x => x.RegionID == int.Parse(KeywordGrid.Columns[j].Tag.ToString())) == false)
                                     {
-                                        r.Cells[Winkey].Value = "N/A";
-                                        r.Cells[Winkey].Tag = "not check";
-                                        r.Cells[Winkey].ToolTipText = "Not checked yet";
-                                        Winkey++;
+                                        r.Cells[regionCell].Value = "N/A";
+                                        r.Cells[regionCell].Tag = "not check";
+                                        r.Cells[regionCell].ToolTipText = "Not checked yet";
+                                        regionCell++;
                                         break;
                                     }
                                 }
@@ -248,7 +245,7 @@ namespace TubeAmplify
                         else
                         {
                             // When no region has been checked yet, every region column shows N/A.
-                            for (int j = Winkey; j <= KeywordGrid.ColumnCount - 1; j++)
+                            for (int j = regionCell; j <= KeywordGrid.ColumnCount - 1; j++)
                             {
                                 r.Cells[j].Value = "N/A";
                                 r.Cells[j].Tag = "not check";
@@ -267,9 +264,9 @@ namespace TubeAmplify
                 for (int row = 0; row < 1; row++)
                 {
                     DataGridViewRow r = (DataGridViewRow)KeywordGrid.Rows[row].Clone();
-                    for (int i2 = 0; i2 < KeywordGrid.ColumnCount; i2++)
+                    for (int col = 0; col < KeywordGrid.ColumnCount; col++)
                     {
-                        r.Cells[i2].Value = "No Keywords found";
+                        r.Cells[col].Value = "No Keywords found";
                     }
                     KeywordGrid.Rows.Add(r);
                 }
@@ -296,19 +293,17 @@ namespace TubeAmplify
         /// </summary>
         private void LoadKeyWordChartData(int keywordid, string region, int days)
         {
-            int c = 0;
-            List<string> lg = new List<string>();
+            List<string> alreadyAdded = new List<string>();
             var kranks = KeywordManager.GetKeywordRank(new List<int> { keywordid }, days);
-            c = kranks.Count;
+            int rankCount = kranks.Count;
             ChartKeyword.Series.Clear();
             //Chart properties
             ChartKeyword.ChartAreas[0].AxisY.IsReversed = true;//Rank is better with lesser number
             ChartKeyword.ChartAreas[0].AxisX2.Enabled = AxisEnabled.False;
             ChartKeyword.ChartAreas[0].AxisX.Enabled = AxisEnabled.True;
-            if (c > 0)
+            if (rankCount > 0)
             {
                 {
-                    string Kname = KeywordManager.GetKeywordNameOnly(keywordid)?.ToString();
                     //Loop through ranks history and create series of data
                     foreach (KeywordManager.KeywordRank mrank in kranks)
                     {
@@ -323,14 +318,14 @@ namespace TubeAmplify
                             {
                                 reg = region;
                             }
-                            // lg holds the series names already added, so each series is created
-                            // once and later rank entries only append points to it.
-                            if (lg.Exists(delegate (string x) { return x == reg; }) == false)
+                            // alreadyAdded holds the series names already added, so each series is
+                            // created once and later rank entries only append points to it.
+                            if (alreadyAdded.Exists(delegate (string x) { return x == reg; }) == false)
                             {
                                 ChartKeyword.Series.Add(reg);
-                                lg.Add(reg);
+                                alreadyAdded.Add(reg);
                             }
-                            ChartHandler.CreateChartSeries(ChartKeyword, reg, Color.FromArgb(239, 63, 32), "Rank", mrank.Date.ToOADate(), mrank.YTRank, 2, c, region, true);
+                            ChartHandler.CreateChartSeries(ChartKeyword, reg, Color.FromArgb(239, 63, 32), "Rank", mrank.Date.ToOADate(), mrank.YTRank, 2, rankCount, region, true);
                         }
                         if (region == "Google WorldWide" || region == "All")
                         {
@@ -343,42 +338,42 @@ namespace TubeAmplify
                             {
                                 greg = region;
                             }
-                            if (lg.Exists(delegate (string x) { return x == greg; }) == false)
+                            if (alreadyAdded.Exists(delegate (string x) { return x == greg; }) == false)
                             {
                                 ChartKeyword.Series.Add(greg);
-                                lg.Add(greg);
+                                alreadyAdded.Add(greg);
                             }
-                            ChartHandler.CreateChartSeries(ChartKeyword, greg, Color.Blue, "Rank", mrank.Date.ToOADate(), mrank.GORank, 2, c, region, true);
+                            ChartHandler.CreateChartSeries(ChartKeyword, greg, Color.Blue, "Rank", mrank.Date.ToOADate(), mrank.GORank, 2, rankCount, region, true);
                         }
                         for (int i = 0; i < mrank.RegionRanks.Count; i++)
                         {
                             KeywordManager.RegionRank rankItem = mrank.RegionRanks[i];
-                            foreach (RegionManager.Region Prank in AppGlobals.dctregion.Values)
+                            foreach (RegionManager.Region accountRegion in AppGlobals.dctregion.Values)
                             {
-                                if (Prank.RegionID == rankItem.RegionID)
+                                if (accountRegion.RegionID == rankItem.RegionID)
                                 {
                                     if (region == "All")
                                     {
-                                        if (lg.Exists(delegate (string x) { return x == Prank.DisplayName; }) == false)
+                                        if (alreadyAdded.Exists(delegate (string x) { return x == accountRegion.DisplayName; }) == false)
                                         {
-                                            ChartKeyword.Series.Add(Prank.DisplayName);
-                                            lg.Add(Prank.DisplayName);
+                                            ChartKeyword.Series.Add(accountRegion.DisplayName);
+                                            alreadyAdded.Add(accountRegion.DisplayName);
                                         }
                                         // ChartColor needs exactly one entry per RegionID, because
                                         // Single throws when a region has no colour or more than
                                         // one.
-                                        var c3 = from z in ChartColor where z.Key == Prank.RegionID select z.Value;
-                                        ChartHandler.CreateChartSeries(ChartKeyword, Prank.DisplayName, c3.Single(), "Rank", mrank.Date.ToOADate(), rankItem.Rank, 1, c, region, false);
+                                        var regionColor = from z in ChartColor where z.Key == accountRegion.RegionID select z.Value;
+                                        ChartHandler.CreateChartSeries(ChartKeyword, accountRegion.DisplayName, regionColor.Single(), "Rank", mrank.Date.ToOADate(), rankItem.Rank, 1, rankCount, region, false);
                                     }
-                                    else if (region == Prank.DisplayName)
+                                    else if (region == accountRegion.DisplayName)
                                     {
-                                        if (lg.Exists(delegate (string x) { return x == Prank.DisplayName; }) == false)
+                                        if (alreadyAdded.Exists(delegate (string x) { return x == accountRegion.DisplayName; }) == false)
                                         {
-                                            ChartKeyword.Series.Add(Prank.DisplayName);
-                                            lg.Add(Prank.DisplayName);
+                                            ChartKeyword.Series.Add(accountRegion.DisplayName);
+                                            alreadyAdded.Add(accountRegion.DisplayName);
                                         }
-                                        var c3 = from z in ChartColor where z.Key == Prank.RegionID select z.Value;
-                                        ChartHandler.CreateChartSeries(ChartKeyword, Prank.DisplayName, c3.Single(), "Rank", mrank.Date.ToOADate(), rankItem.Rank, 1, c, region, false);
+                                        var regionColor = from z in ChartColor where z.Key == accountRegion.RegionID select z.Value;
+                                        ChartHandler.CreateChartSeries(ChartKeyword, accountRegion.DisplayName, regionColor.Single(), "Rank", mrank.Date.ToOADate(), rankItem.Rank, 1, rankCount, region, false);
                                     }
                                 }
                             }
@@ -496,7 +491,7 @@ namespace TubeAmplify
                 if (KeywordManager.GetKeywordCount(KeywordManager.Owner.Myproject) > 0 && KeywordGrid.SelectedRows.Count == 1)
                 {
                     _ChartKeywordID = Convert.ToInt32(KeywordGrid.SelectedRows[0].Cells[0].Value);
-                    LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.ToString().Trim(), SetToDays(cmbKeywordChartTime.Text.ToString()));
+                    LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.Trim(), SetToDays(cmbKeywordChartTime.Text));
                     BindKeywordDataPanel(panelKeywordChartArea, KeywordGrid);
                 }
             }
@@ -521,44 +516,44 @@ namespace TubeAmplify
             {
                 for (int i = 1; i < GridView.ColumnCount; i++)
                 {
-                    System.Windows.Forms.Label l = new System.Windows.Forms.Label();
-                    System.Windows.Forms.Label Lvalue = new System.Windows.Forms.Label();
+                    System.Windows.Forms.Label captionLabel = new System.Windows.Forms.Label();
+                    System.Windows.Forms.Label valueLabel = new System.Windows.Forms.Label();
                     // Each column adds two labels, so newcount grows by 2 per column and rows sit
                     // 20 pixels apart: column 1 at y 2, column 2 at y 22, column 3 at y 42.
                     int newcount = panelViewGridData.Controls.OfType<System.Windows.Forms.Label>().ToList().Count;
-                    l.Location = new Point(2, (10 * newcount) + 2);
-                    l.Size = new Size(123, 17);
-                    l.Font = new Font("Segoe UI", 9, FontStyle.Bold);
-                    l.Name = GridView.Columns[i].ToolTipText + newcount.ToString();
-                    l.TextAlign = ContentAlignment.MiddleRight;
+                    captionLabel.Location = new Point(2, (10 * newcount) + 2);
+                    captionLabel.Size = new Size(123, 17);
+                    captionLabel.Font = new Font("Segoe UI", 9, FontStyle.Bold);
+                    captionLabel.Name = GridView.Columns[i].ToolTipText + newcount.ToString();
+                    captionLabel.TextAlign = ContentAlignment.MiddleRight;
                     // Header text is cut to 16 characters here and values to 25 below, ahead of
                     // the fixed 123-pixel header label.
                     if (GridView.Columns[i].ToolTipText.Length > 16)
                     {
-                        l.Text = GridView.Columns[i].ToolTipText.Substring(0, 16) + " :";
+                        captionLabel.Text = GridView.Columns[i].ToolTipText.Substring(0, 16) + " :";
                     }
                     else
                     {
-                        l.Text = GridView.Columns[i].ToolTipText + " :";
+                        captionLabel.Text = GridView.Columns[i].ToolTipText + " :";
                     }
 
-                    Lvalue.Location = new Point(124, (10 * newcount) + 2);
-                    Lvalue.AutoSize = true;
-                    Lvalue.Font = new System.Drawing.Font("Segoe UI", 9, FontStyle.Regular);
-                    Lvalue.Name = GridView.SelectedRows[0].Cells[i].Value?.ToString() + newcount.ToString();
+                    valueLabel.Location = new Point(124, (10 * newcount) + 2);
+                    valueLabel.AutoSize = true;
+                    valueLabel.Font = new System.Drawing.Font("Segoe UI", 9, FontStyle.Regular);
+                    valueLabel.Name = GridView.SelectedRows[0].Cells[i].Value?.ToString() + newcount.ToString();
                     // Null values fall to the else branch and leave the label text empty.
                     if (GridView.SelectedRows[0].Cells[i].Value?.ToString().Length > 25 && GridView.SelectedRows[0].Cells[i].Value != null)
                     {
-                        Lvalue.Text = GridView.SelectedRows[0].Cells[i].Value?.ToString().Substring(0, 25);
+                        valueLabel.Text = GridView.SelectedRows[0].Cells[i].Value?.ToString().Substring(0, 25);
                     }
                     else
                     {
-                        Lvalue.Text = GridView.SelectedRows[0].Cells[i].Value?.ToString();
+                        valueLabel.Text = GridView.SelectedRows[0].Cells[i].Value?.ToString();
                     }
 
 
-                    panelViewGridData.Controls.Add(l);
-                    panelViewGridData.Controls.Add(Lvalue);
+                    panelViewGridData.Controls.Add(captionLabel);
+                    panelViewGridData.Controls.Add(valueLabel);
                     panelViewGridData.Visible = true;
 
                 }
@@ -570,7 +565,7 @@ namespace TubeAmplify
             // Until a keyword has been picked the ID is 0, and the chart is left as it is.
             if (_ChartKeywordID > 0)
             {
-                LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.ToString().Trim(), SetToDays(cmbKeywordChartTime.Text.ToString()));
+                LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.Trim(), SetToDays(cmbKeywordChartTime.Text));
             }
         }
 
@@ -578,7 +573,7 @@ namespace TubeAmplify
         {
             if (_ChartKeywordID > 0)
             {
-                LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.ToString().Trim(), SetToDays(cmbKeywordChartTime.Text.ToString()));
+                LoadKeyWordChartData(_ChartKeywordID, cmbRegion.Text.Trim(), SetToDays(cmbKeywordChartTime.Text));
             }
         }
 
@@ -645,10 +640,10 @@ namespace TubeAmplify
             {
                 // A keyword without a linked video leaves the video combo with a placeholder
                 // instead of a list.
-                int vidoid = KeywordManager.GetKeyword(KeywordManager.KeywordBy.KeywordID, kid, "").VideoID;
-                if (vidoid > 0)
+                int videoId = KeywordManager.GetKeyword(KeywordManager.KeywordBy.KeywordID, kid, "").VideoID;
+                if (videoId > 0)
                 {
-                    ComboBoxHandler.BindKeywordVideoCombo(cmbKeywordVideo, 0, vidoid, VideoManager.Owner.Competitor, cmbKeywordtext, _lastKeywordComboindex);
+                    ComboBoxHandler.BindKeywordVideoCombo(cmbKeywordVideo, 0, videoId, VideoManager.Owner.Competitor, cmbKeywordtext, _lastKeywordComboindex);
                 }
                 else
                 {
