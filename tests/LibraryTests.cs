@@ -53,7 +53,7 @@ public class LibraryTests
     }
 
     [Fact]
-    public void T1_channels_store_one_snapshot_a_day_and_delete_with_their_snapshots()
+    public void Channels_store_one_snapshot_a_day_and_delete_with_their_snapshots()
     {
         var a = Channel("UCa", 100);
         Channel("UCb", 200);
@@ -98,7 +98,7 @@ public class LibraryTests
     }
 
     [Fact]
-    public void T2_chart_windows_leave_out_the_oldest_row()
+    public void Chart_windows_leave_out_the_oldest_row()
     {
         var a = Channel("UCa", 150, 120, 100, 90);
         var b = Channel("UCb", 50, 40);
@@ -116,7 +116,7 @@ public class LibraryTests
     }
 
     [Fact]
-    public void T3_channel_export_writes_one_row_per_channel_with_changes()
+    public void Channel_export_writes_one_row_per_channel_with_changes()
     {
         Channel("UCa", 150, 120);
         Channel("UCb", 50);
@@ -152,7 +152,7 @@ public class LibraryTests
     }
 
     [Fact]
-    public void T5_videos_of_both_table_pairs_with_changes_charts_and_deletes()
+    public void Videos_of_both_table_pairs_with_changes_charts_and_deletes()
     {
         var p = TabVideo("p1", VM.Owner.Self, 0, 150, 120, 100);
         var c1 = TabVideo("c1", VM.Owner.Competitor, p.ID, 60, 50);
@@ -197,7 +197,7 @@ public class LibraryTests
     }
 
     [Fact]
-    public void T6_competition_export_writes_one_watch_link_per_video()
+    public void Competition_export_writes_one_watch_link_per_video()
     {
         var p = TabVideo("p1", VM.Owner.Self, 0, 150, 120);
         TabVideo("c1", VM.Owner.Competitor, p.ID, 60, 50);

@@ -170,7 +170,7 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
-    public void J1_start_fetches_and_stores_the_account_then_opens_the_window()
+    public void Start_fetches_and_stores_the_account_then_opens_the_window()
     {
         var port = WebTests.FreePort();
         var bin = AppDomain.CurrentDomain.BaseDirectory;
@@ -196,7 +196,7 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
-    public void J1_window_opens_on_the_keyword_panel_with_every_grid_filled()
+    public void Window_opens_on_the_keyword_panel_with_every_grid_filled()
     {
         Prepare();
         Open();
@@ -210,7 +210,7 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
-    public void J3_keyword_chart_follows_the_region_and_the_period()
+    public void Keyword_chart_follows_the_region_and_the_period()
     {
         Prepare();
         Sql("INSERT INTO keywordrank(keywordid,datetime,ytrank,gorank) VALUES(@p0,@p1,9,9)", _panelKeyword, Day(-20) + " 10:00:00");
@@ -228,7 +228,7 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
-    public void J5_keyword_grid_details_browser_select_all_clipboard_and_remove()
+    public void Keyword_grid_details_browser_select_all_clipboard_and_remove()
     {
         Prepare();
         var second = VM.GetVideo(Video(false, "Scales", "vScales", VM.Owner.Self, 0, 100));
@@ -254,7 +254,7 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
-    public void J7_competitor_keyword_tab_shows_rows_combos_charts_and_deletes()
+    public void Competitor_keyword_tab_shows_rows_combos_charts_and_deletes()
     {
         Prepare();
         Sql("UPDATE video SET title='Rival Strum (Live)' WHERE url='vR1'");
@@ -281,7 +281,7 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
-    public void J8_channel_tab_shows_changes_charts_per_period_and_deletes_a_channel()
+    public void Channel_tab_shows_changes_charts_per_period_and_deletes_a_channel()
     {
         Prepare();
         Sql("INSERT INTO channelstats(channelid,datetime,views,subscribers,videos,comments) VALUES(@p0,@p1,500,90,9,40)", _account, Day(-20));
@@ -306,7 +306,7 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
-    public void J10_video_tab_shows_rows_four_charts_and_deletes()
+    public void Video_tab_shows_rows_four_charts_and_deletes()
     {
         Prepare();
         Open();
@@ -329,7 +329,7 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
-    public void J13_layout_survives_a_restart_panel_toggles_exit_asks_and_help_opens()
+    public void Layout_survives_a_restart_panel_toggles_exit_asks_and_help_opens()
     {
         Prepare();
         Open();
@@ -342,8 +342,8 @@ public class MainWindowTests : IDisposable
         Open();
         grid = C<DataGridView>("ComChannelGrid");
         Assert.Equal(Tuple.Create(321, 44), Tuple.Create(grid.Columns[2].Width, grid.ColumnHeadersHeight));
-        C<ToolStripMenuItem>("toolStripMenuItem1").Checked = false;
-        Click("toolStripMenuItem1_Click");
+        C<ToolStripMenuItem>("leftPanelToolStripMenuItem").Checked = false;
+        Click("leftPanelToolStripMenuItem_Click");
         Assert.False(C<Panel>("LeftPanel").Visible);
         Assert.True(Opens("https://www.youtube.com/playlist?list=EXAMPLE_HELP_PLAYLIST", () => Click("btnHelp_Click")));
     }

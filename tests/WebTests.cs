@@ -77,7 +77,7 @@ public class WebTests
     }
 
     [Fact]
-    public void InsertOrUpdateChannel_with_status_stores_the_fetched_counts()
+    public void InsertOrUpdateChannel_fetching_from_the_API_stores_the_fetched_counts()
     {
         Globals.WatchDog.DatabasePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
         ChannelManager.InsertOrUpdateChannel(new List<ChannelManager.Channel> { new ChannelManager.Channel { URL = "UCb" }, new ChannelManager.Channel { URL = "UCd" } }, true);

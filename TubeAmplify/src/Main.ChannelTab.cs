@@ -566,9 +566,9 @@ namespace TubeAmplify
             }
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void leftPanelToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (toolStripMenuItem1.Checked)
+            if (leftPanelToolStripMenuItem.Checked)
             {
                 LeftPanel.Visible = true;
             }
