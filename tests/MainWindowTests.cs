@@ -278,6 +278,14 @@ public class MainWindowTests : IDisposable
         Assert.Equal("No Keywords found", Column("ComkeywordGrid", 1)[0]);
         Assert.Equal(new[] { "No Keyword found" }, Items("cmbKeywordtext"));
         Assert.Equal(0, VM.GetVideo(_mine).ID);
+        // A keyword whose video is not added yet has no row of its own: the placeholder stands.
+        KM.InsertKeyword(new KM.Keyword { Name = "guitar lesson", Owner = KM.Owner.Competitor });
+        Call("RefreshData");
+        Assert.Equal(new[] { "No Keywords Found", "No Keywords Found" }, Answer(DialogResult.OK, () =>
+        {
+            Click("btnforceComKeyword_Click");
+            Click("btnDeleteUserVideo_Click");
+        }));
     }
 
     [Fact]

@@ -154,9 +154,8 @@ namespace TubeAmplify
 
         private void btnDeleteUserVideo_Click(object sender, EventArgs e)
         {
-            // When no keywords exist, the grid's first row carries the placeholder text, which is
-            // detected here by its exact string. This assumes the grid always has at least one
-            // row.
+            // When no keyword has a row, the grid's first row carries the placeholder text, which
+            // is detected here by its exact string. The grid's binding always leaves one row.
             if (ComkeywordGrid.Rows[0].Cells[1].Value != null)
             {
                 if (ComkeywordGrid.Rows[0].Cells[1].Value?.ToString() == "No Keywords found")

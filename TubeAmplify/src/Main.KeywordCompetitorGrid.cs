@@ -257,10 +257,11 @@ namespace TubeAmplify
                     }
                 }
             }
-            else
+            if (RowIndex == 0)
             {
-                // This loop runs once. Rows were cleared, so Rows[0] is the placeholder, and the
-                // single clone shows "No Keywords found" in every column.
+                // No row was added, also when no keyword has a video yet. This loop runs once.
+                // Rows were cleared, so Rows[0] is the placeholder, and the single clone shows
+                // "No Keywords found" in every column.
                 for (int col = 0; col < 1; col++)
                 {
                     DataGridViewRow row = (DataGridViewRow)ComkeywordGrid.Rows[col].Clone();
